@@ -1,0 +1,1240 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Threading;
+
+internal partial class Module1
+{
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsDllMainInitialized()
+    {
+        return ((__native_dllmain_reason != uint.MaxValue) ? 1 : 0) != 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsDllProcessAttach()
+    {
+        return ((__native_dllmain_reason == 1) ? 1 : 0) != 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsDllProcessDetach()
+    {
+        return ((__native_dllmain_reason == 0) ? 1 : 0) != 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsVcclrItInitialized()
+    {
+        return ((__native_vcclrit_reason != uint.MaxValue) ? 1 : 0) != 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsNativeRunStateClear()
+    {
+        return !IsDllMainInitialized() || IsVcclrItInitialized() || !IsDllProcessAttach() && !IsDllProcessDetach();
+    }
+
+    internal unsafe static int KeepAliveCookie(void* cookie)
+    {
+        GC.KeepAlive(int.MaxValue);
+        return 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool ShouldRunStartupCleanup()
+    {
+        return atw() && !tg || atx() && !ti && __native_startup_state == __enative_startup_state.__uninitialized;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsStartupFlagSet()
+    {
+        return th;
+    }
+
+    internal static void ResetExitCounter()
+    {
+        ThreadCount = 0;
+    }
+
+    internal static void ResetExitGuard()
+    {
+        StartupMode = 0;
+    }
+
+    internal static void ClearExitRequested()
+    {
+        IsInitialized = false;
+    }
+
+    internal static void ResetTbProgress()
+    {
+        ProgressStateC = f.Progress.State.None;
+    }
+
+    internal static void ResetSvProgress()
+    {
+        ProgressStateB = f.Progress.State.None;
+    }
+
+    internal static void ResetTeProgress()
+    {
+        ProgressStateD = f.Progress.State.None;
+    }
+
+    internal static void ResetSpProgress()
+    {
+        ProgressStateA = f.Progress.State.None;
+    }
+
+    internal unsafe static void ReportAppDomainInitFailure(f.LanguageSupport* A_0)
+    {
+        SetGcHandleMessage((GcHandleSlot*)A_0, "The C++ module failed to load while attempting to initialize the default appdomain." + '\n');
+        aua();
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static void ReportUnloadRegistrationFailure(f.LanguageSupport* A_0)
+    {
+        SetGcHandleMessage((GcHandleSlot*)A_0, "The C++ module failed to load during registration for the unload events." + '\n');
+        dcb(OnProcessExit);
+    }
+
+    internal static void RunAppExitCallback()
+    {
+        _app_exit_callback();
+    }
+
+    /// <summary>
+    /// Order matters: the exit callback runs first, and _cexit runs only while ts is set. Resetting
+    /// the startup state and ts afterwards stops a second pass from running native cleanup again.
+    /// </summary>
+    internal unsafe static int RunExitCleanup(void* cookie)
+    {
+        _exit_callback();
+        tg = false;
+        if (ts)
+        {
+            _cexit();
+            __native_startup_state = __enative_startup_state.__uninitialized;
+            ts = false;
+        }
+        ti = false;
+        return 0;
+    }
+
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    [System.Runtime.ConstrainedExecution.PrePrepareMethod]
+    internal static void OnProcessExit(object source, EventArgs arguments)
+    {
+        // Only the first caller that finds ThreadCount nonzero swaps StartupMode from 0 to 1, so
+        // the exit callback runs at most once however many exit events fire.
+        if (ThreadCount != 0 && Interlocked.Exchange(ref StartupMode, 1) == 0)
+        {
+            // The counter is decremented before the callback, but the final release waits until
+            // after the callback has run, and happens only for the caller that brought the count
+            // to zero.
+            bool val = Interlocked.Decrement(ref tj) == 0;
+            _app_exit_callback();
+            if (val)
+            {
+                aur();
+            }
+        }
+    }
+
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static void ReleaseAppDomainLock(f.LanguageSupport* A_0, Exception innerException)
+    {
+        try
+        {
+            bool flag = Interlocked.Decrement(ref tj) == 0;
+            RunAppExitCallback();
+            if (flag)
+            {
+                aur();
+            }
+        }
+        catch (Exception ex)
+        {
+            dca(innerException, ex);
+        }
+    }
+
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static void LoadNativeModule(f.LanguageSupport* A_0)
+    {
+        // The counter increment sits in a finally block inside a constrained region, so it cannot
+        // be interrupted part-way. The flag then shows for certain whether the catch block has to
+        // undo it.
+        bool flag = false;
+        RuntimeHelpers.PrepareConstrainedRegions();
+        try
+        {
+            SetGcHandleMessage((GcHandleSlot*)A_0, "The C++ module failed to load." + '\n');
+            RuntimeHelpers.PrepareConstrainedRegions();
+            try
+            {
+            }
+            finally
+            {
+                Interlocked.Increment(ref tj);
+                flag = true;
+            }
+            auo(A_0);
+        }
+        catch (Exception ex)
+        {
+            if (flag)
+            {
+                ReleaseAppDomainLock(A_0, ex);
+            }
+            // Reports the message last stored in the handle slot, which tells which startup stage
+            // failed.
+            dby(GetGcHandleMessage((GcHandleSlot*)A_0), ex);
+        }
+    }
+
+    internal unsafe static f.LanguageSupport* InitNativeHandle(f.LanguageSupport* A_0)
+    {
+        AllocGcHandleSlot((GcHandleSlot*)A_0);
+        return A_0;
+    }
+
+    internal unsafe static void FreeNativeHandle(f.LanguageSupport* A_0)
+    {
+        FreeGcHandleSlot((GcHandleSlot*)A_0);
+    }
+
+    /// <summary>
+    /// The slot holds a GCHandle as a 32-bit int, which assumes a 32-bit process. The handle is
+    /// created empty, and SetGcHandleMessage fills in its target later.
+    /// </summary>
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static GcHandleSlot* AllocGcHandleSlot(GcHandleSlot* A_0)
+    {
+        IntPtr value = (IntPtr)GCHandle.Alloc(null);
+        *(int*)A_0 = (int)value;
+        return A_0;
+    }
+
+    /// <summary>
+    /// The slot is zeroed after Free so it cannot be used again with a freed handle.
+    /// </summary>
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static void FreeGcHandleSlot(GcHandleSlot* A_0)
+    {
+        IntPtr value = new IntPtr(*(int*)A_0);
+        GCHandle handle = (GCHandle)value;
+        handle.Free();
+        *(int*)A_0 = 0;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static GcHandleSlot* SetGcHandleMessage(GcHandleSlot* A_0, string t)
+    {
+        IntPtr value = new IntPtr(*(int*)A_0);
+        GCHandle handle = (GCHandle)value;
+        handle.Target = t;
+        return A_0;
+    }
+
+    internal unsafe static string GetGcHandleMessage(GcHandleSlot* A_0)
+    {
+        IntPtr value = new IntPtr(*(int*)A_0);
+        GCHandle handle = (GCHandle)value;
+        return (string)handle.Target;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static ValueType GetTzObject()
+    {
+        if (ExitListPointer != null)
+        {
+            IntPtr value = new IntPtr(ExitListPointer);
+            return (ValueType)GCHandle.FromIntPtr(value);
+        }
+        return null;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static void SetTzObject(object value)
+    {
+        ExitListPointer = null;
+        ave(value);
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool HasTzObject()
+    {
+        return ((avf() != null) ? 1 : 0) != 0;
+    }
+
+    /// <summary>
+    /// Creates the lock object on first use with a count of 0. Every call then raises the count,
+    /// and DecrementUaAndRelease or ReleaseUaRefCount releases the object when the count reaches
+    /// zero.
+    /// </summary>
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static void EnsureTzObject()
+    {
+        if (!HasTzObject())
+        {
+            object value = new object();
+            ExitListPointer = null;
+            ave(value);
+            ExitCode = 0;
+        }
+        ExitCode = ExitCode + 1;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static void DecrementUaAndRelease()
+    {
+        ExitCode--;
+        if (ExitCode == 0)
+        {
+            avg();
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static void EnterTzLock()
+    {
+        Monitor.Enter(avf());
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static void ExitTzLock()
+    {
+        Monitor.Exit(avf());
+    }
+
+    /// <summary>
+    /// Takes the lock only when the lock object exists; the caller should pass the returned flag to
+    /// TryExitTzLock.
+    /// </summary>
+    [System.Diagnostics.DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool TryEnterTzLock()
+    {
+        bool lockTaken = false;
+        if (HasTzObject())
+        {
+            Monitor.Enter(avf());
+            lockTaken = true;
+        }
+        return lockTaken;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool TryExitTzLock()
+    {
+        bool result = false;
+        if (HasTzObject())
+        {
+            Monitor.Exit(avf());
+            result = true;
+        }
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static bool InitTzAndCheck()
+    {
+        EnsureTzObject();
+        return HasTzObject();
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static void ReleaseUaRefCount()
+    {
+        ExitCode--;
+        if (ExitCode == 0)
+        {
+            avg();
+        }
+    }
+
+    /// <summary>
+    /// Reserves 128 bytes, room for 32 four-byte entries, and stores the list pointer in encoded
+    /// form. Begin and end start equal, so the list starts empty.
+    /// </summary>
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static int _initatexit_m()
+    {
+        bool flag = true;
+        int result = 0;
+        if (InitTzAndCheck() == flag)
+        {
+            IntPtr intPtr = Marshal.AllocHGlobal(128);
+            tx = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            ty = tx;
+            tw = 32u;
+            result = 1;
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// Returns 1 even when the lock object could not be created, unlike _initatexit_m, which
+    /// returns 0 in that case.
+    /// </summary>
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static int _initatexit_app_domain()
+    {
+        bool flag = true;
+        if (InitTzAndCheck() == flag)
+        {
+            IntPtr intPtr = Marshal.AllocHGlobal(128);
+            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            __onexitend_app_domain = __onexitbegin_app_domain;
+            __exit_list_size_app_domain = 32u;
+        }
+        return 1;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal unsafe static std._Container_base_aux* AssignContainerBase(std._Container_base_aux* A_0, std._Container_base_aux* A_1)
+    {
+        return A_0;
+    }
+
+    internal unsafe static sbyte* GetLogicErrorWhat(std.logic_error* A_0)
+    {
+        return dcg((std.am*)((byte*)A_0 + 12));
+    }
+
+    internal unsafe static sbyte* GetRuntimeErrorWhat(std.runtime_error* A_0)
+    {
+        return dcg((std.am*)((byte*)A_0 + 12));
+    }
+
+    /// <summary>
+    /// Any failure to register the cleanup function aborts the process.
+    /// </summary>
+    internal unsafe static void _AtModuleExit_m(delegate*<void> pf)
+    {
+        if (_atexit_m_appdomain(pf) != 0)
+        {
+            abort();
+        }
+    }
+
+    internal unsafe static std._Fac_node* InitFacNode(std._Fac_node* A_0, std._Fac_node* _Nextarg, std.locale.facet* _Facptrarg)
+    {
+        *(std._Fac_node**)A_0 = _Nextarg;
+        *(std.locale.facet**)((byte*)A_0 + 4) = _Facptrarg;
+        return A_0;
+    }
+
+    /// <summary>
+    /// Walks the facet list from its head and destroys each node after first reading the next link,
+    /// since reading the link after destroying the node would read freed memory.
+    /// </summary>
+    internal unsafe static void _Fac_tidy_m()
+    {
+        std._Fac_node* ptr = null;
+        int num = 0;
+        bool flag = false;
+        RuntimeHelpers.PrepareConstrainedRegions();
+        try
+        {
+            RuntimeHelpers.PrepareConstrainedRegions();
+            try
+            {
+            }
+            finally
+            {
+                dci(num);
+                flag = true;
+            }
+            while (vt != null)
+            {
+                ptr = vt;
+                vt = *(std._Fac_node**)vt;
+                DestroyFacNode(ptr, 1u);
+            }
+        }
+        finally
+        {
+            if (flag)
+            {
+                dcj(num);
+            }
+        }
+    }
+
+    internal unsafe static void* DestroyFacNode(std._Fac_node* A_0, uint A_1)
+    {
+        awi(A_0);
+        if ((A_1 & 1) != 0)
+        {
+            delete(A_0);
+        }
+        return A_0;
+    }
+
+    /// <summary>
+    /// The tidy function is registered only for the first facet, while the list is still empty.
+    /// Each new node is pushed onto the front of the list and points to the previous head.
+    /// </summary>
+    internal unsafe static void RegisterFacet(std.locale.facet* _Fac)
+    {
+        if (vt == null)
+        {
+            _AtModuleExit_m((delegate*<void>)(&_Fac_tidy_m));
+        }
+        std._Fac_node* ptr = (std._Fac_node*)@new(8u);
+        std._Fac_node* ptr2;
+        bool flag = false;
+        try
+        {
+            if (ptr != null)
+            {
+                *(std._Fac_node**)ptr = vt;
+                *(std.locale.facet**)((byte*)ptr + 4) = _Fac;
+                ptr2 = ptr;
+                flag = true;
+            }
+            else
+            {
+                ptr2 = null;
+                flag = true;
+            }
+        }
+        finally
+        {
+            // Frees the node only if filling it was interrupted; a failed allocation leaves the
+            // list head null.
+            if (!flag)
+            {
+                delete(ptr);
+            }
+        }
+        vt = ptr2;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal unsafe static std.bh* AssignStateBlock(std.bh* A_0, std.bh* A_1)
+    {
+        return A_0;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static ModuleHandle GetThisModuleHandle()
+    {
+        return typeof(f.ThisModule).Module.ModuleHandle;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
+    {
+        ModuleHandle moduleHandle = GetThisModuleHandle();
+        RuntimeMethodHandle runtimeMethodHandle = moduleHandle.ResolveMethodHandle((int)methodToken);
+        IntPtr functionPointer = runtimeMethodHandle.GetFunctionPointer();
+        return (delegate*<void*>)functionPointer.ToPointer();
+    }
+
+    internal unsafe static void* DestroyLpf(LpfData* A_0, uint A_1)
+    {
+        ddw(A_0);
+        if ((A_1 & 1) != 0)
+        {
+            delete(A_0);
+        }
+        return A_0;
+    }
+
+    internal unsafe static void ResetShowMode(ODE_SHOW_MODE* A_0)
+    {
+        bcr((BufferSlot*)((byte*)A_0 + 4));
+        *(bool*)A_0 = false;
+    }
+
+    internal unsafe static void SetShowModeFlagOn(ODE_SHOW_MODE* A_0)
+    {
+        *(bool*)((byte*)A_0 + 1) = true;
+    }
+
+    internal unsafe static void SetShowModeFlagOff(ODE_SHOW_MODE* A_0)
+    {
+        *(bool*)((byte*)A_0 + 1) = false;
+    }
+
+    /// <summary>
+    /// Frees each of the three buffers only when it is set and zeroes the pointer after, so calling
+    /// this twice does not free anything twice. The count at offset 12 is always cleared.
+    /// </summary>
+    internal unsafe static void FreeTriangleBuffers(TRIANGLE* A_0)
+    {
+        uint num = *(uint*)A_0;
+        if (num != 0)
+        {
+            free(num);
+            *(int*)A_0 = 0;
+        }
+        uint num2 = *(uint*)((byte*)A_0 + 4);
+        if (num2 != 0)
+        {
+            free(num2);
+            *(int*)((byte*)A_0 + 4) = 0;
+        }
+        uint num3 = *(uint*)((byte*)A_0 + 8);
+        if (num3 != 0)
+        {
+            free(num3);
+            *(int*)((byte*)A_0 + 8) = 0;
+        }
+        *(int*)((byte*)A_0 + 12) = 0;
+    }
+
+    internal unsafe static void ReleaseTriangleBuffers(TRIANGLE* A_0)
+    {
+        uint num = *(uint*)A_0;
+        if (num != 0)
+        {
+            free(num);
+            *(int*)A_0 = 0;
+        }
+        uint num2 = *(uint*)((byte*)A_0 + 4);
+        if (num2 != 0)
+        {
+            free(num2);
+            *(int*)((byte*)A_0 + 4) = 0;
+        }
+        uint num3 = *(uint*)((byte*)A_0 + 8);
+        if (num3 != 0)
+        {
+            free(num3);
+            *(int*)((byte*)A_0 + 8) = 0;
+        }
+        *(int*)((byte*)A_0 + 12) = 0;
+    }
+
+    internal unsafe static void ReleasePolyTexture(POLY_TEX* A_0)
+    {
+        Texture* ptr = *(Texture**)((byte*)A_0 + 8);
+        if (ptr != null)
+        {
+            ddq(ptr);
+            delete(ptr);
+        }
+        *(int*)((byte*)A_0 + 8) = 0;
+    }
+
+    internal unsafe static void* DestroyTexture(Texture* A_0, uint A_1)
+    {
+        ddq(A_0);
+        if ((A_1 & 1) != 0)
+        {
+            delete(A_0);
+        }
+        return A_0;
+    }
+
+    /// <summary>
+    /// Releases the material, the triangles and the texture holder with its texture, nulling each
+    /// pointer so a repeated call skips them.
+    /// </summary>
+    internal unsafe static void ReleasePolyData(POLY_DATA* A_0)
+    {
+        POLY_MATERIAL* ptr = *(POLY_MATERIAL**)A_0;
+        if (ptr != null)
+        {
+            awy(ptr);
+            delete(ptr);
+        }
+        *(int*)A_0 = 0;
+        TRIANGLE* ptr2 = *(TRIANGLE**)((byte*)A_0 + 4);
+        if (ptr2 != null)
+        {
+            FreeTriangleBuffers(ptr2);
+            delete(ptr2);
+        }
+        *(int*)((byte*)A_0 + 4) = 0;
+        POLY_TEX* ptr3 = *(POLY_TEX**)((byte*)A_0 + 8);
+        if (ptr3 != null)
+        {
+            Texture* ptr4 = *(Texture**)((byte*)ptr3 + 8);
+            if (ptr4 != null)
+            {
+                ddq(ptr4);
+                delete(ptr4);
+            }
+            *(int*)((byte*)ptr3 + 8) = 0;
+            delete(ptr3);
+        }
+        *(int*)((byte*)A_0 + 8) = 0;
+        axg(A_0);
+    }
+
+    internal unsafe static void* DestroyPolyMaterial(POLY_MATERIAL* A_0, uint A_1)
+    {
+        awy(A_0);
+        if ((A_1 & 1) != 0)
+        {
+            delete(A_0);
+        }
+        return A_0;
+    }
+
+    internal unsafe static void* DestroyTriangle(TRIANGLE* A_0, uint A_1)
+    {
+        FreeTriangleBuffers(A_0);
+        if ((A_1 & 1) != 0)
+        {
+            delete(A_0);
+        }
+        return A_0;
+    }
+
+    internal unsafe static void* DestroyPolyTexture(POLY_TEX* A_0, uint A_1)
+    {
+        Texture* ptr = *(Texture**)((byte*)A_0 + 8);
+        if (ptr != null)
+        {
+            ddq(ptr);
+            delete(ptr);
+        }
+        *(int*)((byte*)A_0 + 8) = 0;
+        if ((A_1 & 1) != 0)
+        {
+            delete(A_0);
+        }
+        return A_0;
+    }
+
+    /// <summary>
+    /// New frames start with index -1 and both flags set to true.
+    /// </summary>
+    internal unsafe static POLY_FRAME* InitPolyFrame(POLY_FRAME* A_0)
+    {
+        *(int*)A_0 = -1;
+        *(bool*)((byte*)A_0 + 4) = true;
+        *(bool*)((byte*)A_0 + 5) = true;
+        return A_0;
+    }
+
+    internal unsafe static void ResetPolyFrame(POLY_FRAME* A_0)
+    {
+    }
+
+    internal unsafe static void* DestroyPolyData(POLY_DATA* A_0, uint A_1)
+    {
+        ReleasePolyData(A_0);
+        if ((A_1 & 1) != 0)
+        {
+            delete(A_0);
+        }
+        return A_0;
+    }
+
+    internal unsafe static void* DestroyPolyFrameDb(POLY_FRAME_DB* A_0, uint A_1)
+    {
+        axm(A_0);
+        if ((A_1 & 1) != 0)
+        {
+            delete(A_0);
+        }
+        return A_0;
+    }
+
+    internal unsafe static void* DestroyPolyFileDb(POLY_FILE_DB* A_0, uint A_1)
+    {
+        axo(A_0);
+        if ((A_1 & 1) != 0)
+        {
+            delete(A_0);
+        }
+        return A_0;
+    }
+
+    internal unsafe static void ConvertPolyFileDegreesToRadians(POLY_FILE* A_0)
+    {
+        mDeg2R((double*)((byte*)A_0 + 112), *(double*)((byte*)A_0 + 88), *(double*)((byte*)A_0 + 96), *(double*)((byte*)A_0 + 104));
+    }
+
+    internal unsafe static void* DeletePolyFrame(POLY_FRAME* A_0, uint A_1)
+    {
+        if ((A_1 & 1) != 0)
+        {
+            delete(A_0);
+        }
+        return A_0;
+    }
+
+    internal unsafe static void* DestroyPolyFile(POLY_FILE* A_0, uint A_1)
+    {
+        axt(A_0);
+        if ((A_1 & 1) != 0)
+        {
+            delete(A_0);
+        }
+        return A_0;
+    }
+
+    internal unsafe static void ConvertBodyParamDegreesToRadians(BODY_PARAM* A_0)
+    {
+        mDeg2R((double*)((byte*)A_0 + 288), *(double*)((byte*)A_0 + 384), *(double*)((byte*)A_0 + 392), *(double*)((byte*)A_0 + 400));
+    }
+
+    internal unsafe static double* GetBodyJointAxis(BODY_PARAM* A_0)
+    {
+        return (double*)((byte*)A_0 + 144);
+    }
+
+    /// <summary>
+    /// Stores the raw axis and a unit copy at offset 168. Example: the axis (0, 3, 4) has length 5,
+    /// so the unit copy is (0, 0.6, 0.8).
+    /// </summary>
+    internal unsafe static void SetBodyJointAxis(BODY_PARAM* A_0, double* joint_axis)
+    {
+        *(double*)((byte*)A_0 + 144) = *(double*)joint_axis;
+        *(double*)((byte*)A_0 + 152) = *(double*)((byte*)joint_axis + 8);
+        double num = (*(double*)((byte*)A_0 + 160) = *(double*)((byte*)joint_axis + 16));
+        double num2;
+        double num3 = *(double*)((byte*)A_0 + 152);
+        double num4 = (num2 = *(double*)((byte*)A_0 + 144));
+        num4 = Math.Sqrt(num2 * num4 + num3 * num3 + num * num);
+        // An axis of length 0.0001 or less has no usable direction, so the unit axis falls back to
+        // +X instead of dividing by almost zero.
+        if (num4 > 0.0001)
+        {
+            *(double*)((byte*)A_0 + 168) = *(double*)((byte*)A_0 + 144) / num4;
+            *(double*)((byte*)A_0 + 176) = *(double*)((byte*)A_0 + 152) / num4;
+            *(double*)((byte*)A_0 + 184) = *(double*)((byte*)A_0 + 160) / num4;
+        }
+        else
+        {
+            *(double*)((byte*)A_0 + 168) = 1.0;
+            *(double*)((byte*)A_0 + 176) = 0.0;
+            *(double*)((byte*)A_0 + 184) = 0.0;
+        }
+    }
+
+    internal unsafe static void CopyBodyVectorA(BODY_PARAM* A_0)
+    {
+        *(float*)((byte*)A_0 + 560) = *(float*)((byte*)A_0 + 544);
+        *(float*)((byte*)A_0 + 564) = *(float*)((byte*)A_0 + 548);
+        *(float*)((byte*)A_0 + 568) = *(float*)((byte*)A_0 + 552);
+    }
+
+    internal unsafe static void CopyBodyScalarB(BODY_PARAM* A_0)
+    {
+        *(float*)((byte*)A_0 + 572) = *(float*)((byte*)A_0 + 556);
+    }
+
+    /// <summary>
+    /// Clamps the requested angle into the controller's range and stores it in degrees and radians
+    /// (multiplying by π/180, e.g. 90 → 1.5708). When the factor at offset 112 is negative, the
+    /// effective limits are the stored limits scaled by that factor, with min and max swapped; this
+    /// matches GetContMinLimit and GetContMaxLimit.
+    /// </summary>
+    internal unsafe static void ClampContAngle(CONT* A_0, double deg_ref)
+    {
+        double num = ((!(*(double*)((byte*)A_0 + 112) >= 0.0)) ? (*(double*)((byte*)A_0 + 192) * *(double*)((byte*)A_0 + 112)) : (*(double*)((byte*)A_0 + 200)));
+        // The upper bound is applied first and the lower bound second, so if the range is inverted
+        // the lower limit wins.
+        if (deg_ref > num)
+        {
+            deg_ref = ((!(*(double*)((byte*)A_0 + 112) >= 0.0)) ? (*(double*)((byte*)A_0 + 192) * *(double*)((byte*)A_0 + 112)) : (*(double*)((byte*)A_0 + 200)));
+        }
+        double num2 = ((!(*(double*)((byte*)A_0 + 112) >= 0.0)) ? (*(double*)((byte*)A_0 + 200) * *(double*)((byte*)A_0 + 112)) : (*(double*)((byte*)A_0 + 192)));
+        if (deg_ref < num2)
+        {
+            deg_ref = ((!(*(double*)((byte*)A_0 + 112) >= 0.0)) ? (*(double*)((byte*)A_0 + 200) * *(double*)((byte*)A_0 + 112)) : (*(double*)((byte*)A_0 + 192)));
+        }
+        *(double*)((byte*)A_0 + 144) = deg_ref;
+        *(double*)((byte*)A_0 + 152) = deg_ref * 0.017453292519943278;
+    }
+
+    internal unsafe static void SetContRefAngle(CONT* A_0, double ref_deg)
+    {
+        *(double*)((byte*)A_0 + 128) = ref_deg;
+        *(double*)((byte*)A_0 + 136) = ref_deg * 0.017453292519943278;
+    }
+
+    internal unsafe static void SetContDefaultLimits(CONT* A_0)
+    {
+        *(double*)((byte*)A_0 + 176) = 0.01;
+        *(double*)((byte*)A_0 + 184) = 1.0;
+    }
+
+    internal unsafe static void SetContFineLimits(CONT* A_0)
+    {
+        *(double*)((byte*)A_0 + 176) = 0.001;
+        *(double*)((byte*)A_0 + 184) = 0.001;
+    }
+
+    /// <summary>
+    /// The kind value 1 selects the fine step at offset 176; any other kind uses offset 184.
+    /// </summary>
+    internal unsafe static double GetContStep(CONT* A_0)
+    {
+        return (*(int*)A_0 != 1) ? (*(double*)((byte*)A_0 + 184)) : (*(double*)((byte*)A_0 + 176));
+    }
+
+    internal unsafe static double GetContMinLimit(CONT* A_0)
+    {
+        return (!(*(double*)((byte*)A_0 + 112) >= 0.0)) ? (*(double*)((byte*)A_0 + 200) * *(double*)((byte*)A_0 + 112)) : (*(double*)((byte*)A_0 + 192));
+    }
+
+    internal unsafe static double GetContMaxLimit(CONT* A_0)
+    {
+        return (!(*(double*)((byte*)A_0 + 112) >= 0.0)) ? (*(double*)((byte*)A_0 + 192) * *(double*)((byte*)A_0 + 112)) : (*(double*)((byte*)A_0 + 200));
+    }
+
+    /// <summary>
+    /// Rejects an inverted range and any range outside the script bounds once it is divided by the
+    /// offset-176 step; a step of zero makes both divisions infinite or NaN. On failure the stored
+    /// limits are left unchanged.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool TrySetContLimits(CONT* A_0, double min_deg, double max_deg, int ScriptMin, int ScriptMax)
+    {
+        if (min_deg > max_deg)
+        {
+            return false;
+        }
+        if (min_deg / *(double*)((byte*)A_0 + 176) < (double)ScriptMin)
+        {
+            return false;
+        }
+        if (max_deg / *(double*)((byte*)A_0 + 176) > (double)ScriptMax)
+        {
+            return false;
+        }
+        // With a negative factor the limits are stored already multiplied by it and with min and
+        // max swapped. The getters multiply by the factor again, so for the factor -1 they give
+        // back the original min_deg and max_deg.
+        if (*(double*)((byte*)A_0 + 112) >= 0.0)
+        {
+            *(double*)((byte*)A_0 + 192) = min_deg;
+            *(double*)((byte*)A_0 + 200) = max_deg;
+        }
+        else
+        {
+            *(double*)((byte*)A_0 + 192) = *(double*)((byte*)A_0 + 112) * max_deg;
+            *(double*)((byte*)A_0 + 200) = *(double*)((byte*)A_0 + 112) * min_deg;
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// The geometry is destroyed before the body it may be attached to, and each handle is used
+    /// only when it is nonzero.
+    /// </summary>
+    internal unsafe static void ReleaseOdeVar(ODE_VAR* A_0)
+    {
+        uint num = *(uint*)((byte*)A_0 + 4);
+        if (num != 0)
+        {
+            dGeomDestroy(num);
+        }
+        uint num2 = *(uint*)A_0;
+        if (num2 != 0)
+        {
+            dBodyDestroy(num2);
+        }
+    }
+
+    internal unsafe static void* DestroyBodyParam(BODY_PARAM* A_0, uint A_1)
+    {
+        ddx((std.cs*)((byte*)A_0 + 200));
+        if ((A_1 & 1) != 0)
+        {
+            delete(A_0);
+        }
+        return A_0;
+    }
+
+    internal unsafe static void* DestroyPolygon(POLYGON* A_0, uint A_1)
+    {
+        axw(A_0);
+        if ((A_1 & 1) != 0)
+        {
+            delete(A_0);
+        }
+        return A_0;
+    }
+
+    internal unsafe static void* DestroyOdeVar(ODE_VAR* A_0, uint A_1)
+    {
+        uint num = *(uint*)((byte*)A_0 + 4);
+        if (num != 0)
+        {
+            dGeomDestroy(num);
+        }
+        uint num2 = *(uint*)A_0;
+        if (num2 != 0)
+        {
+            dBodyDestroy(num2);
+        }
+        if ((A_1 & 1) != 0)
+        {
+            delete(A_0);
+        }
+        return A_0;
+    }
+
+    internal unsafe static void ReleaseBodyParam(BODY_PARAM* A_0)
+    {
+        ddx((std.cs*)((byte*)A_0 + 200));
+    }
+
+    internal unsafe static void ReleaseShenHandles(SHEN* A_0)
+    {
+        dch(*(int*)((byte*)A_0 + 112));
+        *(int*)((byte*)A_0 + 112) = 0;
+        dch(*(int*)((byte*)A_0 + 116));
+        *(int*)((byte*)A_0 + 116) = 0;
+        dch(*(int*)((byte*)A_0 + 120));
+        *(int*)((byte*)A_0 + 120) = 0;
+        dch(*(int*)((byte*)A_0 + 124));
+        *(int*)((byte*)A_0 + 124) = 0;
+    }
+
+    internal unsafe static void ReleaseBeamParamBody(BEAM_PARAM* A_0)
+    {
+        BODY* ptr = *(BODY**)A_0;
+        if (ptr != null)
+        {
+            aym(ptr);
+            delete(ptr);
+        }
+        *(int*)A_0 = 0;
+    }
+
+    internal unsafe static void* DestroyBody(BODY* A_0, uint A_1)
+    {
+        aym(A_0);
+        if ((A_1 & 1) != 0)
+        {
+            delete(A_0);
+        }
+        return A_0;
+    }
+
+    internal unsafe static void* DestroyBeamParam(BEAM_PARAM* A_0, uint A_1)
+    {
+        BODY* ptr = *(BODY**)A_0;
+        if (ptr != null)
+        {
+            aym(ptr);
+            delete(ptr);
+        }
+        *(int*)A_0 = 0;
+        if ((A_1 & 1) != 0)
+        {
+            delete(A_0);
+        }
+        return A_0;
+    }
+
+    internal unsafe static void ReleaseBeamBody(BEAM* A_0)
+    {
+        BODY* ptr = *(BODY**)((byte*)A_0 + 20);
+        if (ptr != null)
+        {
+            aym(ptr);
+            delete(ptr);
+        }
+        *(int*)((byte*)A_0 + 20) = 0;
+    }
+
+    internal unsafe static void CopyRobotInitPosRot(ROBOT_INIT_POSROT* A_0, ROBOT_INIT_POSROT* src)
+    {
+        *(int*)A_0 = *(int*)src;
+        *(double*)((byte*)A_0 + 8) = *(double*)((byte*)src + 8);
+        *(double*)((byte*)A_0 + 16) = *(double*)((byte*)src + 16);
+        *(double*)((byte*)A_0 + 24) = *(double*)((byte*)src + 24);
+        *(double*)((byte*)A_0 + 32) = *(double*)((byte*)src + 32);
+        *(double*)((byte*)A_0 + 40) = *(double*)((byte*)src + 40);
+        *(double*)((byte*)A_0 + 48) = *(double*)((byte*)src + 48);
+    }
+
+    /// <summary>
+    /// The joint group and dt are set first because SetContactSoftParams reads dt to derive ERP and
+    /// CFM. The later writes then switch the active mode back to bounce (kind 1) with mu 0.5 and
+    /// bounce 0.2, while the soft values stay stored for a later switch to soft mode.
+    /// </summary>
+    internal unsafe static CONTACT_DATA* InitContactData(CONTACT_DATA* A_0, double dt)
+    {
+        *(int*)((byte*)A_0 + 4) = dJointGroupCreate(0);
+        *(double*)((byte*)A_0 + 88) = dt;
+        // Default soft contact with kk ≈ 157913.67 and cc ≈ 1507.96. The ERP and CFM derived here
+        // depend on the dt stored just above.
+        SetContactSoftParams((CONTACT_DATA*)A_0, 0.5, 1E-08, 1E-08, 157913.6704174297, 1507.964473723101);
+        *(int*)A_0 = 1;
+        *(int*)((byte*)A_0 + 8) = 12292;
+        *(double*)((byte*)A_0 + 16) = 0.5;
+        *(double*)((byte*)A_0 + 24) = 0.2;
+        *(double*)((byte*)A_0 + 32) = 0.0;
+        return A_0;
+    }
+
+    internal unsafe static void ReleaseContactJointGroup(CONTACT_DATA* A_0)
+    {
+        dJointGroupDestroy(*(int*)((byte*)A_0 + 4));
+    }
+
+    /// <summary>
+    /// Selects bounce mode (kind 1). Only the friction and bounce fields are written, so the
+    /// soft-mode fields at offsets 40 to 88 keep their last values.
+    /// </summary>
+    internal unsafe static void SetContactBounceParams(CONTACT_DATA* A_0, double mu0, double bouce0, double bounce_vel0)
+    {
+        *(int*)A_0 = 1;
+        *(int*)((byte*)A_0 + 8) = 12292;
+        *(double*)((byte*)A_0 + 16) = mu0;
+        *(double*)((byte*)A_0 + 24) = bouce0;
+        *(double*)((byte*)A_0 + 32) = bounce_vel0;
+    }
+
+    /// <summary>
+    /// Switches the contact to soft mode (kind 2) and derives the constraint terms from the time
+    /// step dt at offset 88, spring kk and damper cc. With h = dt: ERP = h*kk/(h*kk + cc) and CFM =
+    /// 1/(h*kk + cc). Example: h = 0.01, kk = 157913.67, cc = 1507.96 gives h*kk = 1579.14, sum =
+    /// 3087.10, ERP ≈ 0.5115, CFM ≈ 3.24e-4.
+    /// </summary>
+    internal unsafe static void SetContactSoftParams(CONTACT_DATA* A_0, double mu0, double slip10, double slip20, double kk, double cc)
+    {
+        double num2;
+        *(int*)A_0 = 2;
+        *(int*)((byte*)A_0 + 8) = 13080;
+        *(double*)((byte*)A_0 + 16) = mu0;
+        *(double*)((byte*)A_0 + 40) = slip10;
+        *(double*)((byte*)A_0 + 48) = slip20;
+        *(double*)((byte*)A_0 + 72) = kk;
+        *(double*)((byte*)A_0 + 80) = cc;
+        // dt must already be stored at offset 88 before this runs, which is why InitContactData
+        // writes it first; a zero dt makes ERP zero and CFM equal to 1/cc.
+        double num = *(double*)((byte*)A_0 + 88) * kk;
+        num2 = num + cc;
+        // A near-zero denominator (both kk and cc about zero) is replaced by 0.001 so CFM stays
+        // finite; CFM then becomes 1000 and ERP is computed against that floor.
+        if (Math.Abs(num2) < 0.0001)
+        {
+            num2 = 0.001;
+        }
+        *(double*)((byte*)A_0 + 56) = num / num2;
+        *(double*)((byte*)A_0 + 64) = 1.0 / num2;
+    }
+
+    /// <summary>
+    /// Recomputes ERP and CFM from the stored dt, kk and cc by the same formulas as
+    /// SetContactSoftParams. Call it after dt or the spring values change so the derived pair stays
+    /// consistent with them.
+    /// </summary>
+    internal unsafe static void RecomputeContactErp(CONTACT_DATA* A_0)
+    {
+        double num = *(double*)((byte*)A_0 + 88) * *(double*)((byte*)A_0 + 72);
+        double num2 = *(double*)((byte*)A_0 + 80) + num;
+        if (Math.Abs(num2) < 0.0001)
+        {
+            num2 = 0.001;
+        }
+        *(double*)((byte*)A_0 + 56) = num / num2;
+        *(double*)((byte*)A_0 + 64) = 1.0 / num2;
+    }
+
+    internal unsafe static SPACE_GROUPE* InitSpaceGroup(SPACE_GROUPE* A_0, double dt)
+    {
+        CONTACT_DATA* ptr;
+        *(int*)A_0 = 0;
+        *(int*)((byte*)A_0 + 4) = -1;
+        // If allocating the 104-byte block fails, the contact pointer stays null and the group is
+        // left without contact data.
+        CONTACT_DATA* ptr2 = (CONTACT_DATA*)@new(104u);
+        bool flag = false;
+        try
+        {
+            if (ptr2 != null)
+            {
+                ptr = InitContactData(ptr2, dt);
+                flag = true;
+            }
+            else
+            {
+                ptr = null;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete(ptr2);
+            }
+        }
+        *(CONTACT_DATA**)((byte*)A_0 + 8) = ptr;
+        return A_0;
+    }
+
+    /// <summary>
+    /// The space is destroyed only when the offset-4 field is 0 or more; InitSpaceGroup sets it to
+    /// -1, so a group that was never marked keeps its space. The contact joint group is destroyed
+    /// together with its holder.
+    /// </summary>
+    internal unsafe static void ReleaseSpaceGroup(SPACE_GROUPE* A_0)
+    {
+        if (*(int*)((byte*)A_0 + 4) >= 0)
+        {
+            uint num = *(uint*)A_0;
+            if (num != 0)
+            {
+                dSpaceDestroy(num);
+                *(int*)A_0 = 0;
+            }
+        }
+        CONTACT_DATA* ptr = *(CONTACT_DATA**)((byte*)A_0 + 8);
+        if (ptr != null)
+        {
+            dJointGroupDestroy(*(int*)((byte*)ptr + 4));
+            delete(ptr);
+        }
+        *(int*)((byte*)A_0 + 8) = 0;
+    }
+
+    /// <summary>
+    /// Cleanup is turned off on the new hash space, so destroying the space does not destroy the
+    /// geometries inside it; they must be destroyed on their own.
+    /// </summary>
+    internal unsafe static void CreateHashSpace(SPACE_GROUPE* A_0, dxSpace* parent_sp)
+    {
+        dxSpace* ptr = dHashSpaceCreate(parent_sp);
+        *(dxSpace**)A_0 = ptr;
+        dSpaceSetCleanup(ptr, 0);
+    }
+
+    internal unsafe static dxSpace* GetSpaceHandle(SPACE_GROUPE* A_0)
+    {
+        return *(dxSpace**)A_0;
+    }
+
+    internal unsafe static void* DestroyContactData(CONTACT_DATA* A_0, uint A_1)
+    {
+        dJointGroupDestroy(*(int*)((byte*)A_0 + 4));
+        if ((A_1 & 1) != 0)
+        {
+            delete(A_0);
+        }
+        return A_0;
+    }
+
+    /// <summary>
+    /// The end minus start byte distance shifted right by 2 gives the element count for 4-byte
+    /// entries; for example 40 bytes gives 10.
+    /// </summary>
+    internal unsafe static int GetSpaceClassCount(SPACE_CLASS* A_0)
+    {
+        return *(int*)((byte*)A_0 + 16) - *(int*)((byte*)A_0 + 12) >> 2;
+    }
+}
