@@ -239,7 +239,7 @@ namespace LANDARIX
         private FormInfo form_info;
         private System.Windows.Forms.ToolStripMenuItem menuJoyButtonAssign1;
         private System.Windows.Forms.ToolStripMenuItem menuJoyButtonAssign2;
-        private FormLicInput form_lic_input;
+        private FormLicence form_lic_input;
         private bool lorritec = false;
         private System.Windows.Forms.ToolStripMenuItem 光源ToolStripMenuItem;
         private System.ComponentModel.IContainer components;

@@ -1,0 +1,42 @@
+using System;
+using System.Windows.Forms;
+
+namespace LANDARIX
+{
+    public partial class FormInfo : Form
+    {
+        public static int OpenFlg = 0;
+        private System.ComponentModel.Container components = null;
+
+        public FormInfo()
+        {
+            InitializeComponent();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(300, 200);
+            this.Name = "FormInfo";
+            this.Text = "最新情報";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormInfo_FormClosing);
+            this.ResumeLayout(false);
+        }
+
+        private void FormInfo_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            OpenFlg = 0;
+        }
+    }
+}
