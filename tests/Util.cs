@@ -1,0 +1,90 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LANDARIX;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LANDARIX.Tests
+{
+    /// <summary>Reaches the private parts of the forms, and starts and stops the program.</summary>
+    internal static class Util
+    {
+        private const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        internal static T Get<T>(object o, string name)
+        {
+            Type t = o as Type ?? o.GetType();
+            for (; t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, All);
+                if (f != null)
+                {
+                    return (T)f.GetValue(o is Type ? null : o);
+                }
+            }
+            throw new MissingFieldException(name);
+        }
+
+        internal static void Set(object o, string name, object value)
+        {
+            Type t = o as Type ?? o.GetType();
+            t.GetField(name, All).SetValue(o is Type ? null : o, value);
+        }
+
+        internal static object Call(object o, string name, params object[] args)
+        {
+            Type t = o as Type ?? o.GetType();
+            MethodInfo m = t.GetMethods(All).First(x => x.Name == name && x.GetParameters().Length == args.Length);
+            return m.Invoke(o is Type ? null : o, args);
+        }
+
+        /// <summary>Calls an event handler (object sender, EventArgs e).</summary>
+        internal static void Fire(object o, string handler)
+        {
+            Call(o, handler, null, EventArgs.Empty);
+        }
+
+        /// <summary>Starts the program as Program.Main does, and lets it run its first events.</summary>
+        internal static Form1 Start()
+        {
+            var form = new Form1(false);
+            form.Show();
+            Pump();
+            return form;
+        }
+
+        internal static void Pump()
+        {
+            for (int i = 0; i < 5; i++)
+            {
+                Application.DoEvents();
+            }
+        }
+
+        /// <summary>One tick of the main window's timer.</summary>
+        internal static void Tick(Form1 form)
+        {
+            Call(form, "timer1_Tick", null, EventArgs.Empty);
+        }
+
+        internal static T Child<T>(Form1 form) where T : Form
+        {
+            return form.MdiChildren.OfType<T>().FirstOrDefault();
+        }
+
+        /// <summary>Closes every window and the program.</summary>
+        internal static void Stop(Form1 form)
+        {
+            foreach (Form child in form.MdiChildren)
+            {
+                child.Close();
+            }
+            form.Close();
+            form.Dispose();
+            Pump();
+        }
+    }
+}
