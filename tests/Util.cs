@@ -1,3 +1,4 @@
+global using ODE_SIM = MONOGRAPH_GO.PHYSIC.ODE_SIM;
 using System;
 using System.Linq;
 using System.Reflection;
@@ -54,6 +55,12 @@ namespace LANDARIX.Tests
             form.Show();
             Pump();
             return form;
+        }
+
+        /// <summary>The simulator the program built (reflection gives no pointer fields under Mono).</summary>
+        internal static unsafe ODE_SIM* Sim(Form1 form)
+        {
+            return Module1.Sim;
         }
 
         internal static void Pump()

@@ -13,7 +13,7 @@ namespace LANDARIX
         private void SimuInit()
         {
             this.IsMdiContainer = true;
-            string exeDir = Path.GetDirectoryName(typeof(Form1).Assembly.Location);
+            string exeDir = AppDomain.CurrentDomain.BaseDirectory;
             OdeSim = (ODE_SIM*)Module1.@new((uint)sizeof(ODE_SIM));
             fixed (char* dir = exeDir)
             {
@@ -64,6 +64,7 @@ namespace LANDARIX
                 MenuSet(mode);
                 LevelCheckSet(mode);
             }
+            Module1.RobotReload(OdeSim);
             Module1.SimStep(OdeSim);
             CommandWindow();
             this.form_sim.Invalidate();

@@ -169,7 +169,7 @@ namespace LANDARIX
         // 閉じるとき処理
         private void FormMode_FormClosing(object sender, FormClosingEventArgs e)
         {
-
+            OpenFlg = 0;
         }
 
         private void FormMode_Load(object sender, EventArgs e)
