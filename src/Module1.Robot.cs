@@ -163,6 +163,7 @@ internal partial class Module1
         try
         {
             ReadRobotFile(robo, Path.Combine(RobotDir(robo), RobotFileName));
+            OpenSpace(robo);
         }
         catch (Exception ex) when (ex is IOException || ex is FormatException || ex is UnauthorizedAccessException || ex is IndexOutOfRangeException || ex is ArgumentException || ex is OverflowException)
         {
@@ -224,6 +225,7 @@ internal partial class Module1
             FreeSlots(&body->polys, p => DestroyPolyFile((POLY_FILE*)p, 1));
         }
         FreeSlots(&robo->bodies, p => DestroyBodyParam((BODY_PARAM*)p, 1));
+        CloseSpace(robo);
         ddx(&robo->name);
         ddx(&robo->dir);
         ddx(&robo->message);
@@ -295,6 +297,7 @@ internal partial class Module1
         {
             Directory.CreateDirectory(RobotDir(robo));
             File.WriteAllText(Path.Combine(RobotDir(robo), RobotFileName), sb.ToString(), new UTF8Encoding(false));
+            SaveSpace(robo);
         }
         catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
         {

@@ -25,6 +25,7 @@ internal partial class Module1
         sim->pause = 0;
         sim->Reload = (ODE_RELOAD*)@new((uint)sizeof(ODE_RELOAD));
         sim->dg_stage = (DG_STAGE*)@new((uint)sizeof(DG_STAGE));
+        StageDefaults(sim);
         sim->DASHBOARD_ROBOT0_ID = 1;
         sim->DASHBOARD_ROBOT1_ID = 2;
         sim->joy_gazou0 = 0;
@@ -48,6 +49,7 @@ internal partial class Module1
         ClearRobotBuffer(&sim->robots);
         delete(sim->Reload);
         sim->Reload = null;
+        StageFree(sim->dg_stage);
         delete(sim->dg_stage);
         sim->dg_stage = null;
         ddx(&sim->exe_dir);

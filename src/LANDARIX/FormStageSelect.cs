@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace LANDARIX
@@ -7,6 +8,8 @@ namespace LANDARIX
     {
         public static int OpenFlg = 0;
         public unsafe ODE_SIM* OdeSim;
+        private System.Windows.Forms.ListBox listStage;
+        private System.Windows.Forms.Button btnOk;
         private System.ComponentModel.Container components = null;
 
         public FormStageSelect()
@@ -25,14 +28,72 @@ namespace LANDARIX
 
         private void InitializeComponent()
         {
+            this.listStage = new System.Windows.Forms.ListBox();
+            this.btnOk = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            // 
+            // listStage
+            // 
+            this.listStage.FormattingEnabled = true;
+            this.listStage.ItemHeight = 12;
+            this.listStage.Location = new System.Drawing.Point(8, 8);
+            this.listStage.Name = "listStage";
+            this.listStage.Size = new System.Drawing.Size(200, 148);
+            this.listStage.TabIndex = 0;
+            // 
+            // btnOk
+            // 
+            this.btnOk.Location = new System.Drawing.Point(133, 164);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(75, 23);
+            this.btnOk.TabIndex = 1;
+            this.btnOk.Text = "決定";
+            this.btnOk.UseVisualStyleBackColor = true;
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            // 
+            // FormStageSelect
+            // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(300, 200);
+            this.ClientSize = new System.Drawing.Size(216, 195);
+            this.Controls.Add(this.listStage);
+            this.Controls.Add(this.btnOk);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
             this.Name = "FormStageSelect";
+            this.ShowIcon = false;
             this.Text = "ステージ選択";
+            this.Load += new System.EventHandler(this.FormStageSelect_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormStageSelect_FormClosing);
             this.ResumeLayout(false);
+        }
+
+        private unsafe void FormStageSelect_Load(object sender, EventArgs e)
+        {
+            this.listStage.Items.AddRange(Module1.StageNames(OdeSim).ToArray());
+            this.listStage.SelectedItem = std.cs.Get(&OdeSim->dg_stage->name);
+        }
+
+        // 選択したステージを読み込む
+        private unsafe void btnOk_Click(object sender, EventArgs e)
+        {
+            if (this.listStage.SelectedIndex < 0)
+            {
+                Module1.MsgError("ステージを選択してください。");
+                return;
+            }
+            // The stage settings window shows the stage loaded now: it closes (asking to save) first.
+            foreach (FormStage form in this.MdiParent.MdiChildren.OfType<FormStage>().ToList())
+            {
+                form.Close();
+            }
+            string error = Module1.LoadStage(OdeSim, (string)this.listStage.SelectedItem);
+            if (error != null)
+            {
+                Module1.MsgError(error);
+                return;
+            }
+            this.Close();
         }
 
         private void FormStageSelect_FormClosing(object sender, FormClosingEventArgs e)
