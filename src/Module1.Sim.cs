@@ -35,6 +35,7 @@ internal partial class Module1
         {
             robots->push_back(0);
         }
+        ViewInit(sim);
     }
 
     /// <summary>Frees the simulator's contents; the block itself stays for delete.</summary>
@@ -47,6 +48,7 @@ internal partial class Module1
             CloseRobot(i);
         }
         ClearRobotBuffer(&sim->robots);
+        ViewFree(sim);
         delete(sim->Reload);
         sim->Reload = null;
         StageFree(sim->dg_stage);
@@ -83,6 +85,7 @@ internal partial class Module1
             return;
         }
         sim->time += sim->dt;
+        TraceStep(sim);
     }
 
     /// <summary>Sets a NumericUpDown to v, clamped to its range.</summary>

@@ -1,6 +1,27 @@
-/// <summary>The view's parts of the simulator: the trace lines.</summary>
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+
+/// <summary>
+/// The view's parts of the simulator: cameras, light, display modes, the trace lines, screen
+/// captures, and the camera file (data/camera.txt, read and written only here).
+/// </summary>
 internal partial class Module1
 {
+    internal const string CameraFileName = "camera.txt";
+
+    /// <summary>The cameras, numbered as the settings pad's 1 to 5.</summary>
+    internal const int CAM_CENTER = 1;
+    internal const int CAM_FREE = 2;
+    internal const int CAM_ROBOT = 3;
+    internal const int CAM_BIRD = 4;
+    internal const int CAM_BATTLE = 5;
+
+    internal const int TraceLines = 3;
+
     /// <summary>Starts trace line i.</summary>
     internal static unsafe void ddb(int i)
     {
@@ -11,5 +32,270 @@ internal partial class Module1
     internal static unsafe void ddp(int i)
     {
         Sim->trace_on[i] = 0;
+    }
+
+    /// <summary>The view's settings at the start: the defaults, then the camera file if there is one.</summary>
+    internal static unsafe void ViewInit(ODE_SIM* sim)
+    {
+        sim->cam_mode = CAM_CENTER;
+        sim->cam_x = 1.0;
+        sim->cam_z = 0.3;
+        sim->cam_az = 180.0;
+        sim->cam_el = -10.0;
+        sim->cam_fov = 45.0;
+        sim->cam_near = 0.01;
+        sim->cam_far = 100.0;
+        sim->cam_pos_d = 0.01;
+        sim->cam_deg_d = 1.0;
+        sim->cam_offset_x = 0.05;
+        sim->gravity = 1.0;
+        sim->friction = 1.0;
+        sim->shadow = 1;
+        sim->light_x = 0.5;
+        sim->light_y = 0.5;
+        sim->light_z = -1.0;
+        sim->light_r = 1.0;
+        sim->light_g = 1.0;
+        sim->light_b = 1.0;
+        sim->trace_max = 10.0;
+        SetShowModeFlagOn(&sim->show_nominal);
+        ViewLoad(sim);
+    }
+
+    /// <summary>Frees the trace lines.</summary>
+    internal static unsafe void ViewFree(ODE_SIM* sim)
+    {
+        for (int i = 0; i < TraceLines; i++)
+        {
+            TraceClear(sim, i);
+        }
+    }
+
+    internal static unsafe string CameraFile(ODE_SIM* sim)
+    {
+        return Path.Combine(ExeDir(sim), "data", CameraFileName);
+    }
+
+    /// <summary>Writes the camera and light settings. Returns false when they cannot be written.</summary>
+    internal static unsafe bool ViewSave(ODE_SIM* sim)
+    {
+        var sb = new StringBuilder();
+        sb.Append("camera ").Append(sim->cam_mode.ToString(Inv)).Append('\n');
+        sb.Append("position ").Append(string.Join(" ", F(sim->cam_x), F(sim->cam_y), F(sim->cam_z))).Append('\n');
+        sb.Append("direction ").Append(string.Join(" ", F(sim->cam_az), F(sim->cam_el))).Append('\n');
+        sb.Append("lens ").Append(string.Join(" ", F(sim->cam_fov), F(sim->cam_near), F(sim->cam_far))).Append('\n');
+        sb.Append("step ").Append(string.Join(" ", F(sim->cam_pos_d), F(sim->cam_deg_d))).Append('\n');
+        sb.Append("offset ").Append(string.Join(" ", F(sim->cam_offset_x), F(sim->cam_offset_z))).Append('\n');
+        sb.Append("center ").Append(sim->cam_center_show.ToString(Inv)).Append('\n');
+        sb.Append("light ").Append(string.Join(" ", F(sim->light_x), F(sim->light_y), F(sim->light_z))).Append('\n');
+        sb.Append("color ").Append(string.Join(" ", F(sim->light_r), F(sim->light_g), F(sim->light_b))).Append('\n');
+        try
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(CameraFile(sim)));
+            File.WriteAllText(CameraFile(sim), sb.ToString(), new UTF8Encoding(false));
+        }
+        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+        {
+            return false;
+        }
+        return true;
+    }
+
+    /// <summary>Reads the camera file; a damaged line leaves the settings it did not reach as they were.</summary>
+    private static unsafe void ViewLoad(ODE_SIM* sim)
+    {
+        string path = CameraFile(sim);
+        if (!File.Exists(path))
+        {
+            return;
+        }
+        try
+        {
+            foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
+            {
+                string[] w = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                if (w.Length == 0)
+                {
+                    continue;
+                }
+                switch (w[0])
+                {
+                    case "camera":
+                        sim->cam_mode = I(w[1]);
+                        break;
+                    case "position":
+                        sim->cam_x = D(w[1]);
+                        sim->cam_y = D(w[2]);
+                        sim->cam_z = D(w[3]);
+                        break;
+                    case "direction":
+                        sim->cam_az = D(w[1]);
+                        sim->cam_el = D(w[2]);
+                        break;
+                    case "lens":
+                        sim->cam_fov = D(w[1]);
+                        sim->cam_near = D(w[2]);
+                        sim->cam_far = D(w[3]);
+                        break;
+                    case "step":
+                        sim->cam_pos_d = D(w[1]);
+                        sim->cam_deg_d = D(w[2]);
+                        break;
+                    case "offset":
+                        sim->cam_offset_x = D(w[1]);
+                        sim->cam_offset_z = D(w[2]);
+                        break;
+                    case "center":
+                        sim->cam_center_show = I(w[1]);
+                        break;
+                    case "light":
+                        sim->light_x = D(w[1]);
+                        sim->light_y = D(w[2]);
+                        sim->light_z = D(w[3]);
+                        break;
+                    case "color":
+                        sim->light_r = D(w[1]);
+                        sim->light_g = D(w[2]);
+                        sim->light_b = D(w[3]);
+                        break;
+                }
+            }
+        }
+        catch (Exception ex) when (ex is IOException || ex is FormatException || ex is UnauthorizedAccessException || ex is IndexOutOfRangeException || ex is OverflowException)
+        {
+        }
+    }
+
+    /// <summary>Trace line i (0 to 2).</summary>
+    internal static unsafe std.BufferSlot* TraceLine(ODE_SIM* sim, int i)
+    {
+        return &sim->trace0 + i;
+    }
+
+    internal static unsafe void TraceClear(ODE_SIM* sim, int i)
+    {
+        FreeSlots(TraceLine(sim, i), p => delete((void*)p));
+    }
+
+    /// <summary>
+    /// One tick of the trace: each running line takes a sample of the selected robot and lets go
+    /// of the samples older than trace_max seconds.
+    /// </summary>
+    internal static unsafe void TraceStep(ODE_SIM* sim)
+    {
+        ROBOT* robo = sim->selectrobot;
+        if (robo == null || robo->bodies.size() == 0)
+        {
+            return;
+        }
+        // There are no dynamics here, so the ZMP is the centre of mass projected on the ground.
+        double mass = manGetMass(robo);
+        double zx = 0.0, zy = 0.0;
+        for (int i = 0; i < (int)robo->bodies.size(); i++)
+        {
+            BODY_PARAM* b = GetBody(robo, i);
+            zx += b->mass * b->cur_x / mass;
+            zy += b->mass * b->cur_y / mass;
+        }
+        BODY_PARAM* body0 = GetBody(robo, 0);
+        for (int i = 0; i < TraceLines; i++)
+        {
+            if (sim->trace_on[i] == 0)
+            {
+                continue;
+            }
+            std.BufferSlot* line = TraceLine(sim, i);
+            while (line->size() > 0 && ((TRACE_SAMPLE*)(*line)[0])->time < sim->time - sim->trace_max)
+            {
+                delete((void*)(*line)[0]);
+                line->erase(0);
+            }
+            TRACE_SAMPLE* s = (TRACE_SAMPLE*)@new((uint)sizeof(TRACE_SAMPLE));
+            s->time = sim->time;
+            s->body_x = body0->cur_x;
+            s->body_y = body0->cur_y;
+            s->body_z = body0->cur_z;
+            s->zmp_x = zx;
+            s->zmp_y = zy;
+            line->push_back((int)s);
+        }
+    }
+
+    /// <summary>Writes the trace lines as CSV, one sample a row. Returns false when it cannot be written.</summary>
+    internal static unsafe bool TraceSave(ODE_SIM* sim, string path)
+    {
+        var sb = new StringBuilder("line,time[s],body0_x[m],body0_y[m],body0_z[m],zmp_x[m],zmp_y[m]\n");
+        for (int i = 0; i < TraceLines; i++)
+        {
+            std.BufferSlot* line = TraceLine(sim, i);
+            for (int j = 0; j < (int)line->size(); j++)
+            {
+                TRACE_SAMPLE* s = (TRACE_SAMPLE*)(*line)[j];
+                sb.Append(string.Join(",", (i + 1).ToString(Inv), F(s->time), F(s->body_x), F(s->body_y), F(s->body_z), F(s->zmp_x), F(s->zmp_y))).Append('\n');
+            }
+        }
+        try
+        {
+            File.WriteAllText(path, sb.ToString(), new UTF8Encoding(false));
+        }
+        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+        {
+            return false;
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// Writes the distance sensor values as CSV. No window defines a sensor, so the simulator
+    /// holds none and the file has its header only.
+    /// </summary>
+    internal static bool DsensorSave(string path)
+    {
+        try
+        {
+            File.WriteAllText(path, "time[s],sensor,distance[m]\n", new UTF8Encoding(false));
+        }
+        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+        {
+            return false;
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// Reads the view's pixels into the capture (as the renderer reads its frame) and writes them
+    /// as the PNG file name in the capture's folder; returns its path.
+    /// </summary>
+    internal static unsafe string ScreenShotSave(GL_ScreenShot* screenShot, Control view, string name)
+    {
+        int w = view.ClientSize.Width;
+        int h = view.ClientSize.Height;
+        var rect = new Rectangle(0, 0, w, h);
+        if (screenShot->pixels == 0 || screenShot->width != w || screenShot->height != h)
+        {
+            if (screenShot->pixels != 0)
+            {
+                free(screenShot->pixels);
+            }
+            screenShot->pixels = (uint)@new((uint)(w * h * 4));
+            screenShot->width = w;
+            screenShot->height = h;
+        }
+        using (var frame = new Bitmap(w, h, PixelFormat.Format32bppArgb))
+        {
+            view.DrawToBitmap(frame, rect);
+            BitmapData data = frame.LockBits(rect, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            for (int y = 0; y < h; y++)
+            {
+                Buffer.MemoryCopy((byte*)data.Scan0 + y * data.Stride, (byte*)screenShot->pixels + y * w * 4, w * 4, w * 4);
+            }
+            frame.UnlockBits(data);
+        }
+        string path = Path.Combine(std.cs.Get(&screenShot->folder), name + ".png");
+        using (var png = new Bitmap(w, h, w * 4, PixelFormat.Format32bppArgb, (IntPtr)screenShot->pixels))
+        {
+            png.Save(path, ImageFormat.Png);
+        }
+        return path;
     }
 }

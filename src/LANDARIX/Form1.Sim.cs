@@ -68,6 +68,13 @@ namespace LANDARIX
             Module1.SimStep(OdeSim);
             CommandWindow();
             this.form_sim.Invalidate();
+            if (FormScreenCapture.OpenFlg != 0) { this.form_screen_capture.Record(); }
+        }
+
+        /// <summary>The settings pad's 音楽ON/OFF: the music goes on where it was paused, or pauses.</summary>
+        internal void MusicOnOff(bool on)
+        {
+            if (on) { Sound.ResumePause(); } else { Sound.Pause(); }
         }
 
         //******************************************************************************************//
