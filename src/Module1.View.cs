@@ -37,8 +37,16 @@ internal partial class Module1
     /// <summary>The view's settings at the start: the defaults, then the camera file if there is one.</summary>
     internal static unsafe void ViewInit(ODE_SIM* sim)
     {
+        ViewDefaults(sim);
+        SetShowModeFlagOn(&sim->show_nominal);
+        ViewLoad(sim);
+    }
+
+    private static unsafe void ViewDefaults(ODE_SIM* sim)
+    {
         sim->cam_mode = CAM_CENTER;
         sim->cam_x = 1.0;
+        sim->cam_y = 0.0;
         sim->cam_z = 0.3;
         sim->cam_az = 180.0;
         sim->cam_el = -10.0;
@@ -48,6 +56,8 @@ internal partial class Module1
         sim->cam_pos_d = 0.01;
         sim->cam_deg_d = 1.0;
         sim->cam_offset_x = 0.05;
+        sim->cam_offset_z = 0.0;
+        sim->cam_center_show = 0;
         sim->gravity = 1.0;
         sim->friction = 1.0;
         sim->shadow = 1;
@@ -58,8 +68,6 @@ internal partial class Module1
         sim->light_g = 1.0;
         sim->light_b = 1.0;
         sim->trace_max = 10.0;
-        SetShowModeFlagOn(&sim->show_nominal);
-        ViewLoad(sim);
     }
 
     /// <summary>Frees the trace lines.</summary>
@@ -101,7 +109,7 @@ internal partial class Module1
         return true;
     }
 
-    /// <summary>Reads the camera file; a damaged line leaves the settings it did not reach as they were.</summary>
+    /// <summary>Reads the camera file; a damaged file gives the defaults.</summary>
     private static unsafe void ViewLoad(ODE_SIM* sim)
     {
         string path = CameraFile(sim);
@@ -163,6 +171,7 @@ internal partial class Module1
         }
         catch (Exception ex) when (ex is IOException || ex is FormatException || ex is UnauthorizedAccessException || ex is IndexOutOfRangeException || ex is OverflowException)
         {
+            ViewDefaults(sim);
         }
     }
 

@@ -93,6 +93,23 @@ namespace LANDARIX.Tests
         }
 
         [Fact]
+        public void DamagedCameraFileGivesTheDefaults()
+        {
+            File.WriteAllText(CameraFile(), "lens 30 0.1 50\nposition 1 x\n");
+            Form1 form = Util.Start();
+            try
+            {
+                Assert.Equal(45.0, Util.Sim(form)->cam_fov);
+                Assert.Equal(1.0, Util.Sim(form)->cam_x);
+            }
+            finally
+            {
+                Util.Stop(form);
+                File.Delete(CameraFile());
+            }
+        }
+
+        [Fact]
         public void PauseStopsTimeAndResetPutsRobotAndTimeBack()
         {
             Form1 form = Util.Start();

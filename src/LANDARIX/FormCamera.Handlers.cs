@@ -76,7 +76,7 @@ namespace LANDARIX
             panelRot.Visible = free;
             panelNominal.Visible = free;
             panelRobotCam.Visible = OdeSim->cam_mode == Module1.CAM_ROBOT;
-            this.ClientSize = new System.Drawing.Size(free ? 616 : 454, 221);
+            this.ClientSize = new System.Drawing.Size((free ? groupBox2.Right : panelRobotCam.Right) + 16, this.ClientSize.Height);
         }
 
         private unsafe void CamSet(RadioButton rd, int mode)

@@ -163,7 +163,6 @@ namespace LANDARIX
             this.numDirX.Name = "numDirX";
             this.numDirX.Size = new System.Drawing.Size(70, 19);
             this.numDirX.TabIndex = 0;
-            this.numDirX.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numDirX.ValueChanged += new System.EventHandler(this.numDirX_ValueChanged);
             // 
             // numDirY
@@ -176,7 +175,6 @@ namespace LANDARIX
             this.numDirY.Name = "numDirY";
             this.numDirY.Size = new System.Drawing.Size(70, 19);
             this.numDirY.TabIndex = 1;
-            this.numDirY.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numDirY.ValueChanged += new System.EventHandler(this.numDirY_ValueChanged);
             // 
             // numDirZ
@@ -189,7 +187,6 @@ namespace LANDARIX
             this.numDirZ.Name = "numDirZ";
             this.numDirZ.Size = new System.Drawing.Size(70, 19);
             this.numDirZ.TabIndex = 2;
-            this.numDirZ.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numDirZ.ValueChanged += new System.EventHandler(this.numDirZ_ValueChanged);
             // 
             // numColR
@@ -201,7 +198,6 @@ namespace LANDARIX
             this.numColR.Name = "numColR";
             this.numColR.Size = new System.Drawing.Size(70, 19);
             this.numColR.TabIndex = 0;
-            this.numColR.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numColR.ValueChanged += new System.EventHandler(this.numColR_ValueChanged);
             // 
             // numColG
@@ -213,7 +209,6 @@ namespace LANDARIX
             this.numColG.Name = "numColG";
             this.numColG.Size = new System.Drawing.Size(70, 19);
             this.numColG.TabIndex = 1;
-            this.numColG.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numColG.ValueChanged += new System.EventHandler(this.numColG_ValueChanged);
             // 
             // numColB
@@ -225,7 +220,6 @@ namespace LANDARIX
             this.numColB.Name = "numColB";
             this.numColB.Size = new System.Drawing.Size(70, 19);
             this.numColB.TabIndex = 2;
-            this.numColB.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numColB.ValueChanged += new System.EventHandler(this.numColB_ValueChanged);
             // 
             // FormLight
