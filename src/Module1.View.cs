@@ -273,9 +273,9 @@ internal partial class Module1
 
     /// <summary>
     /// Reads the view's pixels into the capture (as the renderer reads its frame) and writes them
-    /// as the PNG file name in the capture's folder; returns its path.
+    /// as the PNG file name in the capture's folder.
     /// </summary>
-    internal static unsafe string ScreenShotSave(GL_ScreenShot* screenShot, Control view, string name)
+    internal static unsafe void ScreenShotSave(GL_ScreenShot* screenShot, Control view, string name)
     {
         int w = view.ClientSize.Width;
         int h = view.ClientSize.Height;
@@ -305,6 +305,5 @@ internal partial class Module1
         {
             png.Save(path, ImageFormat.Png);
         }
-        return path;
     }
 }

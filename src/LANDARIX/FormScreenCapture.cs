@@ -144,7 +144,7 @@ namespace LANDARIX
             {
                 Module1.ScreenShotSave(ScreenShot, view, name);
             }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ExternalException)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ExternalException || ex is ArgumentException)
             {
                 RecStop();
                 Module1.MsgError("画像を保存できません: " + ex.Message);
