@@ -287,7 +287,7 @@ internal partial class Module1
                     shown.Append(((POLY_FRAME*)p->frames[k])->show ? '1' : '0');
                 }
                 sb.Append("poly ").Append(string.Join(" ",
-                    i.ToString(Inv), p->hidden.ToString(Inv),
+                    i.ToString(Inv), p->hidden.ToString(Inv), p->center.ToString(Inv),
                     F(p->pos_x), F(p->pos_y), F(p->pos_z), F(p->rot_x), F(p->rot_y), F(p->rot_z),
                     F(p->col_r), F(p->col_g), F(p->col_b), F(p->zoom_x), F(p->zoom_y), F(p->zoom_z),
                     shown.ToString(), std.cs.Get(&p->file))).Append('\n');
@@ -381,23 +381,24 @@ internal partial class Module1
                 case "poly":
                 {
                     BODY_PARAM* b = GetBody(robo, I(w[1]));
-                    POLY_FILE* p = AddPoly(robo, b, string.Join(" ", w.Skip(16)));
+                    POLY_FILE* p = AddPoly(robo, b, string.Join(" ", w.Skip(17)));
                     p->hidden = I(w[2]);
-                    p->pos_x = D(w[3]);
-                    p->pos_y = D(w[4]);
-                    p->pos_z = D(w[5]);
-                    p->rot_x = D(w[6]);
-                    p->rot_y = D(w[7]);
-                    p->rot_z = D(w[8]);
-                    p->col_r = (float)D(w[9]);
-                    p->col_g = (float)D(w[10]);
-                    p->col_b = (float)D(w[11]);
-                    p->zoom_x = (float)D(w[12]);
-                    p->zoom_y = (float)D(w[13]);
-                    p->zoom_z = (float)D(w[14]);
-                    for (int k = 0; k + 1 < w[15].Length && k < (int)p->frames.size(); k++)
+                    p->center = I(w[3]);
+                    p->pos_x = D(w[4]);
+                    p->pos_y = D(w[5]);
+                    p->pos_z = D(w[6]);
+                    p->rot_x = D(w[7]);
+                    p->rot_y = D(w[8]);
+                    p->rot_z = D(w[9]);
+                    p->col_r = (float)D(w[10]);
+                    p->col_g = (float)D(w[11]);
+                    p->col_b = (float)D(w[12]);
+                    p->zoom_x = (float)D(w[13]);
+                    p->zoom_y = (float)D(w[14]);
+                    p->zoom_z = (float)D(w[15]);
+                    for (int k = 0; k + 1 < w[16].Length && k < (int)p->frames.size(); k++)
                     {
-                        ((POLY_FRAME*)p->frames[k])->show = w[15][k + 1] == '1';
+                        ((POLY_FRAME*)p->frames[k])->show = w[16][k + 1] == '1';
                     }
                     ConvertPolyFileDegreesToRadians(p);
                     break;

@@ -111,6 +111,8 @@ public unsafe partial struct POLY_FILE
     [FieldOffset(32)] public std.BufferSlot frames;
     /// <summary>1 when the polygon is hidden.</summary>
     [FieldOffset(56)] public int hidden;
+    /// <summary>1 when the polygon is placed from the body's centre (センター基準).</summary>
+    [FieldOffset(60)] public int center;
     [FieldOffset(64)] public double pos_x;
     [FieldOffset(72)] public double pos_y;
     [FieldOffset(80)] public double pos_z;

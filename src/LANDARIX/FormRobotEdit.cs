@@ -192,16 +192,18 @@ namespace LANDARIX {
             this.chkRobotFix.CheckedChanged += new System.EventHandler(this.chkRobotFix_CheckedChanged);
         }
         /// <summary>
-        /// When Robo-&gt;error is nonzero, the editor is covered by hidePanel, the polygon tabs are
-        /// cleared and InitView is skipped. Both branches empty panel1 first, so a rebuild never
-        /// appends to old controls.
+        /// Takes the selected robot. When none is open or Robo-&gt;error is nonzero, the editor is
+        /// covered by hidePanel with the reason, the polygon tabs are cleared and InitView is
+        /// skipped. Both branches empty panel1 first, so a rebuild never appends to old controls.
         /// </summary>
         public unsafe void ResetView() {
-            if (Robo->error == 0) {
+            Robo = OdeSim->selectrobot;
+            if (Robo != null && Robo->error == 0) {
                 hidePanel.Visible = false;
                 panel1.Controls.Clear();
                 this.InitView();
             } else {
+                textBoxErrMsg.Text = Robo == null ? "ロボットが開かれていません。" : std.cs.Get(&Robo->message);
                 hidePanel.Visible = true;
                 panel1.Controls.Clear();
                 tabControl1.TabPages.Clear();
@@ -209,8 +211,8 @@ namespace LANDARIX {
         }
         bool IsDataChanged = false;
         /// <summary>
-        /// Dereferenced without a null check in MasAndHeight, ResetView and
-        /// chkRobotFix_CheckedChanged, so it must be set before these run.
+        /// Set by ResetView; dereferenced without a null check in MasAndHeight and
+        /// chkRobotFix_CheckedChanged, which run only while a robot is shown.
         /// </summary>
         unsafe ROBOT* Robo;
 
