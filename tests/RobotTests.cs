@@ -256,6 +256,34 @@ namespace LANDARIX.Tests
         }
 
         [Fact]
+        public void WhenTheSelectedPolygonTabGoesTheNextOneShowsItsPolygon()
+        {
+            Form1 form = Util.Start();
+            try
+            {
+                Module1.OpenRobot(Util.Sim(form), 0, "sample");
+                FormRobotEdit edit = Open<FormRobotEdit>(form, "menuRobotConfig2_Click");
+                Util.Fire(edit, "btnPolyAdd_Click");
+                TabControl tabs = Util.Get<TabControl>(edit, "tabControl1");
+                tabs.SelectedIndex = 0;
+                // What ポリゴン削除 does to the tabs once answered Yes.
+                tabs.TabPages.Remove(tabs.SelectedTab);
+                tabs.SelectedIndex = 0;
+                Util.Call(edit, "tabAreaSet1");
+                ComboBox type = Util.Get<ComboBox>(edit, "comboPolyType");
+                Assert.Same(tabs.SelectedTab, type.Parent);
+                Assert.True(type.Visible);
+                // The polygon left is the new one, though the tick has not yet deleted waist.x.
+                Assert.Equal(-1, Util.Get<ComboBox>(edit, "comboPolyFile").SelectedIndex);
+                Assert.Empty(Util.Get<CheckedListBox>(edit, "checkedListXFrames").Items);
+            }
+            finally
+            {
+                Stop(form);
+            }
+        }
+
+        [Fact]
         public void EditorsRequestIsCarriedOutByTheTick()
         {
             Form1 form = Util.Start();

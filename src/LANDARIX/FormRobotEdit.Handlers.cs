@@ -45,15 +45,24 @@ namespace LANDARIX
             return Module1.GetBody(Robo, BodyID);
         }
 
-        /// <summary>The selected polygon of the selected body, null when none.</summary>
+        /// <summary>
+        /// The polygon of the selected tab, null when none. Each tab keeps its polygon, because
+        /// ポリゴン削除 removes the tab at once and the polygon only at the next tick.
+        /// </summary>
         private unsafe POLY_FILE* Poly()
         {
-            BODY_PARAM* b = Body();
-            if (b == null || PFileID < 0 || PFileID >= (int)b->polys.size())
+            if (Body() == null || tabControl1.SelectedTab == null)
             {
                 return null;
             }
-            return Module1.GetPoly(b, PFileID);
+            return (POLY_FILE*)(int)tabControl1.SelectedTab.Tag;
+        }
+
+        private unsafe void PolyTabAdd(POLY_FILE* p)
+        {
+            TabPage page = new TabPage((tabControl1.TabCount + 1).ToString());
+            page.Tag = (int)p;
+            tabControl1.TabPages.Add(page);
         }
 
         private static double Mm(NumericUpDown num)
@@ -160,9 +169,9 @@ namespace LANDARIX
                 return;
             }
             IsDataChanged = true;
-            Module1.AddPoly(Robo, b, "");
+            POLY_FILE* p = Module1.AddPoly(Robo, b, "");
             DisableEvent();
-            tabControl1.TabPages.Add(b->polys.size().ToString());
+            PolyTabAdd(p);
             tabControl1.SelectedIndex = tabControl1.TabCount - 1;
             btnPolyDel.Enabled = true;
             tabAreaSet1();
@@ -602,7 +611,7 @@ namespace LANDARIX
             tabControl1.TabPages.Clear();
             for (int i = 0; i < (int)b->polys.size(); i++)
             {
-                tabControl1.TabPages.Add((i + 1).ToString());
+                PolyTabAdd(Module1.GetPoly(b, i));
             }
             btnPolyDel.Enabled = tabControl1.TabCount > 0;
             PFileID = -1;
@@ -628,7 +637,8 @@ namespace LANDARIX
         /// </summary>
         private unsafe void tabAreaSet1()
         {
-            PFileID = tabControl1.SelectedIndex;
+            int index = tabControl1.SelectedIndex;
+            PFileID = index;
             POLY_FILE* p = Poly();
             if (p == null)
             {
@@ -639,6 +649,13 @@ namespace LANDARIX
             while (holder != page && holder.Controls.Count > 0)
             {
                 page.Controls.Add(holder.Controls[0]);
+            }
+            // Mono shows a page only when the index changes: after the selected tab is removed
+            // the one taking its index stays hidden.
+            if (tabControl1.Visible && !page.Visible)
+            {
+                tabControl1.SelectedIndex = -1;
+                tabControl1.SelectedIndex = index;
             }
             comboPolyType.SelectedIndex = (int)p->type;
             PolyFileListSet(p);
