@@ -54,6 +54,7 @@ namespace LANDARIX
             // 
             // label1
             // 
+            this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(10, 14);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(80, 12);
@@ -95,6 +96,7 @@ namespace LANDARIX
             // 
             // label2
             // 
+            this.label2.AutoSize = true;
             this.label2.Location = new System.Drawing.Point(10, 41);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(80, 12);
@@ -173,6 +175,7 @@ namespace LANDARIX
             ((System.ComponentModel.ISupportInitialize)(this.numRotY)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numRotZ)).EndInit();
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         private void FormControlEdit_Load(object sender, EventArgs e)
