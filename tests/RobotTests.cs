@@ -65,10 +65,14 @@ namespace LANDARIX.Tests
                 Assert.True(Util.Get<Panel>(edit, "hidePanel").Visible);
                 Assert.Equal("ロボットが開かれていません。", Util.Get<TextBox>(edit, "textBoxErrMsg").Text);
 
+                CheckBox trace = Util.Get<CheckBox>(Open<FormControlPad>(form, "MenuSetting_Click"), "chkTrace");
+                trace.Checked = true;
+
                 FormNewRobot project = Open<FormNewRobot>(form, "MenuProjectRobot_Click");
                 ListBox list = Util.Get<ListBox>(project, "listRobot");
                 list.SelectedItem = "sample";
                 Util.Fire(project, "btnOpen_Click");
+                Assert.False(trace.Checked);
 
                 ROBOT* robo = sim->selectrobot;
                 Assert.True(robo != null && Module1.GetRobot(sim, 0) == robo);
