@@ -171,6 +171,7 @@ internal partial class Module1
             std.cs.Set(&robo->message, "ロボットファイルを読み込めません: " + ex.Message);
             return robo;
         }
+        ServoOpen(robo);
         ResetRobot(robo);
         return robo;
     }
@@ -218,6 +219,7 @@ internal partial class Module1
         {
             return;
         }
+        ServoClose(robo);
         for (int i = 0; i < (int)robo->bodies.size(); i++)
         {
             BODY_PARAM* body = GetBody(robo, i);
@@ -300,6 +302,7 @@ internal partial class Module1
         {
             return false;
         }
+        ServoSave(robo);
         return true;
     }
 
@@ -406,6 +409,7 @@ internal partial class Module1
     /// <summary>Puts every joint back to 0 and the robot where it stands when opened.</summary>
     internal static unsafe void ResetRobot(ROBOT* robo)
     {
+        ServoReset(robo);
         for (int i = 0; i < (int)robo->bodies.size(); i++)
         {
             GetBody(robo, i)->angle = 0.0;

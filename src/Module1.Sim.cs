@@ -81,6 +81,7 @@ internal partial class Module1
             return;
         }
         sim->time += sim->dt;
+        MotionStep(sim);
     }
 
     /// <summary>Sets a NumericUpDown to v, clamped to its range.</summary>
