@@ -358,10 +358,9 @@ internal partial class Module1
         return rows;
     }
 
-    /// <summary>The names of the files of one kind (extension) in the robot's folder.</summary>
-    internal static unsafe List<string> MotionNames(ROBOT* robo, string ext)
+    /// <summary>The names of the files of one kind (extension) in a folder.</summary>
+    internal static List<string> MotionNames(string dir, string ext)
     {
-        string dir = RobotDir(robo);
         if (!Directory.Exists(dir))
         {
             return new List<string>();
