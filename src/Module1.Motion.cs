@@ -45,6 +45,16 @@ internal partial class Module1
         ((ROBOT*)robo)->gyro = on ? 1 : 0;
     }
 
+    /// <summary>A motion window opened with no robot open: its controls stay disabled until it is opened again.</summary>
+    internal static void NonRobot(System.Windows.Forms.Form form)
+    {
+        foreach (System.Windows.Forms.Control c in form.Controls)
+        {
+            c.Enabled = false;
+        }
+        form.Text += "（ロボットを開くと有効になります）";
+    }
+
     //***** 文字列ベクタ（std.cs のセル） *****//
 
     /// <summary>The strings of a vector of std.cs cells, kept with its capacity equal to its size.</summary>

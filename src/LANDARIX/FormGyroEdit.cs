@@ -112,8 +112,7 @@ namespace LANDARIX
             ROBOT* robo = Robo;
             if (robo == null || robo->error != 0)
             {
-                Module1.MsgError("ロボットを開いてからジャイロ制御設定を開いてください。");
-                Close();
+                Module1.NonRobot(this);
                 return;
             }
             Module1.ServoEnsure(robo, OdeSim->dt);

@@ -66,8 +66,7 @@ namespace LANDARIX
             ROBOT* robo = Robo;
             if (robo == null || robo->error != 0)
             {
-                Module1.MsgError("ロボットを開いてからモーションエディタを開いてください。");
-                Close();
+                Module1.NonRobot(this);
                 return;
             }
             Module1.ServoEnsure(robo, OdeSim->dt);

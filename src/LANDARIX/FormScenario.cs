@@ -202,8 +202,7 @@ namespace LANDARIX
         {
             if (Robo == null || Robo->error != 0)
             {
-                Module1.MsgError("ロボットを開いてからモーショングループを開いてください。");
-                Close();
+                Module1.NonRobot(this);
                 return;
             }
             comboMotion.Items.AddRange(Module1.MotionNames(Module1.RobotDir(Robo), Module1.MotionExt).ToArray());
