@@ -114,6 +114,12 @@ namespace LANDARIX.Tests
                 FormPause pause = Open<FormPause>(form, "menuPoseEditor3_Click");
                 AddRow(pause, 300, 3, 3, 3, 3, 3, 3);
                 AddRow(pause, 200, 1, 2, -1, 1, 2, -1);
+                Assert.True((bool)Util.Call(pause, "MotionSave", "m"));
+                Util.Get<System.Collections.IList>(pause, "MotDat").Clear();
+                Assert.True((bool)Util.Call(pause, "MotionLoad", "m"));
+                var grid = Util.Get<DataGridView>(pause, "dataGridView1");
+                Assert.Equal(4, grid.RowCount);
+                Assert.Equal("200", grid[0, 2].Value);
                 Pose(pause, 0, 0, 0, 0, 0, 0);
                 Util.Fire(pause, "btnRun_Click");
                 // 500 ms at 50 ms a tick; the servos (1 degree a tick) keep up with these poses.
@@ -185,6 +191,77 @@ namespace LANDARIX.Tests
                 Assert.Equal(20.0, Module1.GetContMaxLimit(knee), 9);
                 Assert.Equal(-1.0, knee->dir);
                 Assert.Equal(2.5, Module1.GetContStep(knee), 9);
+            }
+            finally
+            {
+                Done(form, dir);
+            }
+        }
+
+        [Fact]
+        public void FkSyncAddsTheDeltaPoseToTheSwitchedOnJoints()
+        {
+            Form1 form = Util.Start();
+            string dir = null;
+            try
+            {
+                OpenCopy(form, out dir);
+                FormPause pause = Open<FormPause>(form, "menuPoseEditor3_Click");
+                var delta = Util.Get<List<NumericUpDown>>(pause, "dltUpDn");
+                delta[1].Value = 5;
+                delta[2].Value = 100;
+                delta[3].Value = -3;
+                Assert.True((bool)Util.Call(pause, "DeltaSave", "d"));
+                Util.Fire(pause, "btnDeltaClear_Click");
+                Assert.Equal(0m, delta[2].Value);
+                var combo = Util.Get<ComboBox>(pause, "cBoxDelta");
+                combo.SelectedIndex = -1;
+                combo.SelectedItem = "d";
+                Assert.Equal(100m, delta[2].Value);
+                Util.Get<List<CheckBox>>(pause, "chkUpDn")[3].Checked = false;
+                Box(pause, 2).Value = 170;
+                Util.Fire(pause, "btnUp_Click");
+                Util.Fire(pause, "btnUp_Click");
+                Assert.Equal(10m, Box(pause, 1).Value);
+                Assert.Equal(180m, Box(pause, 2).Value);
+                Assert.Equal(0m, Box(pause, 3).Value);
+                Util.Fire(pause, "btnDown_Click");
+                Assert.Equal(5m, Box(pause, 1).Value);
+                Util.Fire(pause, "btnDeltaDelete_Click");
+                Assert.Equal(0, combo.Items.Count);
+            }
+            finally
+            {
+                Done(form, dir);
+            }
+        }
+
+        [Fact]
+        public void IkAndGyroSettingsAreSavedAndLoadedBack()
+        {
+            Form1 form = Util.Start();
+            string dir = null;
+            try
+            {
+                ROBOT* robo = OpenCopy(form, out dir);
+                FormPause pause = Open<FormPause>(form, "menuPoseEditor3_Click");
+                Util.Get<ComboBox>(pause, "comboIKmove").SelectedIndex = 4;
+                Util.Get<NumericUpDown>(pause, "numRotY").Value = 2.5m;
+                Assert.True((bool)Util.Call(pause, "IkSave", "k"));
+                Util.Get<ComboBox>(pause, "comboIKmove").SelectedIndex = 3;
+                Assert.Equal("移動パーツが固定パーツと同じです。", Util.Get<TextBox>(pause, "textBox1").Text);
+                Util.Get<NumericUpDown>(pause, "numRotY").Value = 1;
+                Assert.True((bool)Util.Call(pause, "IkLoad", "k"));
+                Assert.Equal(4, Util.Get<ComboBox>(pause, "comboIKmove").SelectedIndex);
+                Assert.Equal(2.5m, Util.Get<NumericUpDown>(pause, "numRotY").Value);
+                FormGyroEdit gyro = Open<FormGyroEdit>(form, "menuGyoroEdit_Click");
+                Util.Get<CheckBox>(gyro, "chkGyro").Checked = true;
+                Assert.Equal(1, robo->gyro);
+                Util.Get<List<NumericUpDown>>(gyro, "GainUpDn")[2].Value = 0.25m;
+                Util.Fire(gyro, "btnSave_Click");
+                robo = Module1.OpenRobot(Util.Sim(form), 0, Path.GetFileName(dir));
+                Assert.Equal(1, robo->gyro);
+                Assert.Equal(0.25, Module1.GetBody(robo, 3)->gyro_gain);
             }
             finally
             {

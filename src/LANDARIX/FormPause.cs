@@ -478,22 +478,26 @@ namespace LANDARIX
             dialogSave1.Dir = RoboDir;
             dialogSave1.Exts = new[] { DeltaExt };
             dialogSave1.FileName = DeltaFname;
-            if (dialogSave1.ShowDialog(this) != DialogResult.OK)
+            if (dialogSave1.ShowDialog(this) == DialogResult.OK && !DeltaSave(dialogSave1.FileName))
             {
-                return;
+                Module1.MsgError("保存できませんでした。");
             }
+        }
+
+        private unsafe bool DeltaSave(string name)
+        {
             MOTION_DATA d = new MOTION_DATA();
             for (int k = 1; k < dltUpDn.Count; k++)
             {
                 d.Ang[k] = (double)dltUpDn[k].Value / Unit(k);
             }
-            if (!Module1.MotionWrite(Robo, FilePath(dialogSave1.FileName, DeltaExt), new List<Module1.MotionRow> { ToRow(d) }))
+            if (!Module1.MotionWrite(Robo, FilePath(name, DeltaExt), new List<Module1.MotionRow> { ToRow(d) }))
             {
-                Module1.MsgError("保存できませんでした。");
-                return;
+                return false;
             }
-            DeltaFname = dialogSave1.FileName;
+            DeltaFname = name;
             DeltaListSet();
+            return true;
         }
 
         private void btnDeltaDelete_Click(object sender, EventArgs e)
