@@ -25,6 +25,7 @@ internal partial class Module1
         sim->pause = 0;
         sim->Reload = (ODE_RELOAD*)@new((uint)sizeof(ODE_RELOAD));
         sim->dg_stage = (DG_STAGE*)@new((uint)sizeof(DG_STAGE));
+        StageDefaults(sim);
         sim->DASHBOARD_ROBOT0_ID = 1;
         sim->DASHBOARD_ROBOT1_ID = 2;
         sim->joy_gazou0 = 0;
@@ -34,6 +35,7 @@ internal partial class Module1
         {
             robots->push_back(0);
         }
+        ViewInit(sim);
     }
 
     /// <summary>Frees the simulator's contents; the block itself stays for delete.</summary>
@@ -46,8 +48,10 @@ internal partial class Module1
             CloseRobot(i);
         }
         ClearRobotBuffer(&sim->robots);
+        ViewFree(sim);
         delete(sim->Reload);
         sim->Reload = null;
+        StageFree(sim->dg_stage);
         delete(sim->dg_stage);
         sim->dg_stage = null;
         ddx(&sim->exe_dir);
@@ -82,6 +86,7 @@ internal partial class Module1
         }
         sim->time += sim->dt;
         MotionStep(sim);
+        TraceStep(sim);
     }
 
     /// <summary>Sets a NumericUpDown to v, clamped to its range.</summary>
