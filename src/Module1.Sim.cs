@@ -49,6 +49,7 @@ internal partial class Module1
         }
         ClearRobotBuffer(&sim->robots);
         ViewFree(sim);
+        CellsSet(&sim->messages, new System.Collections.Generic.List<string>());
         delete(sim->Reload);
         sim->Reload = null;
         StageFree(sim->dg_stage);
