@@ -85,6 +85,7 @@ internal partial class Module1
             return;
         }
         sim->time += sim->dt;
+        MotionStep(sim);
         TraceStep(sim);
     }
 
