@@ -173,6 +173,7 @@ internal partial class Module1
             return robo;
         }
         ServoOpen(robo);
+        JoyOpen(robo);
         ResetRobot(robo);
         return robo;
     }
@@ -221,6 +222,7 @@ internal partial class Module1
             return;
         }
         ServoClose(robo);
+        JoyClose(robo);
         for (int i = 0; i < (int)robo->bodies.size(); i++)
         {
             BODY_PARAM* body = GetBody(robo, i);
@@ -306,6 +308,7 @@ internal partial class Module1
             return false;
         }
         ServoSave(robo);
+        JoySave(robo);
         return true;
     }
 

@@ -36,6 +36,7 @@ internal partial class Module1
             robots->push_back(0);
         }
         ViewInit(sim);
+        GameInit(sim);
     }
 
     /// <summary>Frees the simulator's contents; the block itself stays for delete.</summary>
@@ -87,6 +88,7 @@ internal partial class Module1
         sim->time += sim->dt;
         MotionStep(sim);
         TraceStep(sim);
+        GameStep(sim);
     }
 
     /// <summary>Sets a NumericUpDown to v, clamped to its range.</summary>

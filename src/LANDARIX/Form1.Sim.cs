@@ -63,12 +63,51 @@ namespace LANDARIX
                 OdeSim->mode = mode;
                 MenuSet(mode);
                 LevelCheckSet(mode);
+                Module1.GameMode(OdeSim, mode);
             }
             Module1.RobotReload(OdeSim);
             Module1.SimStep(OdeSim);
+            JoypadStep();
             CommandWindow();
             this.form_sim.Invalidate();
             if (FormScreenCapture.OpenFlg != 0) { this.form_screen_capture.Record(); }
+        }
+
+        /// <summary>
+        /// The keys pressed on the joypads: while the game robot window is open they move and lock
+        /// the robot selection, in a game they run the motions set for them on robot 1 or 2, and
+        /// otherwise joypad 1 drives the robot being designed.
+        /// </summary>
+        private void JoypadStep()
+        {
+            for (int pad = 0; pad < 2; pad++)
+            {
+                int key = Module1.JoyTake(OdeSim, pad);
+                if (key < 0)
+                {
+                    continue;
+                }
+                if (FormGameRobot.OpenFlg != 0)
+                {
+                    if (key == Module1.JOY_UP || key == Module1.JOY_DOWN)
+                    {
+                        int dir = key == Module1.JOY_UP ? 1 : 2;
+                        if (pad == 0) { this.form_game_robot.SelectionChageRobot1(dir); } else { this.form_game_robot.SelectionChageRobot2(dir); }
+                    }
+                    else if (key >= Module1.JOY_BUTTON1)
+                    {
+                        if (pad == 0) { this.form_game_robot.SelectionFinishRobo1(); } else { this.form_game_robot.SelectionFinishRobo2(); }
+                    }
+                }
+                else if (Module1.IsGameRunning(OdeSim->mode))
+                {
+                    Module1.JoyDrive(Module1.GetRobot(OdeSim, pad == 0 ? OdeSim->DASHBOARD_ROBOT0_ID : OdeSim->DASHBOARD_ROBOT1_ID), key);
+                }
+                else if (pad == 0)
+                {
+                    Module1.JoyDrive(OdeSim->selectrobot, key);
+                }
+            }
         }
 
         /// <summary>The settings pad's 音楽ON/OFF: the music goes on where it was paused, or pauses.</summary>

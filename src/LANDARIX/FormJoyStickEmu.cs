@@ -1,8 +1,14 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace LANDARIX
 {
+    /// <summary>
+    /// The on-screen joypad of robot 1 or 2 (no joystick device exists here): its pad picture,
+    /// the four directions and the physical buttons 1 to 4, which the button assignment turns
+    /// into the joypad's buttons.
+    /// </summary>
     public partial class FormJoyStickEmu : Form
     {
         public static int OpenFlg0 = 0;
@@ -10,8 +16,14 @@ namespace LANDARIX
         public unsafe ODE_SIM* OdeSim;
         /// <summary>0 for joypad 1 (robot 1), 1 for joypad 2 (robot 2).</summary>
         public int Index;
-        /// <summary>The pad picture shown.</summary>
+        /// <summary>The pad picture shown (joy_gazou0/1): 0 the blue pad, 1 the red pad.</summary>
         public int Image;
+        private Panel panelPad;
+        private Button btnUp;
+        private Button btnDown;
+        private Button btnLeft;
+        private Button btnRight;
+        private Button[] btnButtons;
         private System.ComponentModel.Container components = null;
 
         public FormJoyStickEmu(int image, int index)
@@ -32,14 +44,72 @@ namespace LANDARIX
 
         private void InitializeComponent()
         {
+            this.panelPad = new System.Windows.Forms.Panel();
+            this.btnUp = new System.Windows.Forms.Button();
+            this.btnDown = new System.Windows.Forms.Button();
+            this.btnLeft = new System.Windows.Forms.Button();
+            this.btnRight = new System.Windows.Forms.Button();
+            this.btnButtons = new System.Windows.Forms.Button[Module1.JoyPhysicalButtons];
+            this.panelPad.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // panelPad
+            // 
+            this.panelPad.Controls.Add(this.btnUp);
+            this.panelPad.Controls.Add(this.btnDown);
+            this.panelPad.Controls.Add(this.btnLeft);
+            this.panelPad.Controls.Add(this.btnRight);
+            this.panelPad.Location = new System.Drawing.Point(0, 0);
+            this.panelPad.Name = "panelPad";
+            this.panelPad.Size = new System.Drawing.Size(260, 130);
+            this.panelPad.TabIndex = 0;
+            this.panelPad.Paint += new System.Windows.Forms.PaintEventHandler(this.panelPad_Paint);
+            // 
+            // btnUp, btnDown, btnLeft, btnRight
+            // 
+            SetKey(this.btnUp, "btnUp", "↑", 48, 18);
+            SetKey(this.btnDown, "btnDown", "↓", 48, 82);
+            SetKey(this.btnLeft, "btnLeft", "←", 16, 50);
+            SetKey(this.btnRight, "btnRight", "→", 80, 50);
+            this.btnUp.Click += new System.EventHandler(this.btnUp_Click);
+            this.btnDown.Click += new System.EventHandler(this.btnDown_Click);
+            this.btnLeft.Click += new System.EventHandler(this.btnLeft_Click);
+            this.btnRight.Click += new System.EventHandler(this.btnRight_Click);
+            // 
+            // btnButtons: the physical buttons 1 to 4, in a diamond
+            // 
+            Point[] at = { new Point(186, 82), new Point(218, 50), new Point(154, 50), new Point(186, 18) };
+            for (int i = 0; i < this.btnButtons.Length; i++)
+            {
+                this.btnButtons[i] = new System.Windows.Forms.Button();
+                SetKey(this.btnButtons[i], "btnButton" + (i + 1), (i + 1).ToString(), at[i].X, at[i].Y);
+                this.btnButtons[i].Tag = i + 1;
+                this.btnButtons[i].Click += new System.EventHandler(this.btnButton_Click);
+                this.panelPad.Controls.Add(this.btnButtons[i]);
+            }
+            // 
+            // FormJoyStickEmu
+            // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(300, 200);
+            this.ClientSize = new System.Drawing.Size(260, 130);
+            this.Controls.Add(this.panelPad);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
             this.Name = "FormJoyStickEmu";
-            this.Text = "ジョイパッド";
+            this.Text = Index == 0 ? "ジョイパッド（ロボット１）" : "ジョイパッド（ロボット２）";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormJoyStickEmu_FormClosing);
+            this.panelPad.ResumeLayout(false);
             this.ResumeLayout(false);
+        }
+
+        private static void SetKey(Button b, string name, string text, int x, int y)
+        {
+            b.Location = new System.Drawing.Point(x, y);
+            b.Name = name;
+            b.Size = new System.Drawing.Size(30, 30);
+            b.Text = text;
+            b.UseVisualStyleBackColor = true;
         }
 
         private void FormJoyStickEmu_FormClosing(object sender, FormClosingEventArgs e)
@@ -52,6 +122,46 @@ namespace LANDARIX
             {
                 OpenFlg1 = 0;
             }
+        }
+
+        /// <summary>The pad picture: the pad's body in its colour, with a cross and a button circle.</summary>
+        private void panelPad_Paint(object sender, PaintEventArgs e)
+        {
+            Color body = Image == 0 ? Color.SteelBlue : Color.IndianRed;
+            using (var brush = new SolidBrush(body))
+            using (var dark = new SolidBrush(ControlPaint.Dark(body)))
+            {
+                e.Graphics.FillEllipse(brush, 4, 4, 120, 120);
+                e.Graphics.FillEllipse(brush, 136, 4, 120, 120);
+                e.Graphics.FillRectangle(brush, 60, 24, 140, 80);
+                e.Graphics.FillRectangle(dark, 46, 48, 34, 34);
+                e.Graphics.FillEllipse(dark, 150, 14, 102, 102);
+            }
+        }
+
+        private unsafe void btnUp_Click(object sender, EventArgs e)
+        {
+            Module1.JoyPress(OdeSim, Index, Module1.JOY_UP);
+        }
+
+        private unsafe void btnDown_Click(object sender, EventArgs e)
+        {
+            Module1.JoyPress(OdeSim, Index, Module1.JOY_DOWN);
+        }
+
+        private unsafe void btnLeft_Click(object sender, EventArgs e)
+        {
+            Module1.JoyPress(OdeSim, Index, Module1.JOY_LEFT);
+        }
+
+        private unsafe void btnRight_Click(object sender, EventArgs e)
+        {
+            Module1.JoyPress(OdeSim, Index, Module1.JOY_RIGHT);
+        }
+
+        private unsafe void btnButton_Click(object sender, EventArgs e)
+        {
+            Module1.JoyPressButton(OdeSim, Index, (int)((Button)sender).Tag);
         }
     }
 }
