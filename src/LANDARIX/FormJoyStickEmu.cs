@@ -124,18 +124,22 @@ namespace LANDARIX
             }
         }
 
-        /// <summary>The pad picture: the pad's body in its colour, with a cross and a button circle.</summary>
+        /// <summary>The pad picture: the pad's body in its colour, with the cross and the button circle under the keys.</summary>
         private void panelPad_Paint(object sender, PaintEventArgs e)
         {
             Color body = Image == 0 ? Color.SteelBlue : Color.IndianRed;
+            Rectangle cross = Rectangle.FromLTRB(btnLeft.Right, btnUp.Bottom, btnRight.Left, btnDown.Top);
+            Rectangle buttons = Rectangle.FromLTRB(btnButtons[2].Left, btnButtons[3].Top, btnButtons[1].Right, btnButtons[0].Bottom);
+            Rectangle left = Rectangle.Inflate(cross, cross.Width * 3 / 2, cross.Height * 3 / 2);
+            Rectangle right = Rectangle.Inflate(buttons, buttons.Width / 6, buttons.Height / 6);
             using (var brush = new SolidBrush(body))
             using (var dark = new SolidBrush(ControlPaint.Dark(body)))
             {
-                e.Graphics.FillEllipse(brush, 4, 4, 120, 120);
-                e.Graphics.FillEllipse(brush, 136, 4, 120, 120);
-                e.Graphics.FillRectangle(brush, 60, 24, 140, 80);
-                e.Graphics.FillRectangle(dark, 46, 48, 34, 34);
-                e.Graphics.FillEllipse(dark, 150, 14, 102, 102);
+                e.Graphics.FillEllipse(brush, left);
+                e.Graphics.FillEllipse(brush, right);
+                e.Graphics.FillRectangle(brush, Rectangle.FromLTRB(left.Left + left.Width / 2, left.Top + left.Height / 4, right.Left + right.Width / 2, left.Bottom - left.Height / 4));
+                e.Graphics.FillRectangle(dark, cross);
+                e.Graphics.FillEllipse(dark, buttons);
             }
         }
 
