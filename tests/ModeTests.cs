@@ -143,7 +143,7 @@ namespace LANDARIX.Tests
                 open[0].Close();
                 Assert.Equal(0, (int)window.GetField("OpenFlg").GetValue(null));
                 Util.Fire(form, handler);
-                Assert.Single(form.MdiChildren.Where(f => f.GetType() == window && !f.IsDisposed));
+                Assert.Single(form.MdiChildren, f => f.GetType() == window && !f.IsDisposed);
             }
             finally
             {

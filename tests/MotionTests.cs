@@ -228,7 +228,7 @@ namespace LANDARIX.Tests
                 Util.Fire(pause, "btnDown_Click");
                 Assert.Equal(5m, Box(pause, 1).Value);
                 Util.Fire(pause, "btnDeltaDelete_Click");
-                Assert.Equal(0, combo.Items.Count);
+                Assert.Empty(combo.Items);
             }
             finally
             {

@@ -9,9 +9,9 @@ namespace LANDARIX
     public partial class DialogLoad : Form
     {
         private System.ComponentModel.Container components = null;
-        private Label label1;
+        protected Label label1;
         private ListBox listFiles;
-        private Button btnOK;
+        protected Button btnOK;
         private Button btnCancel;
 
         /// <summary>The folder and the extensions offered, then the name and extension chosen.</summary>
