@@ -31,7 +31,12 @@ internal partial class Module1
     /// <summary>The robot folders, by name.</summary>
     internal static unsafe List<string> RobotNames(ODE_SIM* sim)
     {
-        string root = RobotRoot(sim);
+        return FolderNames(RobotRoot(sim));
+    }
+
+    /// <summary>The folders in root, by name; none when root is missing.</summary>
+    internal static List<string> FolderNames(string root)
+    {
         if (!Directory.Exists(root))
         {
             return new List<string>();

@@ -32,28 +32,10 @@ internal partial class Module1
         return Path.Combine(ExeDir(sim), "data", "stage");
     }
 
-    /// <summary>The stage folders, by name; with type 0 or more, only the stages of that type.</summary>
-    internal static unsafe List<string> StageNames(ODE_SIM* sim, int type = -1)
+    /// <summary>The stage folders, by name.</summary>
+    internal static unsafe List<string> StageNames(ODE_SIM* sim)
     {
-        string root = StageRoot(sim);
-        if (!Directory.Exists(root))
-        {
-            return new List<string>();
-        }
-        return Directory.GetDirectories(root).Select(Path.GetFileName)
-            .Where(n => type < 0 || StageFileType(Path.Combine(root, n, StageFileName)) == type)
-            .OrderBy(n => n, StringComparer.Ordinal).ToList();
-    }
-
-    /// <summary>The type line of a stage file, -1 when it cannot be read.</summary>
-    private static int StageFileType(string path)
-    {
-        if (!File.Exists(path))
-        {
-            return -1;
-        }
-        string line = File.ReadLines(path, Encoding.UTF8).FirstOrDefault(l => l.StartsWith("type "));
-        return line != null && int.TryParse(line.Substring(5).Trim(), out int type) ? type : -1;
+        return FolderNames(StageRoot(sim));
     }
 
     internal static unsafe string StageDir(DG_STAGE* st)

@@ -84,8 +84,6 @@ namespace LANDARIX.Tests
                 Assert.Equal(100, st->robo0.hp);
                 Assert.True(Module1.SaveStage(st));
                 Assert.Equal(saved, File.ReadAllText(Path.Combine(dir, Module1.StageFileName)));
-                Assert.Contains(name, Module1.StageNames(sim, Module1.STAGE_TYPE_DASH));
-                Assert.DoesNotContain(name, Module1.StageNames(sim, Module1.STAGE_TYPE_BATTLE));
             }
             finally
             {
