@@ -45,14 +45,26 @@ internal partial class Module1
         ((ROBOT*)robo)->gyro = on ? 1 : 0;
     }
 
-    /// <summary>A motion window opened with no robot open: its controls stay disabled until it is opened again.</summary>
+    private const string NonRobotText = "（ロボットを開くと有効になります）";
+
+    /// <summary>A motion window opened with no robot open: its controls stay disabled until a robot opens (NonRobotClear).</summary>
     internal static void NonRobot(System.Windows.Forms.Form form)
     {
         foreach (System.Windows.Forms.Control c in form.Controls)
         {
             c.Enabled = false;
         }
-        form.Text += "（ロボットを開くと有効になります）";
+        form.Text += NonRobotText;
+    }
+
+    /// <summary>Undoes NonRobot before a window's Load builds it again for the robot now open.</summary>
+    internal static void NonRobotClear(System.Windows.Forms.Form form)
+    {
+        foreach (System.Windows.Forms.Control c in form.Controls)
+        {
+            c.Enabled = true;
+        }
+        form.Text = form.Text.Replace(NonRobotText, "");
     }
 
     //***** 文字列ベクタ（std.cs のセル） *****//

@@ -65,14 +65,11 @@ namespace LANDARIX.Tests
                 Assert.True(Util.Get<Panel>(edit, "hidePanel").Visible);
                 Assert.Equal("ロボットが開かれていません。", Util.Get<TextBox>(edit, "textBoxErrMsg").Text);
 
-                CheckBox trace = Util.Get<CheckBox>(Open<FormControlPad>(form, "MenuSetting_Click"), "chkTrace");
-                trace.Checked = true;
 
                 FormNewRobot project = Open<FormNewRobot>(form, "MenuProjectRobot_Click");
                 ListBox list = Util.Get<ListBox>(project, "listRobot");
                 list.SelectedItem = "sample";
                 Util.Fire(project, "btnOpen_Click");
-                Assert.False(trace.Checked);
 
                 ROBOT* robo = sim->selectrobot;
                 Assert.True(robo != null && Module1.GetRobot(sim, 0) == robo);
@@ -156,6 +153,71 @@ namespace LANDARIX.Tests
             {
                 Stop(form);
                 Delete(sim, name);
+            }
+        }
+
+        [Fact]
+        public void WindowsOpenedBeforeAnyRobotComeOntoEachRobotOpened()
+        {
+            Form1 form = Util.Start();
+            ODE_SIM* sim = Util.Sim(form);
+            string copy = CopySample(sim);
+            string name = "robottest_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            try
+            {
+                File.WriteAllText(Path.Combine(Module1.RobotRoot(sim), copy, "walk" + Module1.MotionExt), "");
+                File.WriteAllText(Path.Combine(Module1.RobotRoot(sim), copy, Module1.JoystickFileName), "key 0 walk\n");
+                FormPause pause = Open<FormPause>(form, "menuPoseEditor3_Click");
+                FormServoEdit servo = Open<FormServoEdit>(form, "menuServoEdit2_Click");
+                FormGyroEdit gyro = Open<FormGyroEdit>(form, "menuGyoroEdit_Click");
+                FormSpace space = Open<FormSpace>(form, "menuSpace_Click");
+                FormJoystickEdit joy = Open<FormJoystickEdit>(form, "menuJoystickEdit3_Click");
+                FormScenario group = Open<FormScenario>(form, "menuPoseGroupeEditor3_Click");
+                FormNewRobot project = Open<FormNewRobot>(form, "MenuProjectRobot_Click");
+                Util.Get<ListBox>(project, "listRobot").SelectedItem = copy;
+                Util.Fire(project, "btnOpen_Click");
+                Util.Get<TextBox>(project, "textName").Text = name;
+                Util.Fire(project, "btnNew_Click");
+
+                Assert.Equal(new[] { "0:body0" }, Util.Get<ComboBox>(pause, "comboIKmove").Items.Cast<string>());
+                Assert.Empty(Util.Get<ComboBox>(servo, "comboJoint").Items);
+                Assert.Empty(Util.Get<System.Collections.Generic.List<NumericUpDown>>(gyro, "GainUpDn"));
+                Util.Fire(space, "btnAdd_Click");
+                Assert.Equal(new[] { "0:body0" }, Util.Get<CheckedListBox>(space, "listBody").Items.Cast<string>());
+                Util.Fire(joy, "btnSave_Click");
+                Assert.Equal("", File.ReadAllText(Path.Combine(Module1.RobotRoot(sim), name, Module1.JoystickFileName)));
+                Assert.Empty(Util.Get<ComboBox>(group, "comboMotion").Items);
+            }
+            finally
+            {
+                Stop(form);
+                Delete(sim, copy);
+                Delete(sim, name);
+            }
+        }
+
+        [Fact]
+        public void OpeningARobotStopsTheRunningTraceLines()
+        {
+            Form1 form = Util.Start();
+            try
+            {
+                ODE_SIM* sim = Util.Sim(form);
+                FormControlPad pad = Open<FormControlPad>(form, "MenuSetting_Click");
+                CheckBox trace = Util.Get<CheckBox>(pad, "chkTrace");
+                trace.Checked = true;
+                Util.Get<RadioButton>(pad, "rdTraceG").Checked = true;
+                trace.Checked = true;
+                FormNewRobot project = Open<FormNewRobot>(form, "MenuProjectRobot_Click");
+                Util.Get<ListBox>(project, "listRobot").SelectedItem = "sample";
+                Util.Fire(project, "btnOpen_Click");
+                Util.Get<RadioButton>(pad, "rdTraceR").Checked = true;
+                Assert.False(trace.Checked);
+                Assert.True(sim->trace_on[0] == 0 && sim->trace_on[1] == 0);
+            }
+            finally
+            {
+                Stop(form);
             }
         }
 

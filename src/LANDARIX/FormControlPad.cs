@@ -699,8 +699,8 @@ namespace LANDARIX
 		
 		//ロボット読み込み時のコントロールボタン処理
 		public void RobotOpenInit(){
-            // Handlers are detached first so that unchecking the trace box here does not run
-            // chkTrace_CheckedChanged and call Module1.ddp.
+            // FormNewRobot.RobotOpened has stopped the trace lines; handlers are detached so that
+            // unchecking the trace box here only shows it.
             DisableEvent();
 			chkTrace.Checked=false;
             EnableEvent();

@@ -154,6 +154,14 @@ namespace LANDARIX
             OpenFlg = 0;
         }
 
+        /// <summary>Built again, as Load builds it, for the robot now open.</summary>
+        public void ResetView()
+        {
+            Module1.NonRobotClear(this);
+            panelGain.Controls.Clear();
+            FormGyroEdit_Load(this, EventArgs.Empty);
+        }
+
         private unsafe void chkGyro_CheckedChanged(object sender, EventArgs e)
         {
             Module1.ddd((int)Robo, chkGyro.Checked);

@@ -126,6 +126,19 @@ namespace LANDARIX
             }
         }
 
+        /// <summary>Built again, as Load builds it, for the robot now open; what was changed belonged to the robot before.</summary>
+        public void ResetView()
+        {
+            Module1.NonRobotClear(this);
+            IsDataChanged = false;
+            foreach (ComboBox combo in comboKeys)
+            {
+                combo.SelectedIndexChanged -= new System.EventHandler(this.comboKey_SelectedIndexChanged);
+                combo.Items.Clear();
+            }
+            FormJoystickEdit_Load(this, EventArgs.Empty);
+        }
+
         /// <summary>Asks whether to save what was changed.</summary>
         private unsafe void FormJoystickEdit_FormClosing(object sender, FormClosingEventArgs e)
         {

@@ -153,7 +153,7 @@ namespace LANDARIX
             RobotOpened();
         }
 
-        /// <summary>The open windows that show the robot take the one now open.</summary>
+        /// <summary>The open windows that show the robot take the one now open; the trace lines stop.</summary>
         private void RobotOpened()
         {
             Form[] children = this.MdiParent.MdiChildren;
@@ -163,7 +163,31 @@ namespace LANDARIX
             }
             foreach (FormPause form in children.OfType<FormPause>())
             {
-                form.ChangeMinMax();
+                form.ResetView();
+            }
+            foreach (FormServoEdit form in children.OfType<FormServoEdit>())
+            {
+                form.ResetView();
+            }
+            foreach (FormGyroEdit form in children.OfType<FormGyroEdit>())
+            {
+                form.ResetView();
+            }
+            foreach (FormSpace form in children.OfType<FormSpace>())
+            {
+                form.ResetView();
+            }
+            foreach (FormJoystickEdit form in children.OfType<FormJoystickEdit>())
+            {
+                form.ResetView();
+            }
+            foreach (FormScenario form in children.OfType<FormScenario>())
+            {
+                form.ResetView();
+            }
+            for (int i = 0; i < Module1.TraceLines; i++)
+            {
+                Module1.ddp(i);
             }
             foreach (FormControlPad form in children.OfType<FormControlPad>())
             {

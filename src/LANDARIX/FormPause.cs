@@ -122,6 +122,22 @@ namespace LANDARIX
             EnableEvent();
         }
 
+        /// <summary>Built again, as Load builds it, for the robot now open; the motion and file names of the robot before are dropped.</summary>
+        public void ResetView()
+        {
+            Module1.NonRobotClear(this);
+            panelFK.Controls.Clear();
+            panelFKsync.Controls.Clear();
+            panelFKopt.Controls.Clear();
+            comboIKfix1.Items.Clear();
+            comboIKfix2.Items.Clear();
+            comboIKmove.Items.Clear();
+            MotDat.Clear();
+            NowFname = IkFname = DeltaFname = null;
+            IsDataChanged = false;
+            FormPause_Load(this, EventArgs.Empty);
+        }
+
         private Label JointLabel(Panel panel, int y, string text)
         {
             Label label = new Label();

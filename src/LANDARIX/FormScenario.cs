@@ -217,6 +217,16 @@ namespace LANDARIX
             OpenFlg = 0;
         }
 
+        /// <summary>Built again, as Load builds it, for the robot now open: no group, the robot's motions to choose.</summary>
+        public void ResetView()
+        {
+            Module1.NonRobotClear(this);
+            comboMotion.Items.Clear();
+            listMotion.Items.Clear();
+            GroupSet(null);
+            FormScenario_Load(this, EventArgs.Empty);
+        }
+
         private void btnAdd_Click(object sender, EventArgs e)
         {
             if (comboMotion.SelectedItem != null)

@@ -350,6 +350,14 @@ namespace LANDARIX
             OpenFlg = 0;
         }
 
+        /// <summary>Built again, as Load builds it, for the robot now open.</summary>
+        public void ResetView()
+        {
+            Module1.NonRobotClear(this);
+            comboJoint.Items.Clear();
+            FormServoEdit_Load(this, EventArgs.Empty);
+        }
+
         /// <summary>Shows the servo of the chosen joint.</summary>
         private unsafe void comboJoint_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -374,6 +374,14 @@ namespace LANDARIX
             this.GroupListReset(0);
         }
 
+        /// <summary>Built again, as Load builds it, for the robot now open.</summary>
+        public void ResetView()
+        {
+            Module1.NonRobotClear(this);
+            this.listBody.Items.Clear();
+            this.FormSpace_Load(this, EventArgs.Empty);
+        }
+
         /// <summary>One row a contact group; the row select (or the last) shows its group.</summary>
         private unsafe void GroupListReset(int select)
         {
