@@ -7,7 +7,8 @@ using System.Text;
 /// The games: the joypads (their keys, their button assignment in data/joypad.txt, and the motion
 /// each key runs, in joystick.txt of the robot folder), and a running battle or dash, which the
 /// tick moves on: a battle's rounds end at the stage's time limit (2021 the next, 204 after the
-/// last), a dash ends when the goal area's target body is inside the area (304). Rules that need
+/// last), a dash ends when the goal area's target body is inside the area (304), or at the stage's
+/// time limit, back to the dash selection (301). Rules that need
 /// contacts (ring-out, downs, hits) are not here: the physics stand-in reports none.
 /// </summary>
 internal partial class Module1
@@ -190,7 +191,8 @@ internal partial class Module1
 
     /// <summary>
     /// A mode taken by the tick: a game that starts (202, 302) or a round that starts (2021) sets
-    /// the robots on the stage at their initial poses and the time to 0.
+    /// the robots on the stage at their initial poses and the time to 0; a game that starts takes
+    /// the stage's gravity, friction (its contact of everything) and camera.
     /// </summary>
     internal static unsafe void GameMode(ODE_SIM* sim, int mode)
     {
@@ -201,6 +203,12 @@ internal partial class Module1
         sim->game_round = mode == MONOGRAPH_CONFIG.MODE_BATTLE_NEXT ? sim->game_round + 1 : 1;
         sim->time = 0.0;
         sim->round_start = 0.0;
+        if (mode != MONOGRAPH_CONFIG.MODE_BATTLE_NEXT)
+        {
+            sim->gravity = sim->dg_stage->gravity;
+            sim->friction = ((CONTACT_DATA*)sim->dg_stage->contact_all)->mu;
+            sim->cam_mode = StageCameras[sim->dg_stage->camera];
+        }
         for (int which = 0; which < 2; which++)
         {
             int id = which == 0 ? sim->DASHBOARD_ROBOT0_ID : sim->DASHBOARD_ROBOT1_ID;
@@ -233,6 +241,11 @@ internal partial class Module1
         {
             SimMessage(sim, "ゴール " + sim->time.ToString("f2") + "[s]");
             sim->mode_flg = MONOGRAPH_CONFIG.MODE_DASH_GOAL;
+        }
+        else if (sim->mode == MONOGRAPH_CONFIG.MODE_DASH_RUN && st->time_limit > 0 && sim->time >= st->time_limit)
+        {
+            SimMessage(sim, "タイムオーバー");
+            sim->mode_flg = MONOGRAPH_CONFIG.MODE_GAMEDASH;
         }
     }
 

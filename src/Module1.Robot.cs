@@ -566,27 +566,40 @@ internal partial class Module1
         for (int i = 0; i < (int)robo->bodies.size(); i++)
         {
             BODY_PARAM* b = GetBody(robo, i);
-            double half;
-            double zx = Math.Abs(b->R[8]), zy = Math.Abs(b->R[9]), zz = Math.Abs(b->R[10]);
-            switch (b->type)
-            {
-                case 0:
-                    half = 0.5 * (zx * b->size_x + zy * b->size_y + zz * b->size_z);
-                    break;
-                case 1:
-                    half = b->radius;
-                    break;
-                case 2:
-                    half = 0.5 * zz * b->length + b->radius;
-                    break;
-                default:
-                    half = 0.5 * zz * b->length + b->radius * Math.Sqrt(Math.Max(0.0, 1 - zz * zz));
-                    break;
-            }
+            double half = BodyHalfZ(b, b->R);
             top = Math.Max(top, b->pos_z + half);
             bottom = Math.Min(bottom, b->pos_z - half);
         }
         robo->height = top > bottom ? top - bottom : 0.0;
+    }
+
+    /// <summary>Half the body's extent along Z when it is turned by R, from its size.</summary>
+    private static unsafe double BodyHalfZ(BODY_PARAM* b, double* R)
+    {
+        double zx = Math.Abs(R[8]), zy = Math.Abs(R[9]), zz = Math.Abs(R[10]);
+        switch (b->type)
+        {
+            case 0:
+                return 0.5 * (zx * b->size_x + zy * b->size_y + zz * b->size_z);
+            case 1:
+                return b->radius;
+            case 2:
+                return 0.5 * zz * b->length + b->radius;
+            default:
+                return 0.5 * zz * b->length + b->radius * Math.Sqrt(Math.Max(0.0, 1 - zz * zz));
+        }
+    }
+
+    /// <summary>The robot's lowest point in its current pose: the bottom of its lowest body.</summary>
+    internal static unsafe double RobotBottom(ROBOT* robo)
+    {
+        double bottom = double.MaxValue;
+        for (int i = 0; i < (int)robo->bodies.size(); i++)
+        {
+            BODY_PARAM* b = GetBody(robo, i);
+            bottom = Math.Min(bottom, b->cur_z - BodyHalfZ(b, b->curR));
+        }
+        return bottom;
     }
 
     /// <summary>Sets which body carries the robot camera.</summary>

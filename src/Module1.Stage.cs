@@ -23,6 +23,9 @@ internal partial class Module1
     internal const int GOAL_ROBOT2 = 1;
     internal const int GOAL_STAGE = 2;
 
+    /// <summary>The cameras (CAM_*) in the order of the stage's 使用カメラ items.</summary>
+    private static readonly int[] StageCameras = { CAM_CENTER, CAM_FREE, CAM_ROBOT, CAM_BATTLE, CAM_BIRD };
+
     /// <summary>The game figures in DG_STAGE order, as the stage file names them.</summary>
     private static readonly string[] FigKeys = { "waku", "timer", "life", "down", "str", "str1", "str2", "str3" };
 
@@ -194,12 +197,22 @@ internal partial class Module1
         return Directory.GetFiles(dir, "*.png").Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToList();
     }
 
-    /// <summary>Puts the robot in slot id where the stage starts robot which (0 or 1), joints at 0.</summary>
+    /// <summary>
+    /// Puts the robot in slot id where the stage starts robot which (0 or 1), joints at 0: by its
+    /// centre at the start position, or by its base raised or lowered so that its lowest point
+    /// stands at the start height.
+    /// </summary>
     internal static unsafe void StagePlaceRobot(ODE_SIM* sim, int id, int which)
     {
         ROBOT* robo = GetRobot(sim, id);
-        CopyRobotInitPosRot(&robo->init, &StageRobot(sim->dg_stage, which)->posrot);
+        STAGE_ROBOT_DATA* rd = StageRobot(sim->dg_stage, which);
+        CopyRobotInitPosRot(&robo->init, &rd->posrot);
         ResetRobot(robo);
+        if (rd->align != 0)
+        {
+            robo->init.z += rd->posrot.z - RobotBottom(robo);
+            RobotForward(robo);
+        }
     }
 
     /// <summary>Opens robot name as robot which (0 or 1) of the stage, into its dashboard slot, at its initial pose.</summary>

@@ -235,6 +235,61 @@ namespace LANDARIX.Tests
         }
 
         [Fact]
+        public void ADashTakesItsStagesGravityFrictionAndCamera()
+        {
+            Form1 form = StartMode("rbGameDash");
+            try
+            {
+                ODE_SIM* sim = Util.Sim(form);
+                FormGameRobot game = Util.Child<FormGameRobot>(form);
+                Util.Get<ListBox>(game, "listStage").SelectedItem = "dash";
+                Util.Get<ListBox>(game, "listRobo1").SelectedItem = "sample";
+                sim->dg_stage->gravity = 0.5;
+                ((CONTACT_DATA*)sim->dg_stage->contact_all)->mu = 0.3;
+                Util.Fire(game, "btnP1_Click");
+                Util.Tick(form);
+                Util.Fire(form, "MenuSetting_Click");
+                FormControlPad pad = Util.Child<FormControlPad>(form);
+                Assert.Equal(0.5m, Util.Get<NumericUpDown>(pad, "numGravity").Value);
+                Assert.Equal(0.3m, Util.Get<NumericUpDown>(pad, "numFriction").Value);
+                // The dash stage's camera is ダッシュビュー.
+                Assert.True(Util.Get<RadioButton>(pad, "rdCam4").Checked);
+            }
+            finally
+            {
+                Util.Stop(form);
+            }
+        }
+
+        [Fact]
+        public void ADashLeftAloneEndsAtItsTimeLimit()
+        {
+            Form1 form = StartMode("rbGameDash");
+            try
+            {
+                ODE_SIM* sim = Util.Sim(form);
+                FormGameRobot game = Util.Child<FormGameRobot>(form);
+                Util.Get<ListBox>(game, "listStage").SelectedItem = "dash";
+                Util.Get<ListBox>(game, "listRobo1").SelectedItem = "sample";
+                Util.Fire(game, "btnP1_Click");
+                Util.Tick(form);
+                sim->dg_stage->time_limit = 1;
+                Module1.SimMessagesTake(sim);
+                for (int i = 0; i < 100 && sim->mode == MONOGRAPH_CONFIG.MODE_DASH_RUN; i++)
+                {
+                    Util.Tick(form);
+                }
+                Assert.Equal(MONOGRAPH_CONFIG.MODE_GAMEDASH, sim->mode);
+                Assert.Contains("タイムオーバー", Module1.SimMessagesTake(sim));
+                Assert.Equal(1, FormGameRobot.OpenFlg);
+            }
+            finally
+            {
+                Util.Stop(form);
+            }
+        }
+
+        [Fact]
         public void AJoypadKeyRunsItsMotionInAGame()
         {
             Form1 form = StartMode("rbGameDash");

@@ -244,6 +244,37 @@ namespace LANDARIX.Tests
         }
 
         [Fact]
+        public void TestDisplayPlacesTheRobotByItsCentreOrItsBase()
+        {
+            Form1 form = Util.Start();
+            ODE_SIM* sim = Util.Sim(form);
+            try
+            {
+                Module1.OpenRobot(sim, 0, "sample");
+                Assert.Null(Module1.LoadStage(sim, "battle"));
+                FormStage f = OpenStageForm(form);
+                C<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                C<CheckBox>(f, "chkLoadRobot0").Checked = true;
+                ROBOT* robo = Module1.GetRobot(sim, sim->DASHBOARD_ROBOT0_ID);
+                BODY_PARAM* waist = Module1.GetBody(robo, 0);
+                Assert.True(C<RadioButton>(f, "rdAlignBase").Checked);
+                Assert.Equal(0.1m, C<NumericUpDown>(f, "numRobo0_Z").Value);
+                // Laid on its back: the waist (10 cm across) is the lowest body, its centre 5 cm above its bottom.
+                C<NumericUpDown>(f, "numRobo0_RX").Value = 90;
+                Assert.Equal(0.1, Module1.RobotBottom(robo), 9);
+                Assert.Equal(0.15, waist->cur_z, 9);
+                C<RadioButton>(f, "rdAlignCenter").Checked = true;
+                Assert.Equal(0, sim->dg_stage->robo0.align);
+                Assert.Equal(0.1, robo->init.z, 9);
+                Assert.Equal(0.1, waist->cur_z, 9);
+            }
+            finally
+            {
+                Stop(form);
+            }
+        }
+
+        [Fact]
         public void ContactGroupFollowsTheWindowAndIsSavedWithTheRobot()
         {
             Form1 form = Util.Start();

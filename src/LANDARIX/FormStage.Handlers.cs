@@ -260,6 +260,12 @@ namespace LANDARIX
         {
             (&(StageDat + tabRobo)->posrot.x)[Array.IndexOf(PosRotNums(), num)] = (double)num.Value;
             IsDataChanged = true;
+            this.TestRobotPlace();
+        }
+
+        /// <summary>A robot shown for test on the tab moves to where the stage now places it.</summary>
+        private unsafe void TestRobotPlace()
+        {
             if (tabRobo < 2 && Module1.GetRobot(OdeSim, TestSlot(tabRobo)) != null)
             {
                 Module1.StagePlaceRobot(OdeSim, TestSlot(tabRobo), tabRobo);
@@ -345,6 +351,7 @@ namespace LANDARIX
             {
                 (StageDat + tabRobo)->align = 0;
                 IsDataChanged = true;
+                this.TestRobotPlace();
             }
         }
 
@@ -354,6 +361,7 @@ namespace LANDARIX
             {
                 (StageDat + tabRobo)->align = 1;
                 IsDataChanged = true;
+                this.TestRobotPlace();
             }
         }
 
