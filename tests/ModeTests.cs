@@ -14,7 +14,7 @@ namespace LANDARIX.Tests
             return Util.Get<MenuStrip>(form, "menuStrip1").Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
         }
 
-        private static void Choose(Form1 form, string radio)
+        internal static void Choose(Form1 form, string radio)
         {
             FormMode mode = Util.Child<FormMode>(form) ?? throw new InvalidOperationException("no mode window");
             Util.Get<RadioButton>(mode, radio).Checked = true;
@@ -176,16 +176,53 @@ namespace LANDARIX.Tests
             try
             {
                 Choose(form, "rbRobotDesign");
-                Util.Fire(form, "menuServoEdit2_Click");
-                var e = new FormClosingEventArgs(CloseReason.UserClosing, false);
-                Util.Call(form, "Form1_FormClosing", form, e);
-                Assert.True(e.Cancel);
+                Util.Fire(form, "menuRobotConfig2_Click");
+                Util.Fire(form, "menuCamera2_Click");
+                // Close sends WM_CLOSE, as the close box does.
+                form.Close();
+                Util.Pump();
+                Assert.False(form.IsDisposed);
+                Assert.NotNull(Util.Child<FormRobotEdit>(form));
+                Assert.Equal(1, FormRobotEdit.OpenFlg);
+                Assert.Equal(1, FormCamera.OpenFlg);
                 Assert.True(Util.Sim(form) != null);
-                Util.Child<FormServoEdit>(form).Close();
-                e = new FormClosingEventArgs(CloseReason.UserClosing, false);
-                Util.Call(form, "Form1_FormClosing", form, e);
-                Assert.False(e.Cancel);
+                Util.Child<FormRobotEdit>(form).Close();
+                form.Close();
+                Util.Pump();
+                Assert.True(form.IsDisposed);
+                Assert.Equal(0, FormCamera.OpenFlg);
                 Assert.True(Module1.Sim == null);
+            }
+            finally
+            {
+                Util.Stop(form);
+            }
+        }
+
+        [Fact]
+        public void AnotherModeClosesTheSelectionWindowAndTheSameGameKeepsIt()
+        {
+            Form1 form = Util.Start();
+            try
+            {
+                Assert.Equal(1, Util.Sim(form)->mode);
+                Choose(form, "rdBattle");
+                FormGameRobot battle = Util.Child<FormGameRobot>(form);
+                nint music = Module1.PlayingSound;
+                Util.Fire(form, "MenuMode_Click");
+                Choose(form, "rdBattle");
+                Assert.Same(battle, Util.Child<FormGameRobot>(form));
+                Util.Fire(form, "MenuMode_Click");
+                Choose(form, "rbGameDash");
+                FormGameRobot dash = Util.Child<FormGameRobot>(form);
+                Assert.True(battle.IsDisposed);
+                Assert.NotEqual(music, Module1.PlayingSound);
+                Assert.False(Util.Get<ListBox>(dash, "listRobo2").Enabled);
+                Assert.Equal(1, dash.DirStage[Util.Get<ListBox>(dash, "listStage").Items.IndexOf("dash")]);
+                Util.Fire(form, "MenuMode_Click");
+                Choose(form, "rbRobotDesign");
+                Assert.Null(Util.Child<FormGameRobot>(form));
+                Assert.Equal(0, FormGameRobot.OpenFlg);
             }
             finally
             {

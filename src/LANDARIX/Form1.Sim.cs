@@ -37,6 +37,7 @@ namespace LANDARIX
         //******************************************************************************************//
         private void Init2()
         {
+            OdeSim->mode = MONOGRAPH_CONFIG.MODE_DEMO;
             MenuSet(MONOGRAPH_CONFIG.MODE_DEMO);
             InitPara();
         }
@@ -59,6 +60,11 @@ namespace LANDARIX
                 {
                     FormMode.OpenFlg = 0;
                     this.form_mode.Close();
+                }
+                // The selection window belongs to the game it was opened for: another mode closes it.
+                if (FormGameRobot.OpenFlg != 0 && mode != OdeSim->mode)
+                {
+                    this.form_game_robot.Close();
                 }
                 OdeSim->mode = mode;
                 MenuSet(mode);

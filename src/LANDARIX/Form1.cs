@@ -1191,6 +1191,12 @@ namespace LANDARIX
         //******************************************************************************************//
         protected override void WndProc(ref Message m)
         {
+            // WM_CLOSE asks the MDI children (which clear their OpenFlg) before Form1_FormClosing,
+            // so while an editor is open the close is refused here, before any window is asked.
+            if (m.Msg == 0x0010 && (isDesignWindowOpened() || isMotionWindowOpened() || isScreenCaptureWindowOpened()))
+            {
+                return;
+            }
             base.WndProc(ref m);
         }
 
