@@ -137,6 +137,15 @@ internal partial class Module1
         st->robo1.posrot.rz = 180.0;
     }
 
+    /// <summary>The stage settings window shows the stage loaded now: it closes (asking to save) before another is loaded.</summary>
+    internal static void CloseStageForm(System.Windows.Forms.Form parent)
+    {
+        foreach (LANDARIX.FormStage form in parent.MdiChildren.OfType<LANDARIX.FormStage>().ToList())
+        {
+            form.Close();
+        }
+    }
+
     /// <summary>Loads stage name into sim->dg_stage. Returns why it could not, or null; a stage that fails is left empty.</summary>
     internal static unsafe string LoadStage(ODE_SIM* sim, string name)
     {

@@ -188,6 +188,33 @@ namespace LANDARIX.Tests
         }
 
         [Fact]
+        public void GameSelectionClosesTheStageWindowBeforeItsDataCheck()
+        {
+            Form1 form = Util.Start();
+            ODE_SIM* sim = Util.Sim(form);
+            string name = Unique("t_dash");
+            string dir = Path.Combine(Module1.StageRoot(sim), name);
+            try
+            {
+                ModeTests.Choose(form, "rbStageDesign");
+                Assert.Null(Module1.NewStage(sim, name));
+                FormStage f = OpenStageForm(form);
+                C<ComboBox>(f, "comboStageType").SelectedIndex = Module1.STAGE_TYPE_DASH;
+                Util.Fire(form, "MenuMode_Click");
+                // The window asks to save its own stage before the selection window checks the others.
+                string asked = Util.Answer(() => ModeTests.Choose(form, "rdBattle"), DialogResult.Yes);
+                Assert.Equal("ステージ情報が変更されています。保存しますか？", asked);
+                Assert.Null(Util.Child<FormStage>(form));
+                Assert.Null(Module1.LoadStage(sim, name));
+                Assert.True(Module1.IsStageType(sim, Module1.STAGE_TYPE_DASH));
+            }
+            finally
+            {
+                Stop(form, dir);
+            }
+        }
+
+        [Fact]
         public void BrokenStageFileLeavesAnEmptyStage()
         {
             Form1 form = Util.Start();

@@ -77,6 +77,27 @@ namespace LANDARIX.Tests
             Call(form, "timer1_Tick", null, EventArgs.Empty);
         }
 
+        /// <summary>Runs act and answers the message box it shows; that box's text, or null when none showed.</summary>
+        internal static string Answer(Action act, DialogResult answer)
+        {
+            string text = null;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box != null)
+                    {
+                        text = Get<string>(box, "msgbox_text");
+                        box.DialogResult = answer;
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            return text;
+        }
+
         internal static T Child<T>(Form1 form) where T : Form
         {
             return form.MdiChildren.OfType<T>().FirstOrDefault();

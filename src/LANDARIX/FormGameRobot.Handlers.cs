@@ -23,6 +23,8 @@ namespace LANDARIX
             bool robot2 = Module1.das(OdeSim);
             listRobo2.Enabled = robot2;
             richTextRobo2.Enabled = robot2;
+            // The data check loads every stage: the stage settings window closes first.
+            Module1.CloseStageForm(this.MdiParent);
             ListBoxInit();
             foreach (FormControlPad pad in this.MdiParent.MdiChildren.OfType<FormControlPad>())
             {

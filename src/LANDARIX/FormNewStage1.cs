@@ -137,15 +137,6 @@ namespace LANDARIX
             this.listStage.Items.AddRange(Module1.StageNames(OdeSim).ToArray());
         }
 
-        /// <summary>The stage settings window shows the stage loaded now: it closes (asking to save) before another is loaded.</summary>
-        private void CloseStageForm()
-        {
-            foreach (FormStage form in this.MdiParent.MdiChildren.OfType<FormStage>().ToList())
-            {
-                form.Close();
-            }
-        }
-
         // 既存のステージを開く
         private unsafe void btnOpen_Click(object sender, EventArgs e)
         {
@@ -154,7 +145,7 @@ namespace LANDARIX
                 Module1.MsgError("ステージを選択してください。");
                 return;
             }
-            this.CloseStageForm();
+            Module1.CloseStageForm(this.MdiParent);
             string error = Module1.LoadStage(OdeSim, (string)this.listStage.SelectedItem);
             if (error != null)
             {
@@ -167,7 +158,7 @@ namespace LANDARIX
         // 新しいステージを作る
         private unsafe void btnNew_Click(object sender, EventArgs e)
         {
-            this.CloseStageForm();
+            Module1.CloseStageForm(this.MdiParent);
             string error = Module1.NewStage(OdeSim, this.txtName.Text);
             if (error != null)
             {

@@ -82,11 +82,7 @@ namespace LANDARIX
                 Module1.MsgError("ステージを選択してください。");
                 return;
             }
-            // The stage settings window shows the stage loaded now: it closes (asking to save) first.
-            foreach (FormStage form in this.MdiParent.MdiChildren.OfType<FormStage>().ToList())
-            {
-                form.Close();
-            }
+            Module1.CloseStageForm(this.MdiParent);
             string error = Module1.LoadStage(OdeSim, (string)this.listStage.SelectedItem);
             if (error != null)
             {
