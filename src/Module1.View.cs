@@ -301,9 +301,12 @@ internal partial class Module1
             frame.UnlockBits(data);
         }
         string path = Path.Combine(std.cs.Get(&screenShot->folder), name + ".png");
+        // Saved through a FileStream: a folder that cannot be written throws an IOException here,
+        // where libgdiplus would throw a plain Exception.
         using (var png = new Bitmap(w, h, w * 4, PixelFormat.Format32bppArgb, (IntPtr)screenShot->pixels))
+        using (var file = new FileStream(path, FileMode.Create))
         {
-            png.Save(path, ImageFormat.Png);
+            png.Save(file, ImageFormat.Png);
         }
     }
 }

@@ -229,5 +229,27 @@ namespace LANDARIX.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void CaptureIntoARemovedFolderSaysSoAndStopsRecording()
+        {
+            Form1 form = Util.Start();
+            string dir = Path.Combine(Path.GetTempPath(), "landarix-capture-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                FormScreenCapture cap = Open<FormScreenCapture>(form, "menuCapture2_Click");
+                Util.Call(cap, "FolderSet", dir);
+                Util.Fire(cap, "btnRec_Click");
+                Directory.Delete(dir);
+                Assert.StartsWith("画像を保存できません", Util.Answer(() => Util.Tick(form), DialogResult.OK));
+                Assert.Equal("録画開始", Util.Get<Button>(cap, "btnRec").Text);
+                Assert.Null(Util.Answer(() => Util.Tick(form), DialogResult.OK));
+            }
+            finally
+            {
+                Util.Stop(form);
+            }
+        }
     }
 }
