@@ -246,10 +246,10 @@ namespace LANDARIX.Tests
                 Util.Get<ListBox>(game, "listRobo1").SelectedItem = "sample";
                 sim->dg_stage->gravity = 0.5;
                 ((CONTACT_DATA*)sim->dg_stage->contact_all)->mu = 0.3;
-                Util.Fire(game, "btnP1_Click");
-                Util.Tick(form);
                 Util.Fire(form, "MenuSetting_Click");
                 FormControlPad pad = Util.Child<FormControlPad>(form);
+                Util.Fire(game, "btnP1_Click");
+                Util.Tick(form);
                 Assert.Equal(0.5m, Util.Get<NumericUpDown>(pad, "numGravity").Value);
                 Assert.Equal(0.3m, Util.Get<NumericUpDown>(pad, "numFriction").Value);
                 // The dash stage's camera is ダッシュビュー.

@@ -70,6 +70,11 @@ namespace LANDARIX
                 MenuSet(mode);
                 LevelCheckSet(mode);
                 Module1.GameMode(OdeSim, mode);
+                // A settings pad left open shows what the game took from its stage.
+                if (FormControlPad.OpenFlg != 0 && Module1.IsGameRunning(mode))
+                {
+                    this.form_controlpad.DataSet();
+                }
             }
             Module1.RobotReload(OdeSim);
             Module1.SimStep(OdeSim);
