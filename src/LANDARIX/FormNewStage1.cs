@@ -140,19 +140,7 @@ namespace LANDARIX
         // 既存のステージを開く
         private unsafe void btnOpen_Click(object sender, EventArgs e)
         {
-            if (this.listStage.SelectedIndex < 0)
-            {
-                Module1.MsgError("ステージを選択してください。");
-                return;
-            }
-            Module1.CloseStageForm(this.MdiParent);
-            string error = Module1.LoadStage(OdeSim, (string)this.listStage.SelectedItem);
-            if (error != null)
-            {
-                Module1.MsgError(error);
-                return;
-            }
-            this.Close();
+            FormStageSelect.LoadChosen(this, OdeSim, this.listStage);
         }
 
         // 新しいステージを作る

@@ -77,19 +77,25 @@ namespace LANDARIX
         // 選択したステージを読み込む
         private unsafe void btnOk_Click(object sender, EventArgs e)
         {
-            if (this.listStage.SelectedIndex < 0)
+            LoadChosen(this, OdeSim, this.listStage);
+        }
+
+        /// <summary>Loads the stage chosen in list (here and in FormNewStage1), the stage settings window closed first; then closes form.</summary>
+        internal static unsafe void LoadChosen(Form form, ODE_SIM* sim, ListBox list)
+        {
+            if (list.SelectedIndex < 0)
             {
                 Module1.MsgError("ステージを選択してください。");
                 return;
             }
-            Module1.CloseStageForm(this.MdiParent);
-            string error = Module1.LoadStage(OdeSim, (string)this.listStage.SelectedItem);
+            Module1.CloseStageForm(form.MdiParent);
+            string error = Module1.LoadStage(sim, (string)list.SelectedItem);
             if (error != null)
             {
                 Module1.MsgError(error);
                 return;
             }
-            this.Close();
+            form.Close();
         }
 
         private void FormStageSelect_FormClosing(object sender, FormClosingEventArgs e)
