@@ -239,15 +239,12 @@ namespace LANDARIX
             {
                 return;
             }
-            ROBOT_INIT_POSROT init;
-            Module1.CopyRobotInitPosRot(&init, &robo->init);
-            init.x = (double)numPosX.Value / 1000.0;
-            init.y = (double)numPosY.Value / 1000.0;
-            init.z = (double)numPosZ.Value / 1000.0;
-            init.rx = (double)numRotX.Value;
-            init.ry = (double)numRotY.Value;
-            init.rz = (double)numRotZ.Value;
-            Module1.CopyRobotInitPosRot(&robo->init, &init);
+            robo->init.x = (double)numPosX.Value / 1000.0;
+            robo->init.y = (double)numPosY.Value / 1000.0;
+            robo->init.z = (double)numPosZ.Value / 1000.0;
+            robo->init.rx = (double)numRotX.Value;
+            robo->init.ry = (double)numRotY.Value;
+            robo->init.rz = (double)numRotZ.Value;
             ODE_RELOAD* reload = OdeSim->Reload;
             reload->request = Module1.RELOAD_ROBOT;
             reload->ID1 = 0;
