@@ -13,10 +13,7 @@ namespace LANDARIX.Tests
         private static Form1 StartMode(string radio)
         {
             Form1 form = Util.Start();
-            FormMode mode = Util.Child<FormMode>(form);
-            Util.Get<RadioButton>(mode, radio).Checked = true;
-            Util.Fire(mode, "btnOk_Click");
-            Util.Tick(form);
+            ModeTests.Choose(form, radio);
             return form;
         }
 
