@@ -41,9 +41,8 @@ internal partial class Module1
         {
             return;
         }
-        foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
+        foreach (string[] w in WordLines(path))
         {
-            string[] w = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             if (w.Length == 2 + JoyButtons && w[0] == "assign" && int.TryParse(w[1], out int pad) && (pad == 0 || pad == 1))
             {
                 for (int j = 0; j < JoyButtons; j++)

@@ -225,9 +225,8 @@ internal partial class Module1
         {
             return;
         }
-        foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
+        foreach (string[] w in WordLines(path))
         {
-            string[] w = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             try
             {
                 if (w.Length >= 2 && w[0] == "gyro")
@@ -351,10 +350,9 @@ internal partial class Module1
         int[] joints = new int[0];
         try
         {
-            foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
+            foreach (string[] w in WordLines(path))
             {
-                string[] w = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                if (w.Length > 0 && w[0] == "joints")
+                if (w[0] == "joints")
                 {
                     joints = w.Skip(1).Select(I).ToArray();
                 }

@@ -261,6 +261,12 @@ internal partial class Module1
         return int.Parse(s, NumberStyles.Integer, Inv);
     }
 
+    /// <summary>The words of each non-empty line of a UTF-8 data file; the file is read at the call.</summary>
+    internal static IEnumerable<string[]> WordLines(string path)
+    {
+        return File.ReadAllLines(path, Encoding.UTF8).Select(line => line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)).Where(w => w.Length > 0);
+    }
+
     /// <summary>Writes the robot file. Returns false when it cannot be written.</summary>
     internal static unsafe bool SaveRobot(ROBOT* robo)
     {
@@ -320,13 +326,8 @@ internal partial class Module1
     /// <summary>Reads the robot file into a robot with no bodies.</summary>
     private static unsafe void ReadRobotFile(ROBOT* robo, string path)
     {
-        foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
+        foreach (string[] w in WordLines(path))
         {
-            string[] w = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-            if (w.Length == 0)
-            {
-                continue;
-            }
             switch (w[0])
             {
                 case "foot":

@@ -321,13 +321,8 @@ internal partial class Module1
     {
         CONTACT_DATA* all = (CONTACT_DATA*)st->contact_all;
         CONTACT_DATA* ground = (CONTACT_DATA*)st->contact_ground;
-        foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
+        foreach (string[] w in WordLines(path))
         {
-            string[] w = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-            if (w.Length == 0)
-            {
-                continue;
-            }
             switch (w[0])
             {
                 case "type":
@@ -460,13 +455,8 @@ internal partial class Module1
         {
             return;
         }
-        foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
+        foreach (string[] w in WordLines(path))
         {
-            string[] w = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-            if (w.Length == 0)
-            {
-                continue;
-            }
             if (w[0] == "group")
             {
                 CONTACT_DATA* c = (CONTACT_DATA*)AddSpaceGroup(robo)->contact;

@@ -119,13 +119,8 @@ internal partial class Module1
         }
         try
         {
-            foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
+            foreach (string[] w in WordLines(path))
             {
-                string[] w = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                if (w.Length == 0)
-                {
-                    continue;
-                }
                 switch (w[0])
                 {
                     case "camera":
