@@ -69,15 +69,7 @@ internal partial class Module1
             }
             sb.Append('\n');
         }
-        try
-        {
-            File.WriteAllText(Path.Combine(ExeDir(sim), "data", JoypadFileName), sb.ToString(), new UTF8Encoding(false));
-        }
-        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
-        {
-            return false;
-        }
-        return true;
+        return WriteDataFile(Path.Combine(ExeDir(sim), "data", JoypadFileName), sb.ToString());
     }
 
     /// <summary>A direction pressed on joypad pad.</summary>
@@ -153,15 +145,7 @@ internal partial class Module1
                 sb.Append("key ").Append(k).Append(' ').Append(names[k]).Append('\n');
             }
         }
-        try
-        {
-            File.WriteAllText(Path.Combine(RobotDir(robo), JoystickFileName), sb.ToString(), new UTF8Encoding(false));
-        }
-        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
-        {
-            return false;
-        }
-        return true;
+        return WriteDataFile(Path.Combine(RobotDir(robo), JoystickFileName), sb.ToString());
     }
 
     internal static unsafe void JoyClose(ROBOT* robo)

@@ -269,15 +269,7 @@ internal partial class Module1
             sb.Append("servo ").Append(string.Join(" ", i.ToString(Inv), F(GetContMinLimit(c)), F(GetContMaxLimit(c)), F(c->ref_deg), F(c->dir),
                 F(GetControllerDeadBand(c)), F(c->gainP), F(c->gainD), F(GetContStep(c)), F(GetBody(robo, i)->gyro_gain))).Append('\n');
         }
-        try
-        {
-            File.WriteAllText(Path.Combine(RobotDir(robo), ServoFileName), sb.ToString(), new UTF8Encoding(false));
-        }
-        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
-        {
-            return false;
-        }
-        return true;
+        return WriteDataFile(Path.Combine(RobotDir(robo), ServoFileName), sb.ToString());
     }
 
     /// <summary>Frees the servos of a robot being closed and ends its motion.</summary>
@@ -331,15 +323,7 @@ internal partial class Module1
             joints.ForEach(j => sb.Append(' ').Append(F(j < row.Ang.Length ? row.Ang[j] : double.NaN)));
             sb.Append(' ').Append(row.Name).Append('\n');
         }
-        try
-        {
-            File.WriteAllText(path, sb.ToString(), new UTF8Encoding(false));
-        }
-        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
-        {
-            return false;
-        }
-        return true;
+        return WriteDataFile(path, sb.ToString());
     }
 
     /// <summary>Reads a motion file for a robot; null when it is missing or unreadable.</summary>

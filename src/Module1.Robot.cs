@@ -267,6 +267,20 @@ internal partial class Module1
         return File.ReadAllLines(path, Encoding.UTF8).Select(line => line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)).Where(w => w.Length > 0);
     }
 
+    /// <summary>Writes text as a UTF-8 data file (no BOM). Returns false when it cannot be written.</summary>
+    internal static bool WriteDataFile(string path, string text)
+    {
+        try
+        {
+            File.WriteAllText(path, text, new UTF8Encoding(false));
+        }
+        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+        {
+            return false;
+        }
+        return true;
+    }
+
     /// <summary>Writes the robot file. Returns false when it cannot be written.</summary>
     internal static unsafe bool SaveRobot(ROBOT* robo)
     {

@@ -238,15 +238,7 @@ internal partial class Module1
                 sb.Append(string.Join(",", (i + 1).ToString(Inv), F(s->time), F(s->body_x), F(s->body_y), F(s->body_z), F(s->zmp_x), F(s->zmp_y))).Append('\n');
             }
         }
-        try
-        {
-            File.WriteAllText(path, sb.ToString(), new UTF8Encoding(false));
-        }
-        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
-        {
-            return false;
-        }
-        return true;
+        return WriteDataFile(path, sb.ToString());
     }
 
     /// <summary>
@@ -255,15 +247,7 @@ internal partial class Module1
     /// </summary>
     internal static bool DsensorSave(string path)
     {
-        try
-        {
-            File.WriteAllText(path, "time[s],sensor,distance[m]\n", new UTF8Encoding(false));
-        }
-        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
-        {
-            return false;
-        }
-        return true;
+        return WriteDataFile(path, "time[s],sensor,distance[m]\n");
     }
 
     /// <summary>
