@@ -84,11 +84,7 @@ internal partial class Module1
     internal static unsafe void BodyPrepare(BODY_PARAM* body)
     {
         ConvertBodyParamDegreesToRadians(body);
-        double* axis = stackalloc double[3];
-        axis[0] = body->axis_x;
-        axis[1] = body->axis_y;
-        axis[2] = body->axis_z;
-        SetBodyJointAxis(body, axis);
+        SetBodyJointAxis(body, GetBodyJointAxis(body));
     }
 
     internal static unsafe BODY_PARAM* GetBody(ROBOT* robo, int i)
