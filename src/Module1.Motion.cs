@@ -432,11 +432,6 @@ internal partial class Module1
         return Plays[robo->ID] != null;
     }
 
-    internal static unsafe void MotionStop(ROBOT* robo)
-    {
-        Plays[robo->ID] = null;
-    }
-
     /// <summary>
     /// The motion part of a tick, for each open robot: the playing motion moves each servo target
     /// from pose to pose over the rows' times, each servo angle follows its clamped target by at

@@ -83,11 +83,6 @@ internal partial class Module1
         return ptr;
     }
 
-    internal static unsafe void* _decode_pointer(void* ptr)
-    {
-        return ptr;
-    }
-
     /// <summary>Adds a function to the application domain's exit list; 0 on success.</summary>
     internal static unsafe int _atexit_m_appdomain(delegate*<void> func)
     {
