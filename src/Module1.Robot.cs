@@ -84,11 +84,7 @@ internal partial class Module1
     internal static unsafe void BodyPrepare(BODY_PARAM* body)
     {
         ConvertBodyParamDegreesToRadians(body);
-        double* axis = stackalloc double[3];
-        axis[0] = body->axis_x;
-        axis[1] = body->axis_y;
-        axis[2] = body->axis_z;
-        SetBodyJointAxis(body, axis);
+        SetBodyJointAxis(body, GetBodyJointAxis(body));
     }
 
     internal static unsafe BODY_PARAM* GetBody(ROBOT* robo, int i)
@@ -261,6 +257,26 @@ internal partial class Module1
         return int.Parse(s, NumberStyles.Integer, Inv);
     }
 
+    /// <summary>The words of each non-empty line of a UTF-8 data file; the file is read at the call.</summary>
+    internal static IEnumerable<string[]> WordLines(string path)
+    {
+        return File.ReadAllLines(path, Encoding.UTF8).Select(line => line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)).Where(w => w.Length > 0);
+    }
+
+    /// <summary>Writes text as a UTF-8 data file (no BOM). Returns false when it cannot be written.</summary>
+    internal static bool WriteDataFile(string path, string text)
+    {
+        try
+        {
+            File.WriteAllText(path, text, new UTF8Encoding(false));
+        }
+        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+        {
+            return false;
+        }
+        return true;
+    }
+
     /// <summary>Writes the robot file. Returns false when it cannot be written.</summary>
     internal static unsafe bool SaveRobot(ROBOT* robo)
     {
@@ -320,13 +336,8 @@ internal partial class Module1
     /// <summary>Reads the robot file into a robot with no bodies.</summary>
     private static unsafe void ReadRobotFile(ROBOT* robo, string path)
     {
-        foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
+        foreach (string[] w in WordLines(path))
         {
-            string[] w = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-            if (w.Length == 0)
-            {
-                continue;
-            }
             switch (w[0])
             {
                 case "foot":
