@@ -192,15 +192,7 @@ internal partial class Module1
             sim->friction = ((CONTACT_DATA*)sim->dg_stage->contact_all)->mu;
             sim->cam_mode = StageCameras[sim->dg_stage->camera];
         }
-        for (int which = 0; which < 2; which++)
-        {
-            int id = which == 0 ? sim->DASHBOARD_ROBOT0_ID : sim->DASHBOARD_ROBOT1_ID;
-            ROBOT* robo = GetRobot(sim, id);
-            if (robo != null && robo->error == 0)
-            {
-                StagePlaceRobot(sim, id, which);
-            }
-        }
+        StagePlaceRobots(sim);
         SimMessage(sim, mode == MONOGRAPH_CONFIG.MODE_DASH_RUN ? "ダッシュ スタート" : "ラウンド" + sim->game_round + " スタート");
     }
 
@@ -273,7 +265,7 @@ internal partial class Module1
             z = b->pos_z;
             return true;
         }
-        ROBOT* robo = GetRobot(sim, g->target == GOAL_ROBOT1 ? sim->DASHBOARD_ROBOT0_ID : sim->DASHBOARD_ROBOT1_ID);
+        ROBOT* robo = GetRobot(sim, GameSlot(sim, g->target));
         if (robo == null || robo->error != 0 || g->body < 0 || g->body >= (int)robo->bodies.size())
         {
             return false;

@@ -206,6 +206,25 @@ internal partial class Module1
         return Directory.GetFiles(dir, "*.png").Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToList();
     }
 
+    /// <summary>The dashboard slot of the game's robot which (0 robot 1, else robot 2).</summary>
+    internal static unsafe int GameSlot(ODE_SIM* sim, int which)
+    {
+        return which == 0 ? sim->DASHBOARD_ROBOT0_ID : sim->DASHBOARD_ROBOT1_ID;
+    }
+
+    /// <summary>The game's robots that opened without error stand where the stage starts them.</summary>
+    internal static unsafe void StagePlaceRobots(ODE_SIM* sim)
+    {
+        for (int which = 0; which < 2; which++)
+        {
+            ROBOT* robo = GetRobot(sim, GameSlot(sim, which));
+            if (robo != null && robo->error == 0)
+            {
+                StagePlaceRobot(sim, GameSlot(sim, which), which);
+            }
+        }
+    }
+
     /// <summary>
     /// Puts the robot in slot id where the stage starts robot which (0 or 1), joints at 0: by its
     /// centre at the start position, or by its base raised or lowered so that its lowest point
@@ -227,7 +246,7 @@ internal partial class Module1
     /// <summary>Opens robot name as robot which (0 or 1) of the stage, into its dashboard slot, at its initial pose.</summary>
     internal static unsafe ROBOT* StageOpenRobot(ODE_SIM* sim, int which, string name)
     {
-        int id = which == 0 ? sim->DASHBOARD_ROBOT0_ID : sim->DASHBOARD_ROBOT1_ID;
+        int id = GameSlot(sim, which);
         ROBOT* robo = OpenRobot(sim, id, name);
         if (robo->error == 0)
         {

@@ -111,7 +111,7 @@ namespace LANDARIX
                 }
                 else if (Module1.IsGameRunning(OdeSim->mode))
                 {
-                    Module1.JoyDrive(Module1.GetRobot(OdeSim, pad == 0 ? OdeSim->DASHBOARD_ROBOT0_ID : OdeSim->DASHBOARD_ROBOT1_ID), key);
+                    Module1.JoyDrive(Module1.GetRobot(OdeSim, Module1.GameSlot(OdeSim, pad)), key);
                 }
                 else if (pad == 0)
                 {

@@ -75,15 +75,7 @@ namespace LANDARIX
             string err = StageCheck((string)listStage.SelectedItem);
             Module1.RichMessage(richTextGround, err == null ? Color.Black : Color.OrangeRed, err ?? "OK");
             // The robots chosen so far stand where the new stage starts them.
-            for (int which = 0; which < 2; which++)
-            {
-                int id = which == 0 ? OdeSim->DASHBOARD_ROBOT0_ID : OdeSim->DASHBOARD_ROBOT1_ID;
-                ROBOT* robo = Module1.GetRobot(OdeSim, id);
-                if (robo != null && robo->error == 0)
-                {
-                    Module1.StagePlaceRobot(OdeSim, id, which);
-                }
-            }
+            Module1.StagePlaceRobots(OdeSim);
         }
 
         private unsafe void listRobo1_SelectedIndexChanged(object sender, EventArgs e)
@@ -156,7 +148,7 @@ namespace LANDARIX
             {
                 return;
             }
-            int id = list == listRobo1 ? OdeSim->DASHBOARD_ROBOT0_ID : OdeSim->DASHBOARD_ROBOT1_ID;
+            int id = Module1.GameSlot(OdeSim, list == listRobo1 ? 0 : 1);
             foreach (string name in Module1.RobotNames(OdeSim))
             {
                 dir.Add(Module1.OpenRobot(OdeSim, id, name)->error == 0 ? 1 : 0);

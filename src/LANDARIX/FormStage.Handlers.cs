@@ -39,12 +39,6 @@ namespace LANDARIX
             return new[] { comFigWakuTex, comFigTimTex, comFigBarTex, comFigDownTex, comFigCenter1, comFigSub1, comFigSub2, comFigSub3 };
         }
 
-        /// <summary>The dashboard slot of robot which (0 robot 1, else robot 2), as chkLoadRobot0 picks it.</summary>
-        private unsafe int TestSlot(int which)
-        {
-            return which == 0 ? OdeSim->DASHBOARD_ROBOT0_ID : OdeSim->DASHBOARD_ROBOT1_ID;
-        }
-
         /// <summary>The goal area shown, null when there is none.</summary>
         private unsafe GOAL_AREA* CurGoal()
         {
@@ -205,7 +199,7 @@ namespace LANDARIX
             this.chkGroundShadow.Checked = rd->shadow != 0;
             this.rdAlignCenter.Checked = rd->align == 0;
             this.rdAlignBase.Checked = rd->align != 0;
-            this.chkLoadRobot0.Checked = Module1.GetRobot(OdeSim, TestSlot(robo)) != null;
+            this.chkLoadRobot0.Checked = Module1.GetRobot(OdeSim, Module1.GameSlot(OdeSim, robo)) != null;
             if (robo < 2)
             {
                 this.GoalTabsReset(0);
@@ -233,7 +227,7 @@ namespace LANDARIX
                 if (robo->error != 0)
                 {
                     error = std.cs.Get(&robo->message);
-                    Module1.CloseRobot(TestSlot(which));
+                    Module1.CloseRobot(Module1.GameSlot(OdeSim, which));
                 }
             }
             if (error != null)
@@ -266,9 +260,9 @@ namespace LANDARIX
         /// <summary>A robot shown for test on the tab moves to where the stage now places it.</summary>
         private unsafe void TestRobotPlace()
         {
-            if (tabRobo < 2 && Module1.GetRobot(OdeSim, TestSlot(tabRobo)) != null)
+            if (tabRobo < 2 && Module1.GetRobot(OdeSim, Module1.GameSlot(OdeSim, tabRobo)) != null)
             {
-                Module1.StagePlaceRobot(OdeSim, TestSlot(tabRobo), tabRobo);
+                Module1.StagePlaceRobot(OdeSim, Module1.GameSlot(OdeSim, tabRobo), tabRobo);
             }
         }
 
