@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace LANDARIX
@@ -129,21 +128,14 @@ namespace LANDARIX
                     continue;
                 }
                 int y = 4 + JointIds.Count * 24;
-                Label label = new Label();
-                label.AutoSize = true;
-                label.Location = new Point(4, y + 3);
-                label.Text = i + ":" + std.cs.Get(&body->name);
-                panelGain.Controls.Add(label);
-                NumericUpDown num = new NumericUpDown();
+                FormPause.JointLabel(panelGain, y, i + ":" + std.cs.Get(&body->name));
+                NumericUpDown num = FormPause.JointBox(panelGain, y);
                 num.DecimalPlaces = 3;
                 num.Increment = 0.01m;
                 num.Minimum = -100m;
                 num.Maximum = 100m;
-                num.Location = new Point(150, y);
-                num.Size = new Size(80, 19);
                 Module1.cel(num, body->gyro_gain);
                 num.ValueChanged += numGain_ValueChanged;
-                panelGain.Controls.Add(num);
                 JointIds.Add(i);
                 GainUpDn.Add(num);
             }

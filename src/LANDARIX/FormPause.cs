@@ -45,7 +45,7 @@ namespace LANDARIX
 
         private unsafe CONT* Cont(int k)
         {
-            return (CONT*)Joint(k)->cont;
+            return Module1.GetCont(Robo, JointIds[k]);
         }
 
         private unsafe double Unit(int k)
@@ -116,9 +116,7 @@ namespace LANDARIX
             chkGyroEna.Checked = robo->gyro != 0;
             DeltaListSet();
             DataGridView_Init(2);
-            DataGridView_MotionData_set();
-            DataGridView_SelectTop();
-            buttonEnable_Set();
+            MotionGridSet();
             EnableEvent();
         }
 
@@ -138,17 +136,17 @@ namespace LANDARIX
             FormPause_Load(this, EventArgs.Empty);
         }
 
-        private Label JointLabel(Panel panel, int y, string text)
+        /// <summary>The label of a joint's row in a panel of joints (also the gyro window's).</summary>
+        internal static void JointLabel(Panel panel, int y, string text)
         {
             Label label = new Label();
             label.AutoSize = true;
             label.Location = new Point(4, y + 3);
             label.Text = text;
             panel.Controls.Add(label);
-            return label;
         }
 
-        private NumericUpDown JointBox(Panel panel, int y)
+        internal static NumericUpDown JointBox(Panel panel, int y)
         {
             NumericUpDown num = new NumericUpDown();
             num.DecimalPlaces = 1;
