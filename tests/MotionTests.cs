@@ -34,6 +34,23 @@ namespace LANDARIX.Tests
             }
         }
 
+        private delegate void RobotTest(Form1 form, ROBOT* robo, string dir);
+
+        /// <summary>Runs test on the program started with a copy of the sample robot open (OpenCopy), then Done.</summary>
+        private static void WithCopy(RobotTest test)
+        {
+            Form1 form = Util.Start();
+            string dir = null;
+            try
+            {
+                test(form, OpenCopy(form, out dir), dir);
+            }
+            finally
+            {
+                Done(form, dir);
+            }
+        }
+
         private static T Open<T>(Form1 form, string menu) where T : Form
         {
             Util.Fire(form, menu);
@@ -76,11 +93,8 @@ namespace LANDARIX.Tests
         [Fact]
         public void PoseSavedIsLoadedBack()
         {
-            Form1 form = Util.Start();
-            string dir = null;
-            try
+            WithCopy((form, robo, dir) =>
             {
-                ROBOT* robo = OpenCopy(form, out dir);
                 FormPause pause = Open<FormPause>(form, "menuPoseEditor3_Click");
                 Assert.Equal(7, Util.Get<List<int>>(pause, "JointIds").Count);
                 Pose(pause, 10, 20.5, -30, 5, 0, -7);
@@ -96,21 +110,14 @@ namespace LANDARIX.Tests
                 Assert.Equal("p1", Util.Get<TextBox>(pause, "txtPosName").Text);
                 Assert.Equal(-30.0, Module1.GetCont(robo, 3)->deg, 9);
                 Assert.False((bool)Util.Call(pause, "PoseLoad", "none"));
-            }
-            finally
-            {
-                Done(form, dir);
-            }
+            });
         }
 
         [Fact]
         public void RunMotionReachesItsLastPoseAfterTheSummedTimes()
         {
-            Form1 form = Util.Start();
-            string dir = null;
-            try
+            WithCopy((form, robo, dir) =>
             {
-                ROBOT* robo = OpenCopy(form, out dir);
                 FormPause pause = Open<FormPause>(form, "menuPoseEditor3_Click");
                 AddRow(pause, 300, 3, 3, 3, 3, 3, 3);
                 AddRow(pause, 200, 1, 2, -1, 1, 2, -1);
@@ -130,21 +137,14 @@ namespace LANDARIX.Tests
                 Assert.Equal(2.0, Module1.GetBody(robo, 2)->angle, 9);
                 Assert.Equal(-1.0, Module1.GetBody(robo, 6)->angle, 9);
                 Util.Set(pause, "IsDataChanged", false);
-            }
-            finally
-            {
-                Done(form, dir);
-            }
+            });
         }
 
         [Fact]
         public void ServoFollowsItsTargetByItsStepWithinItsLimits()
         {
-            Form1 form = Util.Start();
-            string dir = null;
-            try
+            WithCopy((form, robo, dir) =>
             {
-                ROBOT* robo = OpenCopy(form, out dir);
                 CONT* knee = Module1.GetCont(robo, 2);
                 Assert.True(Module1.TrySetContLimits(knee, -10, 10, Module1.ScriptMin, Module1.ScriptMax));
                 Module1.ClampContAngle(knee, 25);
@@ -152,21 +152,14 @@ namespace LANDARIX.Tests
                 Assert.Equal(3.0, Module1.GetBody(robo, 2)->angle, 9);
                 Ticks(form, 10);
                 Assert.Equal(10.0, Module1.GetBody(robo, 2)->angle, 9);
-            }
-            finally
-            {
-                Done(form, dir);
-            }
+            });
         }
 
         [Fact]
         public void ServoLimitsAreRefusedOrReachThePoseEditorAndAreSaved()
         {
-            Form1 form = Util.Start();
-            string dir = null;
-            try
+            WithCopy((form, robo, dir) =>
             {
-                ROBOT* robo = OpenCopy(form, out dir);
                 FormPause pause = Open<FormPause>(form, "menuPoseEditor3_Click");
                 FormServoEdit servo = Open<FormServoEdit>(form, "menuServoEdit2_Click");
                 Util.Get<ComboBox>(servo, "comboJoint").SelectedIndex = 1;
@@ -191,21 +184,14 @@ namespace LANDARIX.Tests
                 Assert.Equal(20.0, Module1.GetContMaxLimit(knee), 9);
                 Assert.Equal(-1.0, knee->dir);
                 Assert.Equal(2.5, Module1.GetContStep(knee), 9);
-            }
-            finally
-            {
-                Done(form, dir);
-            }
+            });
         }
 
         [Fact]
         public void FkSyncAddsTheDeltaPoseToTheSwitchedOnJoints()
         {
-            Form1 form = Util.Start();
-            string dir = null;
-            try
+            WithCopy((form, robo, dir) =>
             {
-                OpenCopy(form, out dir);
                 FormPause pause = Open<FormPause>(form, "menuPoseEditor3_Click");
                 var delta = Util.Get<List<NumericUpDown>>(pause, "dltUpDn");
                 delta[1].Value = 5;
@@ -229,21 +215,14 @@ namespace LANDARIX.Tests
                 Assert.Equal(5m, Box(pause, 1).Value);
                 Util.Fire(pause, "btnDeltaDelete_Click");
                 Assert.Empty(combo.Items);
-            }
-            finally
-            {
-                Done(form, dir);
-            }
+            });
         }
 
         [Fact]
         public void IkAndGyroSettingsAreSavedAndLoadedBack()
         {
-            Form1 form = Util.Start();
-            string dir = null;
-            try
+            WithCopy((form, robo, dir) =>
             {
-                ROBOT* robo = OpenCopy(form, out dir);
                 FormPause pause = Open<FormPause>(form, "menuPoseEditor3_Click");
                 Util.Get<ComboBox>(pause, "comboIKmove").SelectedIndex = 4;
                 Util.Get<NumericUpDown>(pause, "numRotY").Value = 2.5m;
@@ -262,21 +241,14 @@ namespace LANDARIX.Tests
                 robo = Module1.OpenRobot(Util.Sim(form), 0, Path.GetFileName(dir));
                 Assert.Equal(1, robo->gyro);
                 Assert.Equal(0.25, Module1.GetBody(robo, 3)->gyro_gain);
-            }
-            finally
-            {
-                Done(form, dir);
-            }
+            });
         }
 
         [Fact]
         public void IkBringsTheWaistDownBetweenTheFixedFeet()
         {
-            Form1 form = Util.Start();
-            string dir = null;
-            try
+            WithCopy((form, robo, dir) =>
             {
-                ROBOT* robo = OpenCopy(form, out dir);
                 FormPause pause = Open<FormPause>(form, "menuPoseEditor3_Click");
                 Assert.Equal(3, Util.Get<ComboBox>(pause, "comboIKfix1").SelectedIndex);
                 Assert.Equal(6, Util.Get<ComboBox>(pause, "comboIKfix2").SelectedIndex);
@@ -294,21 +266,14 @@ namespace LANDARIX.Tests
                 Assert.Equal(right->cur_z, left->cur_z, 5);
                 Assert.Equal(1.0, right->curR[0], 5);
                 Assert.True(Module1.GetCont(robo, 2)->deg > 5);
-            }
-            finally
-            {
-                Done(form, dir);
-            }
+            });
         }
 
         [Fact]
         public void WalkIsBuiltOnTheLegsFoundFromTheFeet()
         {
-            Form1 form = Util.Start();
-            string dir = null;
-            try
+            WithCopy((form, robo, dir) =>
             {
-                ROBOT* robo = OpenCopy(form, out dir);
                 FormPause pause = Open<FormPause>(form, "menuPoseEditor3_Click");
                 Util.Call(pause, "WalkCreate");
                 var msg = Util.Get<TextBox>(pause, "textWalkMsg");
@@ -327,11 +292,7 @@ namespace LANDARIX.Tests
                 Assert.Contains("足", msg.Text);
                 Assert.False(Util.Get<Panel>(pause, "panelWalk").Visible);
                 Util.Set(pause, "IsDataChanged", false);
-            }
-            finally
-            {
-                Done(form, dir);
-            }
+            });
         }
 
         [Fact]
@@ -381,11 +342,8 @@ namespace LANDARIX.Tests
         [Fact]
         public void MotionGroupRunsItsMotionsOneAfterAnother()
         {
-            Form1 form = Util.Start();
-            string dir = null;
-            try
+            WithCopy((form, robo, dir) =>
             {
-                ROBOT* robo = OpenCopy(form, out dir);
                 foreach (var (name, v) in new[] { ("a", 2.0), ("b", -1.0) })
                 {
                     var row = new Module1.MotionRow { Time = 200, Ang = Enumerable.Repeat(v, 7).ToArray() };
@@ -415,11 +373,7 @@ namespace LANDARIX.Tests
                 Util.Tick(form);
                 Assert.False(Module1.MotionRunning(robo));
                 Assert.Equal(-1.0, Module1.GetBody(robo, 1)->angle, 9);
-            }
-            finally
-            {
-                Done(form, dir);
-            }
+            });
         }
     }
 }
