@@ -15,13 +15,8 @@ namespace LANDARIX.Tests
         private static ROBOT* OpenCopy(Form1 form, out string dir)
         {
             ODE_SIM* sim = Util.Sim(form);
-            string name = "motiontest_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string name = Util.CopySample(sim);
             dir = Path.Combine(Module1.RobotRoot(sim), name);
-            Directory.CreateDirectory(dir);
-            foreach (string f in Directory.GetFiles(Path.Combine(Module1.RobotRoot(sim), "sample")))
-            {
-                File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
-            }
             return Module1.OpenRobot(sim, 0, name);
         }
 
@@ -49,12 +44,6 @@ namespace LANDARIX.Tests
             {
                 Done(form, dir);
             }
-        }
-
-        private static T Open<T>(Form1 form, string menu) where T : Form
-        {
-            Util.Fire(form, menu);
-            return Util.Child<T>(form);
         }
 
         private static NumericUpDown Box(FormPause pause, int k)
@@ -95,7 +84,7 @@ namespace LANDARIX.Tests
         {
             WithCopy((form, robo, dir) =>
             {
-                FormPause pause = Open<FormPause>(form, "menuPoseEditor3_Click");
+                FormPause pause = Util.Open<FormPause>(form, "menuPoseEditor3_Click");
                 Assert.Equal(7, Util.Get<List<int>>(pause, "JointIds").Count);
                 Pose(pause, 10, 20.5, -30, 5, 0, -7);
                 Util.Get<NumericUpDown>(pause, "numTime").Value = 450;
@@ -118,7 +107,7 @@ namespace LANDARIX.Tests
         {
             WithCopy((form, robo, dir) =>
             {
-                FormPause pause = Open<FormPause>(form, "menuPoseEditor3_Click");
+                FormPause pause = Util.Open<FormPause>(form, "menuPoseEditor3_Click");
                 AddRow(pause, 300, 3, 3, 3, 3, 3, 3);
                 AddRow(pause, 200, 1, 2, -1, 1, 2, -1);
                 Assert.True((bool)Util.Call(pause, "MotionSave", "m"));
@@ -160,8 +149,8 @@ namespace LANDARIX.Tests
         {
             WithCopy((form, robo, dir) =>
             {
-                FormPause pause = Open<FormPause>(form, "menuPoseEditor3_Click");
-                FormServoEdit servo = Open<FormServoEdit>(form, "menuServoEdit2_Click");
+                FormPause pause = Util.Open<FormPause>(form, "menuPoseEditor3_Click");
+                FormServoEdit servo = Util.Open<FormServoEdit>(form, "menuServoEdit2_Click");
                 Util.Get<ComboBox>(servo, "comboJoint").SelectedIndex = 1;
                 var min = Util.Get<NumericUpDown>(servo, "numMin");
                 var max = Util.Get<NumericUpDown>(servo, "numMax");
@@ -192,7 +181,7 @@ namespace LANDARIX.Tests
         {
             WithCopy((form, robo, dir) =>
             {
-                FormPause pause = Open<FormPause>(form, "menuPoseEditor3_Click");
+                FormPause pause = Util.Open<FormPause>(form, "menuPoseEditor3_Click");
                 var delta = Util.Get<List<NumericUpDown>>(pause, "dltUpDn");
                 delta[1].Value = 5;
                 delta[2].Value = 100;
@@ -223,7 +212,7 @@ namespace LANDARIX.Tests
         {
             WithCopy((form, robo, dir) =>
             {
-                FormPause pause = Open<FormPause>(form, "menuPoseEditor3_Click");
+                FormPause pause = Util.Open<FormPause>(form, "menuPoseEditor3_Click");
                 Util.Get<ComboBox>(pause, "comboIKmove").SelectedIndex = 4;
                 Util.Get<NumericUpDown>(pause, "numRotY").Value = 2.5m;
                 Assert.True((bool)Util.Call(pause, "IkSave", "k"));
@@ -233,7 +222,7 @@ namespace LANDARIX.Tests
                 Assert.True((bool)Util.Call(pause, "IkLoad", "k"));
                 Assert.Equal(4, Util.Get<ComboBox>(pause, "comboIKmove").SelectedIndex);
                 Assert.Equal(2.5m, Util.Get<NumericUpDown>(pause, "numRotY").Value);
-                FormGyroEdit gyro = Open<FormGyroEdit>(form, "menuGyoroEdit_Click");
+                FormGyroEdit gyro = Util.Open<FormGyroEdit>(form, "menuGyoroEdit_Click");
                 Util.Get<CheckBox>(gyro, "chkGyro").Checked = true;
                 Assert.Equal(1, robo->gyro);
                 Util.Get<List<NumericUpDown>>(gyro, "GainUpDn")[2].Value = 0.25m;
@@ -249,7 +238,7 @@ namespace LANDARIX.Tests
         {
             WithCopy((form, robo, dir) =>
             {
-                FormPause pause = Open<FormPause>(form, "menuPoseEditor3_Click");
+                FormPause pause = Util.Open<FormPause>(form, "menuPoseEditor3_Click");
                 Assert.Equal(3, Util.Get<ComboBox>(pause, "comboIKfix1").SelectedIndex);
                 Assert.Equal(6, Util.Get<ComboBox>(pause, "comboIKfix2").SelectedIndex);
                 Util.Fire(pause, "btnIkMz_Click");
@@ -274,7 +263,7 @@ namespace LANDARIX.Tests
         {
             WithCopy((form, robo, dir) =>
             {
-                FormPause pause = Open<FormPause>(form, "menuPoseEditor3_Click");
+                FormPause pause = Util.Open<FormPause>(form, "menuPoseEditor3_Click");
                 Util.Call(pause, "WalkCreate");
                 var msg = Util.Get<TextBox>(pause, "textWalkMsg");
                 Assert.Contains("右脚: right_thigh, right_shin, right_foot", msg.Text);
@@ -302,7 +291,7 @@ namespace LANDARIX.Tests
             string dir = null;
             try
             {
-                FormCommand cmd = Open<FormCommand>(form, "menuCommand3_Click");
+                FormCommand cmd = Util.Open<FormCommand>(form, "menuCommand3_Click");
                 var input = Util.Get<TextBox>(cmd, "textBox2");
                 Assert.False(input.Enabled);
                 ROBOT* robo = OpenCopy(form, out dir);
@@ -349,7 +338,7 @@ namespace LANDARIX.Tests
                     var row = new Module1.MotionRow { Time = 200, Ang = Enumerable.Repeat(v, 7).ToArray() };
                     Module1.MotionWrite(robo, Path.Combine(dir, name + Module1.MotionExt), new List<Module1.MotionRow> { row });
                 }
-                FormScenario group = Open<FormScenario>(form, "menuPoseGroupeEditor3_Click");
+                FormScenario group = Util.Open<FormScenario>(form, "menuPoseGroupeEditor3_Click");
                 var combo = Util.Get<ComboBox>(group, "comboMotion");
                 var list = Util.Get<ListBox>(group, "listMotion");
                 foreach (int i in new[] { 1, 0, 0 })

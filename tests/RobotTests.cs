@@ -9,26 +9,6 @@ namespace LANDARIX.Tests
 {
     public unsafe class RobotTests
     {
-        private static T Open<T>(Form1 form, string menuHandler) where T : Form
-        {
-            Util.Fire(form, menuHandler);
-            Util.Pump();
-            return Util.Child<T>(form);
-        }
-
-        /// <summary>A copy of the sample robot under a new name; returns the name.</summary>
-        private static string CopySample(ODE_SIM* sim)
-        {
-            string name = "robottest_" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string dir = Path.Combine(Module1.RobotRoot(sim), name);
-            Directory.CreateDirectory(dir);
-            foreach (string f in Directory.GetFiles(Path.Combine(Module1.RobotRoot(sim), "sample")))
-            {
-                File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
-            }
-            return name;
-        }
-
         /// <summary>Util.Stop, with no unsaved changes left to ask about.</summary>
         private static void Stop(Form1 form)
         {
@@ -61,12 +41,12 @@ namespace LANDARIX.Tests
             try
             {
                 ODE_SIM* sim = Util.Sim(form);
-                FormRobotEdit edit = Open<FormRobotEdit>(form, "menuRobotConfig2_Click");
+                FormRobotEdit edit = Util.Open<FormRobotEdit>(form, "menuRobotConfig2_Click");
                 Assert.True(Util.Get<Panel>(edit, "hidePanel").Visible);
                 Assert.Equal("ロボットが開かれていません。", Util.Get<TextBox>(edit, "textBoxErrMsg").Text);
 
 
-                FormNewRobot project = Open<FormNewRobot>(form, "MenuProjectRobot_Click");
+                FormNewRobot project = Util.Open<FormNewRobot>(form, "MenuProjectRobot_Click");
                 ListBox list = Util.Get<ListBox>(project, "listRobot");
                 list.SelectedItem = "sample";
                 Util.Fire(project, "btnOpen_Click");
@@ -104,10 +84,10 @@ namespace LANDARIX.Tests
             {
                 Directory.CreateDirectory(Path.Combine(Module1.RobotRoot(sim), name));
                 File.WriteAllText(Path.Combine(Module1.RobotRoot(sim), name, Module1.RobotFileName), "body 0 0 5 3\n");
-                FormNewRobot project = Open<FormNewRobot>(form, "MenuProjectRobot_Click");
+                FormNewRobot project = Util.Open<FormNewRobot>(form, "MenuProjectRobot_Click");
                 Util.Get<ListBox>(project, "listRobot").SelectedItem = "sample";
                 Util.Fire(project, "btnOpen_Click");
-                FormRobotEdit edit = Open<FormRobotEdit>(form, "menuRobotConfig2_Click");
+                FormRobotEdit edit = Util.Open<FormRobotEdit>(form, "menuRobotConfig2_Click");
                 Assert.False(Util.Get<Panel>(edit, "hidePanel").Visible);
 
                 Util.Get<ListBox>(project, "listRobot").SelectedItem = name;
@@ -138,8 +118,8 @@ namespace LANDARIX.Tests
                 Assert.Equal(sample, RobotFile(sim, "sample"));
                 Assert.True(sim->selectrobot == null);
 
-                FormRobotEdit edit = Open<FormRobotEdit>(form, "menuRobotConfig2_Click");
-                FormNewRobot project = Open<FormNewRobot>(form, "MenuProjectRobot_Click");
+                FormRobotEdit edit = Util.Open<FormRobotEdit>(form, "menuRobotConfig2_Click");
+                FormNewRobot project = Util.Open<FormNewRobot>(form, "MenuProjectRobot_Click");
                 Util.Get<TextBox>(project, "textName").Text = name;
                 Util.Fire(project, "btnNew_Click");
                 Assert.Contains(name, Util.Get<ListBox>(project, "listRobot").Items.Cast<string>());
@@ -161,19 +141,19 @@ namespace LANDARIX.Tests
         {
             Form1 form = Util.Start();
             ODE_SIM* sim = Util.Sim(form);
-            string copy = CopySample(sim);
+            string copy = Util.CopySample(sim);
             string name = "robottest_" + Guid.NewGuid().ToString("N").Substring(0, 8);
             try
             {
                 File.WriteAllText(Path.Combine(Module1.RobotRoot(sim), copy, "walk" + Module1.MotionExt), "");
                 File.WriteAllText(Path.Combine(Module1.RobotRoot(sim), copy, Module1.JoystickFileName), "key 0 walk\n");
-                FormPause pause = Open<FormPause>(form, "menuPoseEditor3_Click");
-                FormServoEdit servo = Open<FormServoEdit>(form, "menuServoEdit2_Click");
-                FormGyroEdit gyro = Open<FormGyroEdit>(form, "menuGyoroEdit_Click");
-                FormSpace space = Open<FormSpace>(form, "menuSpace_Click");
-                FormJoystickEdit joy = Open<FormJoystickEdit>(form, "menuJoystickEdit3_Click");
-                FormScenario group = Open<FormScenario>(form, "menuPoseGroupeEditor3_Click");
-                FormNewRobot project = Open<FormNewRobot>(form, "MenuProjectRobot_Click");
+                FormPause pause = Util.Open<FormPause>(form, "menuPoseEditor3_Click");
+                FormServoEdit servo = Util.Open<FormServoEdit>(form, "menuServoEdit2_Click");
+                FormGyroEdit gyro = Util.Open<FormGyroEdit>(form, "menuGyoroEdit_Click");
+                FormSpace space = Util.Open<FormSpace>(form, "menuSpace_Click");
+                FormJoystickEdit joy = Util.Open<FormJoystickEdit>(form, "menuJoystickEdit3_Click");
+                FormScenario group = Util.Open<FormScenario>(form, "menuPoseGroupeEditor3_Click");
+                FormNewRobot project = Util.Open<FormNewRobot>(form, "MenuProjectRobot_Click");
                 Util.Get<ListBox>(project, "listRobot").SelectedItem = copy;
                 Util.Fire(project, "btnOpen_Click");
                 Util.Get<TextBox>(project, "textName").Text = name;
@@ -203,12 +183,12 @@ namespace LANDARIX.Tests
             try
             {
                 ODE_SIM* sim = Util.Sim(form);
-                FormControlPad pad = Open<FormControlPad>(form, "MenuSetting_Click");
+                FormControlPad pad = Util.Open<FormControlPad>(form, "MenuSetting_Click");
                 CheckBox trace = Util.Get<CheckBox>(pad, "chkTrace");
                 trace.Checked = true;
                 Util.Get<RadioButton>(pad, "rdTraceG").Checked = true;
                 trace.Checked = true;
-                FormNewRobot project = Open<FormNewRobot>(form, "MenuProjectRobot_Click");
+                FormNewRobot project = Util.Open<FormNewRobot>(form, "MenuProjectRobot_Click");
                 Util.Get<ListBox>(project, "listRobot").SelectedItem = "sample";
                 Util.Fire(project, "btnOpen_Click");
                 Util.Get<RadioButton>(pad, "rdTraceR").Checked = true;
@@ -226,11 +206,11 @@ namespace LANDARIX.Tests
         {
             Form1 form = Util.Start();
             ODE_SIM* sim = Util.Sim(form);
-            string name = CopySample(sim);
+            string name = Util.CopySample(sim);
             try
             {
                 Module1.OpenRobot(sim, 0, name);
-                FormRobotEdit edit = Open<FormRobotEdit>(form, "menuRobotConfig2_Click");
+                FormRobotEdit edit = Util.Open<FormRobotEdit>(form, "menuRobotConfig2_Click");
                 // The shin: longer, heavier, turned, a slider.
                 Util.Get<RadioButton[]>(edit, "rdJ")[2].Checked = true;
                 Util.Get<NumericUpDown>(edit, "numBodySizeZ").Value = 150m;
@@ -252,7 +232,7 @@ namespace LANDARIX.Tests
                 Util.Get<ComboBox>(edit, "comboPolyFile").SelectedItem = "waist.x";
                 Assert.Equal(2, Util.Get<CheckedListBox>(edit, "checkedListXFrames").Items.Count);
                 // Where the robot stands.
-                FormControlEdit place = Open<FormControlEdit>(form, "menuControlEdit_Click");
+                FormControlEdit place = Util.Open<FormControlEdit>(form, "menuControlEdit_Click");
                 Util.Get<NumericUpDown>(place, "numPosZ").Value = 10m;
                 Util.Fire(edit, "btnSave_Click");
                 Assert.False(Util.Get<bool>(edit, "IsDataChanged"));
@@ -294,7 +274,7 @@ namespace LANDARIX.Tests
             {
                 ODE_SIM* sim = Util.Sim(form);
                 ROBOT* robo = Module1.OpenRobot(sim, 0, "sample");
-                FormRobotEdit edit = Open<FormRobotEdit>(form, "menuRobotConfig2_Click");
+                FormRobotEdit edit = Util.Open<FormRobotEdit>(form, "menuRobotConfig2_Click");
                 RadioButton[] rdJ = Util.Get<RadioButton[]>(edit, "rdJ");
                 rdJ[1].Checked = true;
                 Util.Fire(edit, "btnCopyInfo_Click");
@@ -328,7 +308,7 @@ namespace LANDARIX.Tests
             try
             {
                 Module1.OpenRobot(Util.Sim(form), 0, "sample");
-                FormRobotEdit edit = Open<FormRobotEdit>(form, "menuRobotConfig2_Click");
+                FormRobotEdit edit = Util.Open<FormRobotEdit>(form, "menuRobotConfig2_Click");
                 Util.Fire(edit, "btnPolyAdd_Click");
                 TabControl tabs = Util.Get<TabControl>(edit, "tabControl1");
                 tabs.SelectedIndex = 0;
@@ -357,7 +337,7 @@ namespace LANDARIX.Tests
             {
                 ODE_SIM* sim = Util.Sim(form);
                 ROBOT* robo = Module1.OpenRobot(sim, 0, "sample");
-                FormRobotEdit edit = Open<FormRobotEdit>(form, "menuRobotConfig2_Click");
+                FormRobotEdit edit = Util.Open<FormRobotEdit>(form, "menuRobotConfig2_Click");
                 BODY_PARAM* waist = Module1.GetBody(robo, 0);
                 BODY_PARAM* foot = Module1.GetBody(robo, 3);
                 Util.Get<NumericUpDown>(edit, "numBodyPosZ").Value = 300m;
@@ -368,7 +348,7 @@ namespace LANDARIX.Tests
                 Assert.Equal(0.30, waist->cur_z, 9);
 
                 // The placement editor stands the whole robot elsewhere at the next tick.
-                FormControlEdit place = Open<FormControlEdit>(form, "menuControlEdit_Click");
+                FormControlEdit place = Util.Open<FormControlEdit>(form, "menuControlEdit_Click");
                 Util.Get<NumericUpDown>(place, "numPosX").Value = 100m;
                 Assert.Equal(0.01, foot->cur_x, 9);
                 Util.Tick(form);

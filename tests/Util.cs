@@ -1,5 +1,6 @@
 global using ODE_SIM = MONOGRAPH_GO.PHYSIC.ODE_SIM;
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -96,6 +97,27 @@ namespace LANDARIX.Tests
                 act();
             }
             return text;
+        }
+
+        /// <summary>Opens a window by its menu handler, as its menu item does.</summary>
+        internal static T Open<T>(Form1 form, string menuHandler) where T : Form
+        {
+            Fire(form, menuHandler);
+            Pump();
+            return Child<T>(form);
+        }
+
+        /// <summary>A copy of the sample robot under a new name; returns the name.</summary>
+        internal static unsafe string CopySample(ODE_SIM* sim)
+        {
+            string name = "robottest_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string dir = Path.Combine(Module1.RobotRoot(sim), name);
+            Directory.CreateDirectory(dir);
+            foreach (string f in Directory.GetFiles(Path.Combine(Module1.RobotRoot(sim), "sample")))
+            {
+                File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+            }
+            return name;
         }
 
         internal static T Child<T>(Form1 form) where T : Form

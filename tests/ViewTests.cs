@@ -15,13 +15,6 @@ namespace LANDARIX.Tests
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "camera.txt");
         }
 
-        private static T Open<T>(Form1 form, string menu) where T : Form
-        {
-            Util.Fire(form, menu);
-            Util.Pump();
-            return Util.Child<T>(form);
-        }
-
         [Fact]
         public void CameraAndLightReachTheSimulatorAndComeBackFromTheSavedFile()
         {
@@ -29,7 +22,7 @@ namespace LANDARIX.Tests
             try
             {
                 ODE_SIM* sim = Util.Sim(form);
-                FormCamera cam = Open<FormCamera>(form, "menuCamera2_Click");
+                FormCamera cam = Util.Open<FormCamera>(form, "menuCamera2_Click");
                 Util.Get<RadioButton>(cam, "rdFreeCam").Checked = true;
                 Assert.Equal(Module1.CAM_FREE, sim->cam_mode);
                 Assert.True(Util.Get<GroupBox>(cam, "groupBox2").Visible);
@@ -42,7 +35,7 @@ namespace LANDARIX.Tests
                 Util.Get<NumericUpDown>(cam, "numFov").Value = 60m;
                 Util.Get<NumericUpDown>(cam, "numPosD").Value = 0.5m;
                 Assert.Equal(0.5m, Util.Get<NumericUpDown>(cam, "numCamPosY").Increment);
-                FormLight light = Open<FormLight>(form, "光源ToolStripMenuItem_Click");
+                FormLight light = Util.Open<FormLight>(form, "光源ToolStripMenuItem_Click");
                 Util.Get<NumericUpDown>(light, "numColG").Value = 0.25m;
                 Assert.Equal(0.25, sim->light_g);
                 Util.Fire(cam, "btnSave_Click");
@@ -60,7 +53,7 @@ namespace LANDARIX.Tests
                 Assert.Equal(0.5, sim->cam_pos_d);
                 Assert.Equal(-90.0, sim->cam_el);
                 Assert.Equal(0.25, sim->light_g);
-                FormControlPad pad = Open<FormControlPad>(form, "MenuSetting_Click");
+                FormControlPad pad = Util.Open<FormControlPad>(form, "MenuSetting_Click");
                 Assert.True(Util.Get<RadioButton>(pad, "rdCam2").Checked);
             }
             finally
@@ -79,7 +72,7 @@ namespace LANDARIX.Tests
             {
                 ODE_SIM* sim = Util.Sim(form);
                 Assert.Equal(500.0, sim->cam_fov);
-                Open<FormCamera>(form, "menuCamera2_Click");
+                Util.Open<FormCamera>(form, "menuCamera2_Click");
                 Assert.Equal(100.0, sim->cam_fov);
                 Assert.Equal(0.01, sim->cam_near);
                 Assert.Equal(100.0, sim->cam_pos_d);
@@ -118,7 +111,7 @@ namespace LANDARIX.Tests
                 ODE_SIM* sim = Util.Sim(form);
                 ROBOT* robo = Module1.OpenRobot(sim, 0, "sample");
                 ROBOT* robo2 = Module1.OpenRobot(sim, 2, "sample");
-                FormControlPad pad = Open<FormControlPad>(form, "MenuSetting_Click");
+                FormControlPad pad = Util.Open<FormControlPad>(form, "MenuSetting_Click");
                 Util.Tick(form);
                 double t = sim->time;
                 Assert.True(t > 0);
@@ -154,7 +147,7 @@ namespace LANDARIX.Tests
             {
                 ODE_SIM* sim = Util.Sim(form);
                 ROBOT* robo = Module1.OpenRobot(sim, 0, "sample");
-                FormControlPad pad = Open<FormControlPad>(form, "MenuSetting_Click");
+                FormControlPad pad = Util.Open<FormControlPad>(form, "MenuSetting_Click");
                 Util.Get<RadioButton>(pad, "rdTraceG").Checked = true;
                 Util.Get<CheckBox>(pad, "chkTrace").Checked = true;
                 Util.Tick(form);
@@ -203,7 +196,7 @@ namespace LANDARIX.Tests
             {
                 ODE_SIM* sim = Util.Sim(form);
                 sim->timeShowFlg = 1;
-                FormScreenCapture cap = Open<FormScreenCapture>(form, "menuCapture2_Click");
+                FormScreenCapture cap = Util.Open<FormScreenCapture>(form, "menuCapture2_Click");
                 Util.Call(cap, "FolderSet", dir);
                 Util.Fire(cap, "btnShot_Click");
                 string[] shots = Directory.GetFiles(dir, "*.png");
@@ -238,7 +231,7 @@ namespace LANDARIX.Tests
             Directory.CreateDirectory(dir);
             try
             {
-                FormScreenCapture cap = Open<FormScreenCapture>(form, "menuCapture2_Click");
+                FormScreenCapture cap = Util.Open<FormScreenCapture>(form, "menuCapture2_Click");
                 Util.Call(cap, "FolderSet", dir);
                 Util.Fire(cap, "btnRec_Click");
                 Directory.Delete(dir);
