@@ -822,11 +822,7 @@ namespace LANDARIX
             sb.Append("move ").Append(comboIKmove.SelectedIndex).Append('\n');
             sb.Append("pos ").Append(string.Join(" ", numPosX.Value.ToString(inv), numPosY.Value.ToString(inv), numPosZ.Value.ToString(inv))).Append('\n');
             sb.Append("rot ").Append(string.Join(" ", numRotX.Value.ToString(inv), numRotY.Value.ToString(inv), numRotZ.Value.ToString(inv))).Append('\n');
-            try
-            {
-                File.WriteAllText(FilePath(name, IkExt), sb.ToString(), new UTF8Encoding(false));
-            }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            if (!Module1.WriteDataFile(FilePath(name, IkExt), sb.ToString()))
             {
                 return false;
             }
@@ -851,19 +847,18 @@ namespace LANDARIX
 
         private bool IkLoad(string name)
         {
-            string[] lines;
+            List<string[]> lines;
             try
             {
-                lines = File.ReadAllLines(FilePath(name, IkExt), Encoding.UTF8);
+                lines = Module1.WordLines(FilePath(name, IkExt)).ToList();
             }
             catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
                 return false;
             }
             DisableEvent();
-            foreach (string line in lines)
+            foreach (string[] w in lines)
             {
-                string[] w = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 ComboBox combo = w.Length < 2 ? null : w[0] == "fix1" ? comboIKfix1 : w[0] == "fix2" ? comboIKfix2 : w[0] == "move" ? comboIKmove : null;
                 NumericUpDown[] nums = w.Length < 4 ? null : w[0] == "pos" ? new[] { numPosX, numPosY, numPosZ } : w[0] == "rot" ? new[] { numRotX, numRotY, numRotZ } : null;
                 if (combo != null && int.TryParse(w[1], out int i) && i < combo.Items.Count)

@@ -303,11 +303,7 @@ namespace LANDARIX
             {
                 sb.Append("motion ").Append(m).Append('\n');
             }
-            try
-            {
-                File.WriteAllText(GroupPath(name), sb.ToString(), new UTF8Encoding(false));
-            }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            if (!Module1.WriteDataFile(GroupPath(name), sb.ToString()))
             {
                 return false;
             }
