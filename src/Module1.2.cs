@@ -416,7 +416,7 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		return *(int*)((byte*)range + 4) != *(int*)((byte*)_Right + 4);
+		return *(int*)((byte*)range + 4) == *(int*)((byte*)_Right + 4);
 	}
 
 	internal static unsafe std.es* MakeCheckedRange(std.es* range, std.cs* _Ptr, std._Container_base_aux* _Pvector)

@@ -42,9 +42,16 @@ public partial class SoundClass : IDisposable
         // 웨이브파일을 바이트배열로 로딩하여 WaveBuffer주소에서 보관
         byte[] tempArr = new byte[(int)strm.Length];
         waveBuffer = tempArr;
-        strm.Read(tempArr, 0, tempArr.Length);
+        // Read may return fewer bytes than asked, so it is called until the buffer is full.
+        int read = 0, n;
+        while (read < tempArr.Length && (n = strm.Read(tempArr, read, tempArr.Length - read)) > 0)
+        {
+            read += n;
+        }
 
         // 플레이에 필요한 메모리 주소 확보
+        // The buffer of a sound loaded before is unpinned first.
+        if (gcHandle != null) { ((GCHandle)gcHandle).Free(); }
         GCHandle _gcHandle = GCHandle.Alloc((object)waveBuffer, GCHandleType.Pinned);
         // The handle is stored boxed so it stays alive, keeping waveBuffer pinned at a fixed
         // address during playback.
@@ -71,6 +78,7 @@ public partial class SoundClass : IDisposable
     public unsafe void PauseWaveSound()// 사운드 일시정시
     {
         // Pausing issues the same call as stopping.
+        Pause = true;
         Module1.PlaySoundW(0, 0, 64u);
     }//PauseWaveSound()
 
@@ -81,6 +89,7 @@ public partial class SoundClass : IDisposable
     public void ResumeWaveSound()
     {
         bool _Pause = true;
+        Pause = false;
 
         // _Pause is always true here, so playback restarts only when LoopMode is on; otherwise
         // resuming does nothing.

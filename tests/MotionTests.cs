@@ -125,6 +125,15 @@ namespace LANDARIX.Tests
                 Assert.False(Module1.MotionRunning(robo));
                 Assert.Equal(2.0, Module1.GetBody(robo, 2)->angle, 9);
                 Assert.Equal(-1.0, Module1.GetBody(robo, 6)->angle, 9);
+                // A time typed past the 16-bit range is taken whole.
+                grid.CurrentCell = grid[0, 2];
+                grid.CurrentCell.Value = "40000";
+                Util.Call(pause, "dataGridView1_CellEndEdit", null, null);
+                Assert.Equal(40000, Util.Get<int>(Util.Get<System.Collections.IList>(pause, "MotDat")[1], "Time"));
+                // An emptied time cell keeps the row's time.
+                grid.CurrentCell.Value = "";
+                Util.Call(pause, "dataGridView1_CellEndEdit", null, null);
+                Assert.Equal("40000", grid[0, 2].Value);
                 Util.Set(pause, "IsDataChanged", false);
             });
         }

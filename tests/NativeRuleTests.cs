@@ -120,5 +120,15 @@ namespace LANDARIX.Tests
             Module1.delete(v);
             Module1.delete(w);
         }
+
+        [Fact]
+        public void RangesOfOneContainerAreEqualAtOnePosition()
+        {
+            int* a = stackalloc int[] { 7, 100 };
+            int* b = stackalloc int[] { 7, 100 };
+            Assert.True(Module1.RangesEqual((std.es*)a, (std.es*)b));
+            b[1] = 128;
+            Assert.False(Module1.RangesEqual((std.es*)a, (std.es*)b));
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 using LANDARIX;
 using Xunit;
@@ -61,6 +62,11 @@ namespace LANDARIX.Tests
             clip.LoopMode = true;
             clip.RunSound();
             Assert.True(Module1.PlayingLoop);
+            // Loading another sound unpins the buffer before.
+            WeakReference before = new Func<WeakReference>(() => new WeakReference(clip.waveBuffer))();
+            clip.DataSet(new System.IO.MemoryStream(new byte[] { 4, 5 }));
+            GC.Collect();
+            Assert.False(before.IsAlive);
             clip.Dispose();
             Assert.Equal((nint)0, Module1.PlayingSound);
             Assert.Null(clip.gcHandle);

@@ -286,7 +286,10 @@ public partial class FormGameRobot : Form
 			{
 				RectangleF val = (RectangleF)e.Bounds;
 				Color lightGray = Color.LightGray;
-				e.Graphics.DrawString(text, e.Font, new SolidBrush(lightGray), val);
+				using (SolidBrush brush = new SolidBrush(lightGray))
+				{
+					e.Graphics.DrawString(text, e.Font, brush, val);
+				}
 			}
 			else
 			{
@@ -306,10 +309,14 @@ public partial class FormGameRobot : Form
 				{
 					Rectangle bounds = e.Bounds;
 					Color lightBlue = Color.LightBlue;
-					e.Graphics.FillRectangle(new SolidBrush(lightBlue), bounds);
+					using (SolidBrush brush = new SolidBrush(lightBlue))
+					{
+						e.Graphics.FillRectangle(brush, bounds);
+					}
 				}
 				RectangleF val3 = (RectangleF)e.Bounds;
 				e.Graphics.DrawString(text, e.Font, val2, val3);
+				val2.Dispose();
 			}
 		}
 		e.DrawFocusRectangle();

@@ -1606,7 +1606,15 @@ namespace LANDARIX {
                         return;
                     } else if (dataGridView1.CurrentCell.Value != null && MotDat[num].Time > 0)
                     {
-                        MotDat[num].Time = Convert.ToInt16(dataGridView1.CurrentCell.Value);
+                        // A time that is no whole number, such as an emptied cell, leaves the row's time as it was.
+                        if (int.TryParse(dataGridView1.CurrentCell.Value.ToString(), out int time))
+                        {
+                            MotDat[num].Time = time;
+                        }
+                        else
+                        {
+                            dataGridView1.CurrentCell.Value = MotDat[num].Time.ToString();
+                        }
                         return;
                     }
                     else
