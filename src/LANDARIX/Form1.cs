@@ -707,7 +707,7 @@ namespace LANDARIX
             // clear clip. Other codes change only the joypad items above.
             switch (mode)
             {
-                case 1://シミュレータ起動処理
+                case MONOGRAPH_CONFIG.MODE_DEMO://シミュレータ起動処理
                     Sound.RunDemo();
                     // The strip is rebuilt from scratch, so its order is the insertion order here,
                     // not the designer order. Startup shows only mode, window and help, then opens
@@ -719,8 +719,8 @@ namespace LANDARIX
                     //モード選択画面表示
                     MenuMode_Click(null, null);        //モード選択
                     break;
-                case 3://上級レベル
-                case 4://入門レベル
+                case MONOGRAPH_CONFIG.MODE_ROBOTDESIGN://上級レベル
+                case MONOGRAPH_CONFIG.MODE_STAGEDESIGN://入門レベル
                     // Music stops on entering either editing level.
                     Sound.Stop();
 
@@ -729,7 +729,7 @@ namespace LANDARIX
                     this.StripMoiton.DropDownItems.Clear();
                     this.StripDesign.DropDownItems.Clear();
                     this.MenuFigure.DropDownItems.Clear();
-                    if (mode == 3)//上級
+                    if (mode == MONOGRAPH_CONFIG.MODE_ROBOTDESIGN)//上級
                     {
                         this.StripMoiton.DropDownItems.Add(menuPoseEditor3);
                         this.StripMoiton.DropDownItems.Add(menuPoseGroupeEditor3);
@@ -847,7 +847,7 @@ namespace LANDARIX
                     //メニュ書き込み
                     this.menuStrip1.Items.Clear();
                     this.menuStrip1.Items.Add(MenuMode);
-                    if (mode == 3)//上級
+                    if (mode == MONOGRAPH_CONFIG.MODE_ROBOTDESIGN)//上級
                     {
                         // Both project menus have the same label. Advanced gets the robot project
                         // with stage select; beginner gets the stage project.
@@ -868,7 +868,7 @@ namespace LANDARIX
                     this.menuStrip1.Items.Add(MenuHelp);
                     this.menuStrip1.Items.Add(MenuWindow);
                     break;
-                case 201:
+                case MONOGRAPH_CONFIG.MODE_BATTLE:
                     this.menuStrip1.Items.Clear();
                     this.menuStrip1.Items.Add(MenuMode);
                     this.menuStrip1.Items.Add(MenuSetting);
@@ -893,19 +893,19 @@ namespace LANDARIX
                         form_controlpad.Close();
                     }
                     break;
-                case 202:
+                case MONOGRAPH_CONFIG.MODE_BATTLE_RUN:
                 // 2021 is handled the same as 202.
-                case 2021:
+                case MONOGRAPH_CONFIG.MODE_BATTLE_NEXT:
                     Sound.RunBattle();
                     if (FormControlPad.OpenFlg == 1)
                     {
                         form_controlpad.Close();
                     }
                     break;
-                case 204:
+                case MONOGRAPH_CONFIG.MODE_BATTLE_WIN:
                     Sound.RunWin();
                     break;
-                case 301:
+                case MONOGRAPH_CONFIG.MODE_GAMEDASH:
                     this.menuStrip1.Items.Clear();
                     this.menuStrip1.Items.Add(MenuMode);
                     this.menuStrip1.Items.Add(MenuSetting);
@@ -929,10 +929,10 @@ namespace LANDARIX
                         this.form_controlpad.Close();
                     }
                     break;
-                case 302:
+                case MONOGRAPH_CONFIG.MODE_DASH_RUN:
                     Sound.RunDash();
                     break;
-                case 304:
+                case MONOGRAPH_CONFIG.MODE_DASH_GOAL:
                     Sound.RunWin();
                     break;
                 default:
