@@ -557,12 +557,12 @@ internal partial class Module1
 
 	internal static unsafe void DisposeScreenShot(GL_ScreenShot* screenShot)
 	{
-		// A value of -1 at +80 skips dee; ded always runs.
+		// A value of -1 at +80 skips StopScreenShot; ReleaseScreenShot always runs.
 		if (*(int*)((byte*)screenShot + 80) != -1)
 		{
-			dee(screenShot);
+			StopScreenShot(screenShot);
 		}
-		ded(screenShot);
+		ReleaseScreenShot(screenShot);
 	}
 
 	internal static unsafe void DeleteTextLists(MyGL2DTEXT* text)
@@ -573,13 +573,13 @@ internal partial class Module1
 
 	internal static unsafe ODE_SIM* InitOdeSimulation(ODE_SIM* simulation, char* exe_dir, int mode)
 	{
-		cjf(simulation, exe_dir, mode);
+		BuildSimulation(simulation, exe_dir, mode);
 		return simulation;
 	}
 
 	internal static unsafe void* DisposeSimMode(SIM_MODE* simMode, uint flags)
 	{
-		cbo(simMode);
+		ReleaseSimMode(simMode);
 		// Bit 0 of flags decides whether the object's own block is deleted after its contents are
 		// released. The pointer is returned either way.
 		if ((flags & 1U) != 0U)
@@ -591,7 +591,7 @@ internal partial class Module1
 
 	internal static unsafe void* DisposeDrawStack(OpenGL_DRAW_STACK* drawStack, uint flags)
 	{
-		cbl(drawStack);
+		ReleaseDrawStack(drawStack);
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)drawStack);
@@ -613,9 +613,9 @@ internal partial class Module1
 	{
 		if (*(int*)((byte*)screenShot + 80) != -1)
 		{
-			dee(screenShot);
+			StopScreenShot(screenShot);
 		}
-		ded(screenShot);
+		ReleaseScreenShot(screenShot);
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)screenShot);
@@ -656,7 +656,7 @@ internal partial class Module1
 
 	internal static unsafe void* DisposeOdeSimulation(ODE_SIM* simulation, uint flags)
 	{
-		cbt(simulation);
+		FreeSimulation(simulation);
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)simulation);

@@ -40,7 +40,7 @@ internal partial class Module1
     private static readonly MotionPlaying[] Plays = new MotionPlaying[RobotSlots];
 
     /// <summary>Switches gyro control of the robot at address robo on or off.</summary>
-    internal static unsafe void ddd(int robo, bool on)
+    internal static unsafe void SetGyro(int robo, bool on)
     {
         ((ROBOT*)robo)->gyro = on ? 1 : 0;
     }

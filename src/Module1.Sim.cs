@@ -2,18 +2,18 @@ using System;
 using System.Windows.Forms;
 
 /// <summary>
-/// The simulator's life: cjf builds it, cbt frees it, SimStep moves its time on, and the
+/// The simulator's life: BuildSimulation builds it, FreeSimulation frees it, SimStep moves its time on, and the
 /// destructors of the records it owns.
 /// </summary>
 internal partial class Module1
 {
-    /// <summary>The simulator that cjf built last; the calls that take only an id act on it.</summary>
+    /// <summary>The simulator that BuildSimulation built last; the calls that take only an id act on it.</summary>
     internal static unsafe ODE_SIM* Sim;
 
     internal const int RobotSlots = 3;
 
     /// <summary>Builds the simulator: exe folder, mode, reload request, stage and robot slots.</summary>
-    internal static unsafe void cjf(ODE_SIM* sim, char* exe_dir, int mode)
+    internal static unsafe void BuildSimulation(ODE_SIM* sim, char* exe_dir, int mode)
     {
         Sim = sim;
         sim->mode_flg = 0;
@@ -40,7 +40,7 @@ internal partial class Module1
     }
 
     /// <summary>Frees the simulator's contents; the block itself stays for delete.</summary>
-    internal static unsafe void cbt(ODE_SIM* sim)
+    internal static unsafe void FreeSimulation(ODE_SIM* sim)
     {
         Sim = sim;
         std.BufferSlot* robots = (std.BufferSlot*)&sim->robots;
@@ -93,7 +93,7 @@ internal partial class Module1
     }
 
     /// <summary>Sets a NumericUpDown to v, clamped to its range.</summary>
-    internal static void cel(NumericUpDown num, double v)
+    internal static void SetClamped(NumericUpDown num, double v)
     {
         decimal value = (decimal)v;
         if (value > num.Maximum)
@@ -108,7 +108,7 @@ internal partial class Module1
     }
 
     /// <summary>Whether the running game needs robot 2: a battle does, a dash does not.</summary>
-    internal static unsafe bool das(ODE_SIM* sim)
+    internal static unsafe bool GameNeedsRobot2(ODE_SIM* sim)
     {
         switch (sim->mode)
         {
@@ -149,7 +149,7 @@ internal partial class Module1
     }
 
     /// <summary>Texture destructor: frees its pixels.</summary>
-    internal static unsafe void ddq(Texture* tex)
+    internal static unsafe void ReleaseTexture(Texture* tex)
     {
         if (tex->pixels != 0)
         {
@@ -159,56 +159,56 @@ internal partial class Module1
     }
 
     /// <summary>Material destructor: frees its texture name.</summary>
-    internal static unsafe void awy(POLY_MATERIAL* material)
+    internal static unsafe void ReleasePolyMaterial(POLY_MATERIAL* material)
     {
         ddx(&material->texture);
     }
 
     /// <summary>What is left of a mesh once its parts are released: the record is cleared.</summary>
-    internal static unsafe void axg(POLY_DATA* data)
+    internal static unsafe void ClearPolyData(POLY_DATA* data)
     {
         *data = default(POLY_DATA);
     }
 
     /// <summary>Frees the frames of a polygon file and their list.</summary>
-    internal static unsafe void axm(POLY_FRAME_DB* db)
+    internal static unsafe void ReleasePolyFrameDb(POLY_FRAME_DB* db)
     {
         FreeSlots(&db->frames, p => DeletePolyFrame((POLY_FRAME*)p, 1));
     }
 
     /// <summary>Frees the loaded polygon files and their list.</summary>
-    internal static unsafe void axo(POLY_FILE_DB* db)
+    internal static unsafe void ReleasePolyFileDb(POLY_FILE_DB* db)
     {
         FreeSlots(&db->files, p => DestroyPolyFile((POLY_FILE*)p, 1));
     }
 
     /// <summary>Polygon file destructor: its name and its frames.</summary>
-    internal static unsafe void axt(POLY_FILE* file)
+    internal static unsafe void ReleasePolyFile(POLY_FILE* file)
     {
         ddx(&file->file);
         FreeSlots(&file->frames, p => DeletePolyFrame((POLY_FRAME*)p, 1));
     }
 
     /// <summary>Polygon destructor: its meshes.</summary>
-    internal static unsafe void axw(POLYGON* polygon)
+    internal static unsafe void ReleasePolygon(POLYGON* polygon)
     {
         FreeSlots(&polygon->datas, p => DestroyPolyData((POLY_DATA*)p, 1));
     }
 
     /// <summary>Body destructor: its ODE handles.</summary>
-    internal static unsafe void aym(BODY* body)
+    internal static unsafe void ReleaseBody(BODY* body)
     {
         ReleaseOdeVar(&body->var);
     }
 
     /// <summary>Low-pass filter destructor: its samples.</summary>
-    internal static unsafe void ddw(LpfData* lpf)
+    internal static unsafe void ReleaseLpf(LpfData* lpf)
     {
         ClearFloatBuffer(&lpf->samples);
     }
 
     /// <summary>Releases one display list.</summary>
-    internal static void dch(int list)
+    internal static void DeleteDisplayList(int list)
     {
         if (list != 0)
         {
@@ -216,24 +216,24 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cbo(SIM_MODE* simMode)
+    internal static unsafe void ReleaseSimMode(SIM_MODE* simMode)
     {
         ClearFloatBuffer(&simMode->modes);
     }
 
-    internal static unsafe void cbl(OpenGL_DRAW_STACK* drawStack)
+    internal static unsafe void ReleaseDrawStack(OpenGL_DRAW_STACK* drawStack)
     {
-        FreeSlots(&drawStack->lists, p => dch(p));
+        FreeSlots(&drawStack->lists, p => DeleteDisplayList(p));
     }
 
     /// <summary>Stops a capture that is recording.</summary>
-    internal static unsafe void dee(GL_ScreenShot* screenShot)
+    internal static unsafe void StopScreenShot(GL_ScreenShot* screenShot)
     {
         screenShot->recording = -1;
     }
 
     /// <summary>Screen capture destructor: its pixels and folder.</summary>
-    internal static unsafe void ded(GL_ScreenShot* screenShot)
+    internal static unsafe void ReleaseScreenShot(GL_ScreenShot* screenShot)
     {
         if (screenShot->pixels != 0)
         {

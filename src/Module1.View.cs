@@ -23,13 +23,13 @@ internal partial class Module1
     internal const int TraceLines = 3;
 
     /// <summary>Starts trace line i.</summary>
-    internal static unsafe void ddb(int i)
+    internal static unsafe void StartTrace(int i)
     {
         Sim->trace_on[i] = 1;
     }
 
     /// <summary>Stops trace line i.</summary>
-    internal static unsafe void ddp(int i)
+    internal static unsafe void StopTrace(int i)
     {
         Sim->trace_on[i] = 0;
     }

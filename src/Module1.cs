@@ -544,7 +544,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyLpf(LpfData* A_0, uint A_1)
     {
-        ddw(A_0);
+        ReleaseLpf(A_0);
         if ((A_1 & 1) != 0)
         {
             delete(A_0);
@@ -623,7 +623,7 @@ internal partial class Module1
         Texture* ptr = *(Texture**)((byte*)A_0 + 8);
         if (ptr != null)
         {
-            ddq(ptr);
+            ReleaseTexture(ptr);
             delete(ptr);
         }
         *(int*)((byte*)A_0 + 8) = 0;
@@ -631,7 +631,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyTexture(Texture* A_0, uint A_1)
     {
-        ddq(A_0);
+        ReleaseTexture(A_0);
         if ((A_1 & 1) != 0)
         {
             delete(A_0);
@@ -648,7 +648,7 @@ internal partial class Module1
         POLY_MATERIAL* ptr = *(POLY_MATERIAL**)A_0;
         if (ptr != null)
         {
-            awy(ptr);
+            ReleasePolyMaterial(ptr);
             delete(ptr);
         }
         *(int*)A_0 = 0;
@@ -665,19 +665,19 @@ internal partial class Module1
             Texture* ptr4 = *(Texture**)((byte*)ptr3 + 8);
             if (ptr4 != null)
             {
-                ddq(ptr4);
+                ReleaseTexture(ptr4);
                 delete(ptr4);
             }
             *(int*)((byte*)ptr3 + 8) = 0;
             delete(ptr3);
         }
         *(int*)((byte*)A_0 + 8) = 0;
-        axg(A_0);
+        ClearPolyData(A_0);
     }
 
     internal unsafe static void* DestroyPolyMaterial(POLY_MATERIAL* A_0, uint A_1)
     {
-        awy(A_0);
+        ReleasePolyMaterial(A_0);
         if ((A_1 & 1) != 0)
         {
             delete(A_0);
@@ -700,7 +700,7 @@ internal partial class Module1
         Texture* ptr = *(Texture**)((byte*)A_0 + 8);
         if (ptr != null)
         {
-            ddq(ptr);
+            ReleaseTexture(ptr);
             delete(ptr);
         }
         *(int*)((byte*)A_0 + 8) = 0;
@@ -738,7 +738,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyPolyFrameDb(POLY_FRAME_DB* A_0, uint A_1)
     {
-        axm(A_0);
+        ReleasePolyFrameDb(A_0);
         if ((A_1 & 1) != 0)
         {
             delete(A_0);
@@ -748,7 +748,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyPolyFileDb(POLY_FILE_DB* A_0, uint A_1)
     {
-        axo(A_0);
+        ReleasePolyFileDb(A_0);
         if ((A_1 & 1) != 0)
         {
             delete(A_0);
@@ -772,7 +772,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyPolyFile(POLY_FILE* A_0, uint A_1)
     {
-        axt(A_0);
+        ReleasePolyFile(A_0);
         if ((A_1 & 1) != 0)
         {
             delete(A_0);
@@ -957,7 +957,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyPolygon(POLYGON* A_0, uint A_1)
     {
-        axw(A_0);
+        ReleasePolygon(A_0);
         if ((A_1 & 1) != 0)
         {
             delete(A_0);
@@ -991,13 +991,13 @@ internal partial class Module1
 
     internal unsafe static void ReleaseShenHandles(SHEN* A_0)
     {
-        dch(*(int*)((byte*)A_0 + 112));
+        DeleteDisplayList(*(int*)((byte*)A_0 + 112));
         *(int*)((byte*)A_0 + 112) = 0;
-        dch(*(int*)((byte*)A_0 + 116));
+        DeleteDisplayList(*(int*)((byte*)A_0 + 116));
         *(int*)((byte*)A_0 + 116) = 0;
-        dch(*(int*)((byte*)A_0 + 120));
+        DeleteDisplayList(*(int*)((byte*)A_0 + 120));
         *(int*)((byte*)A_0 + 120) = 0;
-        dch(*(int*)((byte*)A_0 + 124));
+        DeleteDisplayList(*(int*)((byte*)A_0 + 124));
         *(int*)((byte*)A_0 + 124) = 0;
     }
 
@@ -1006,7 +1006,7 @@ internal partial class Module1
         BODY* ptr = *(BODY**)A_0;
         if (ptr != null)
         {
-            aym(ptr);
+            ReleaseBody(ptr);
             delete(ptr);
         }
         *(int*)A_0 = 0;
@@ -1014,7 +1014,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyBody(BODY* A_0, uint A_1)
     {
-        aym(A_0);
+        ReleaseBody(A_0);
         if ((A_1 & 1) != 0)
         {
             delete(A_0);
@@ -1027,7 +1027,7 @@ internal partial class Module1
         BODY* ptr = *(BODY**)A_0;
         if (ptr != null)
         {
-            aym(ptr);
+            ReleaseBody(ptr);
             delete(ptr);
         }
         *(int*)A_0 = 0;
@@ -1043,7 +1043,7 @@ internal partial class Module1
         BODY* ptr = *(BODY**)((byte*)A_0 + 20);
         if (ptr != null)
         {
-            aym(ptr);
+            ReleaseBody(ptr);
             delete(ptr);
         }
         *(int*)((byte*)A_0 + 20) = 0;

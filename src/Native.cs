@@ -22,7 +22,7 @@ namespace MONOGRAPH_GO.PHYSIC
         /// <summary>The start's communication mode; nonzero disables most editors.</summary>
         [FieldOffset(4)] public int ExeMode;
         [FieldOffset(8)] public int timeShowFlg;
-        /// <summary>The trace line (0 to 2) that ddb and ddp act on.</summary>
+        /// <summary>The trace line (0 to 2) that StartTrace and StopTrace act on.</summary>
         [FieldOffset(12)] public int traceI;
         /// <summary>The mode now running (MONOGRAPH_CONFIG).</summary>
         [FieldOffset(16)] public int mode;

@@ -73,7 +73,7 @@ namespace LANDARIX.Tests
             try
             {
                 ODE_SIM* sim = Util.Sim(form);
-                Assert.True(Module1.das(sim));
+                Assert.True(Module1.GameNeedsRobot2(sim));
                 FormGameRobot game = Util.Child<FormGameRobot>(form);
                 var robots1 = Util.Get<ListBox>(game, "listRobo1");
                 Util.Get<ListBox>(game, "listStage").SelectedItem = "battle";
@@ -205,7 +205,7 @@ namespace LANDARIX.Tests
             try
             {
                 ODE_SIM* sim = Util.Sim(form);
-                Assert.False(Module1.das(sim));
+                Assert.False(Module1.GameNeedsRobot2(sim));
                 FormGameRobot game = Util.Child<FormGameRobot>(form);
                 Assert.False(Util.Get<ListBox>(game, "listRobo2").Enabled);
                 Util.Get<ListBox>(game, "listStage").SelectedItem = "dash";

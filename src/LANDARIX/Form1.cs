@@ -960,12 +960,12 @@ namespace LANDARIX
         //******************************************************************************************//	
         public void SimuClose()
         {
-            // The field is cleared after release, so a repeat call skips cbt and delete and the
+            // The field is cleared after release, so a repeat call skips FreeSimulation and delete and the
             // pointer is not freed twice from here.
             ODE_SIM* os = OdeSim;
             if (os != null)
             {
-                Module1.cbt(os);
+                Module1.FreeSimulation(os);
                 Module1.delete(os);
                 OdeSim = null;
             }

@@ -841,9 +841,9 @@ namespace LANDARIX
 		/// </summary>
 		private unsafe void RangeCheckSet(double v1, double v2, double v3)
 		{
-			Module1.cel(numFov, v1);
-			Module1.cel(numFar, v2);
-			Module1.cel(numNear, v3);
+			Module1.SetClamped(numFov, v1);
+			Module1.SetClamped(numFar, v2);
+			Module1.SetClamped(numNear, v3);
 		}
 
 		public unsafe ODE_SIM* OdeSim;

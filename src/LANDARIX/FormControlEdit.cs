@@ -222,12 +222,12 @@ namespace LANDARIX
                 return;
             }
             DisableEvent();
-            Module1.cel(numPosX, robo->init.x * 1000.0);
-            Module1.cel(numPosY, robo->init.y * 1000.0);
-            Module1.cel(numPosZ, robo->init.z * 1000.0);
-            Module1.cel(numRotX, robo->init.rx);
-            Module1.cel(numRotY, robo->init.ry);
-            Module1.cel(numRotZ, robo->init.rz);
+            Module1.SetClamped(numPosX, robo->init.x * 1000.0);
+            Module1.SetClamped(numPosY, robo->init.y * 1000.0);
+            Module1.SetClamped(numPosZ, robo->init.z * 1000.0);
+            Module1.SetClamped(numRotX, robo->init.rx);
+            Module1.SetClamped(numRotY, robo->init.ry);
+            Module1.SetClamped(numRotZ, robo->init.rz);
             EnableEvent();
         }
 

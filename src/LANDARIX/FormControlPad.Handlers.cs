@@ -37,8 +37,8 @@ namespace LANDARIX
             rdNominal.Checked = OdeSim->show_nominal.flag;
             rdZmpCg.Checked = OdeSim->show_zmpcg.flag;
             rdGeom.Checked = OdeSim->show_geom.flag;
-            Module1.cel(numGravity, OdeSim->gravity);
-            Module1.cel(numFriction, OdeSim->friction);
+            Module1.SetClamped(numGravity, OdeSim->gravity);
+            Module1.SetClamped(numFriction, OdeSim->friction);
             chkShadow.Checked = OdeSim->shadow != 0;
             chkMusic.Checked = OdeSim->music_off == 0;
             chkTimeShow.Checked = OdeSim->timeShowFlg != 0;
@@ -46,7 +46,7 @@ namespace LANDARIX
             rdTraceG.Checked = OdeSim->traceI == 1;
             rdTraceB.Checked = OdeSim->traceI == 2;
             chkTrace.Checked = OdeSim->trace_on[OdeSim->traceI] != 0;
-            Module1.cel(numMaxTraceTime, OdeSim->trace_max);
+            Module1.SetClamped(numMaxTraceTime, OdeSim->trace_max);
             chkFix.Checked = OdeSim->selectrobot != null && OdeSim->selectrobot->reserved3 != 0;
             EnableEvent();
             OdeSim->gravity = (double)numGravity.Value;

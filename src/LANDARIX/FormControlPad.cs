@@ -73,7 +73,7 @@ namespace LANDARIX
 		/// <summary>
 		/// 使用されているリソースに後処理を実行します。
 		/// </summary>
-		private void dis()
+		private void DisposeComponents()
 		{
 			if( components != null )
 				components.Dispose();
@@ -87,7 +87,7 @@ namespace LANDARIX
 				// components throws.
 				try
 				{
-					dis();
+					DisposeComponents();
 				}
 				finally
 				{
@@ -773,18 +773,18 @@ namespace LANDARIX
 		}
 
         /// <summary>
-        /// Checking calls Module1.ddb and unchecking calls Module1.ddp. Both receive whatever
+        /// Checking calls Module1.StartTrace and unchecking calls Module1.StopTrace. Both receive whatever
         /// traceI holds at that moment.
         /// </summary>
         unsafe private void chkTrace_CheckedChanged(object sender, System.EventArgs e)
         {
             if (chkTrace.Checked)
             {
-                Module1.ddb(OdeSim->traceI);
+                Module1.StartTrace(OdeSim->traceI);
             }
             else
             {
-                Module1.ddp(OdeSim->traceI);
+                Module1.StopTrace(OdeSim->traceI);
             }
         }
 

@@ -10,7 +10,7 @@ namespace LANDARIX
     {
         /// <summary>
         /// Fills the lists with each row's data check and loads the rows chosen last. Robot 2 is
-        /// chosen only in a game that needs it (das).
+        /// chosen only in a game that needs it (GameNeedsRobot2).
         /// </summary>
         private unsafe void FormGameRobot_Load(object sender, EventArgs e)
         {
@@ -20,7 +20,7 @@ namespace LANDARIX
             listStage.DrawMode = DrawMode.OwnerDrawFixed;
             listRobo1.DrawMode = DrawMode.OwnerDrawFixed;
             listRobo2.DrawMode = DrawMode.OwnerDrawFixed;
-            bool robot2 = Module1.das(OdeSim);
+            bool robot2 = Module1.GameNeedsRobot2(OdeSim);
             listRobo2.Enabled = robot2;
             richTextRobo2.Enabled = robot2;
             // The data check loads every stage: the stage settings window closes first.
@@ -48,7 +48,7 @@ namespace LANDARIX
         /// </summary>
         private unsafe void btnP1_Click(object sender, EventArgs e)
         {
-            bool robot2 = Module1.das(OdeSim);
+            bool robot2 = Module1.GameNeedsRobot2(OdeSim);
             if (!Checked(listStage, DirStage) || !Checked(listRobo1, DirRobo1) || (robot2 && !Checked(listRobo2, DirRobo2)))
             {
                 SelectionClear();
@@ -119,7 +119,7 @@ namespace LANDARIX
             {
                 return err;
             }
-            if (Module1.das(OdeSim))
+            if (Module1.GameNeedsRobot2(OdeSim))
             {
                 return Module1.IsStageType(OdeSim, Module1.STAGE_TYPE_BATTLE) ? null : "バトル用のステージではありません。";
             }

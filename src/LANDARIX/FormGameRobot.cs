@@ -413,9 +413,9 @@ public partial class FormGameRobot : Form
 		bool num = true;
 		Robot1Selected = true;
 		listRobo1.Enabled = false;
-		// When das returns false for OdeSim, locking robot 1 alone starts the match, and robot 2
+		// When GameNeedsRobot2 returns false for OdeSim, locking robot 1 alone starts the match, and robot 2
 		// is never awaited.
-		if (Robot1Selected == num && (Robot2Selected == num || !Module1.das(OdeSim)))
+		if (Robot1Selected == num && (Robot2Selected == num || !Module1.GameNeedsRobot2(OdeSim)))
 		{
 			// The start handler is called with null sender and args, so btnP1_Click must not read
 			// either.

@@ -134,7 +134,7 @@ namespace LANDARIX
                 num.Increment = 0.01m;
                 num.Minimum = -100m;
                 num.Maximum = 100m;
-                Module1.cel(num, body->gyro_gain);
+                Module1.SetClamped(num, body->gyro_gain);
                 num.ValueChanged += numGain_ValueChanged;
                 JointIds.Add(i);
                 GainUpDn.Add(num);
@@ -156,7 +156,7 @@ namespace LANDARIX
 
         private unsafe void chkGyro_CheckedChanged(object sender, EventArgs e)
         {
-            Module1.ddd((int)Robo, chkGyro.Checked);
+            Module1.SetGyro((int)Robo, chkGyro.Checked);
         }
 
         private unsafe void numGain_ValueChanged(object sender, EventArgs e)

@@ -91,7 +91,7 @@ namespace LANDARIX
         {
             for (int i = 0; i < Module1.JoyButtons; i++)
             {
-                Module1.cel(this.numButtons[i], OdeSim->joy_assign[Index * Module1.JoyButtons + i]);
+                Module1.SetClamped(this.numButtons[i], OdeSim->joy_assign[Index * Module1.JoyButtons + i]);
                 this.numButtons[i].ValueChanged += new System.EventHandler(this.numButton_ValueChanged);
             }
         }

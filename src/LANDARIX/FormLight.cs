@@ -275,12 +275,12 @@ namespace LANDARIX
         private unsafe void FormLight_Load(object sender, EventArgs e)
         {
             DisableEvent();
-            Module1.cel(numDirX, OdeSim->light_x);
-            Module1.cel(numDirY, OdeSim->light_y);
-            Module1.cel(numDirZ, OdeSim->light_z);
-            Module1.cel(numColR, OdeSim->light_r);
-            Module1.cel(numColG, OdeSim->light_g);
-            Module1.cel(numColB, OdeSim->light_b);
+            Module1.SetClamped(numDirX, OdeSim->light_x);
+            Module1.SetClamped(numDirY, OdeSim->light_y);
+            Module1.SetClamped(numDirZ, OdeSim->light_z);
+            Module1.SetClamped(numColR, OdeSim->light_r);
+            Module1.SetClamped(numColG, OdeSim->light_g);
+            Module1.SetClamped(numColB, OdeSim->light_b);
             EnableEvent();
             DataGet();
         }

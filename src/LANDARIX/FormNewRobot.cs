@@ -187,7 +187,7 @@ namespace LANDARIX
             }
             for (int i = 0; i < Module1.TraceLines; i++)
             {
-                Module1.ddp(i);
+                Module1.StopTrace(i);
             }
             foreach (FormControlPad form in children.OfType<FormControlPad>())
             {

@@ -1362,7 +1362,7 @@ namespace LANDARIX {
             int num2 = dltUpDn.Count - 1;
             while (num <= num2)
             {
-                Module1.cel(dltUpDn[num], 0.0);
+                Module1.SetClamped(dltUpDn[num], 0.0);
                 num++;
             }
         }
@@ -1710,7 +1710,7 @@ namespace LANDARIX {
 
         private unsafe void chkGyroEna_CheckedChanged(object sender, EventArgs e)
         {
-            Module1.ddd(*(int*)((IntPtr)(void*)OdeSim + 32), chkGyroEna.Checked);
+            Module1.SetGyro(*(int*)((IntPtr)(void*)OdeSim + 32), chkGyroEna.Checked);
         }
 
         private void dataGridView1_SelectionChanged(object sender, EventArgs e)

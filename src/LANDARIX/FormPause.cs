@@ -101,7 +101,7 @@ namespace LANDARIX
             MinMaxSet();
             for (int k = 1; k < JointIds.Count; k++)
             {
-                Module1.cel(nUpDn[k], Cont(k)->deg * Unit(k));
+                Module1.SetClamped(nUpDn[k], Cont(k)->deg * Unit(k));
             }
             for (int i = 0; i < (int)robo->bodies.size(); i++)
             {
@@ -202,7 +202,7 @@ namespace LANDARIX
             {
                 if (!double.IsNaN(ang[k]))
                 {
-                    Module1.cel(nUpDn[k], ang[k] * Unit(k));
+                    Module1.SetClamped(nUpDn[k], ang[k] * Unit(k));
                 }
             }
             EnableEvent();
@@ -233,7 +233,7 @@ namespace LANDARIX
             {
                 if (chkUpDn[k].Checked)
                 {
-                    Module1.cel(nUpDn[k], (double)(nUpDn[k].Value + dir * dltUpDn[k].Value));
+                    Module1.SetClamped(nUpDn[k], (double)(nUpDn[k].Value + dir * dltUpDn[k].Value));
                 }
             }
             ServoSet();
@@ -304,7 +304,7 @@ namespace LANDARIX
                 return false;
             }
             MOTION_DATA d = FromRow(rows[0], PoseGet());
-            Module1.cel(numTime, d.Time);
+            Module1.SetClamped(numTime, d.Time);
             txtPosName.Text = name;
             PoseSet(d.Ang);
             return true;
@@ -440,7 +440,7 @@ namespace LANDARIX
             {
                 return;
             }
-            Module1.cel(numTime, MotDat[num].Time);
+            Module1.SetClamped(numTime, MotDat[num].Time);
             txtPosName.Text = MotDat[num].Name;
             PoseSet(MotDat[num].Ang);
         }
@@ -482,7 +482,7 @@ namespace LANDARIX
             MOTION_DATA d = FromRow(rows[0], new double[JointIds.Count]);
             for (int k = 1; k < dltUpDn.Count; k++)
             {
-                Module1.cel(dltUpDn[k], d.Ang[k] * Unit(k));
+                Module1.SetClamped(dltUpDn[k], d.Ang[k] * Unit(k));
             }
         }
 
@@ -869,7 +869,7 @@ namespace LANDARIX
                 {
                     if (double.TryParse(w[1 + j], NumberStyles.Float, CultureInfo.InvariantCulture, out double v))
                     {
-                        Module1.cel(nums[j], v);
+                        Module1.SetClamped(nums[j], v);
                     }
                 }
             }

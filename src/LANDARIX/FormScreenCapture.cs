@@ -153,7 +153,7 @@ namespace LANDARIX
 
         private unsafe void RecStop()
         {
-            Module1.dee(ScreenShot);
+            Module1.StopScreenShot(ScreenShot);
             btnRec.Text = "録画開始";
         }
 

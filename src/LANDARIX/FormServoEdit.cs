@@ -364,14 +364,14 @@ namespace LANDARIX
             BODY_PARAM* body = Joint();
             CONT* c = (CONT*)body->cont;
             double u = Module1.ContUnit(body);
-            Module1.cel(numMin, Module1.GetContMinLimit(c) * u);
-            Module1.cel(numMax, Module1.GetContMaxLimit(c) * u);
-            Module1.cel(numRef, c->ref_deg * u);
+            Module1.SetClamped(numMin, Module1.GetContMinLimit(c) * u);
+            Module1.SetClamped(numMax, Module1.GetContMaxLimit(c) * u);
+            Module1.SetClamped(numRef, c->ref_deg * u);
             comboDir.SelectedIndex = c->dir < 0.0 ? 1 : 0;
-            Module1.cel(numDeadBand, Module1.GetControllerDeadBand(c) * u);
-            Module1.cel(numGainP, c->gainP);
-            Module1.cel(numGainD, c->gainD);
-            Module1.cel(numStep, Module1.GetContStep(c) * u);
+            Module1.SetClamped(numDeadBand, Module1.GetControllerDeadBand(c) * u);
+            Module1.SetClamped(numGainP, c->gainP);
+            Module1.SetClamped(numGainD, c->gainD);
+            Module1.SetClamped(numStep, Module1.GetContStep(c) * u);
         }
 
         /// <summary>

@@ -415,11 +415,11 @@ namespace LANDARIX
             CONTACT_DATA* c = (CONTACT_DATA*)Module1.GetSpaceGroup(Robo, g)->contact;
             this.rdBounce.Checked = Module1.IsContactTypeOne(c);
             this.rdSoft.Checked = !Module1.IsContactTypeOne(c);
-            Module1.cel(numMu, c->mu);
-            Module1.cel(numBounce, c->bounce);
-            Module1.cel(numBounceVel, c->bounce_vel);
-            Module1.cel(numKk, c->kk);
-            Module1.cel(numCc, c->cc);
+            Module1.SetClamped(numMu, c->mu);
+            Module1.SetClamped(numBounce, c->bounce);
+            Module1.SetClamped(numBounceVel, c->bounce_vel);
+            Module1.SetClamped(numKk, c->kk);
+            Module1.SetClamped(numCc, c->cc);
             this.ErpView(c);
         }
 

@@ -68,17 +68,17 @@ namespace LANDARIX
             this.comCamera.SelectedIndex = st->camera;
             this.comboStageType.SelectedIndex = st->type;
             this.comboRingOut.SelectedIndex = st->ring_out;
-            Module1.cel(numTimeLimit, st->time_limit);
-            Module1.cel(numBattleRounds, st->rounds);
-            Module1.cel(numGravity, st->gravity);
-            Module1.cel(numBackR, st->back_r);
-            Module1.cel(numBackG, st->back_g);
-            Module1.cel(numBackB, st->back_b);
-            Module1.cel(numAllFric, all->mu);
-            Module1.cel(numAllE, all->bounce);
-            Module1.cel(numGroundFric, ground->mu);
-            Module1.cel(numGroundE, ground->bounce);
-            Module1.cel(numRotationFric, st->rotation_fric);
+            Module1.SetClamped(numTimeLimit, st->time_limit);
+            Module1.SetClamped(numBattleRounds, st->rounds);
+            Module1.SetClamped(numGravity, st->gravity);
+            Module1.SetClamped(numBackR, st->back_r);
+            Module1.SetClamped(numBackG, st->back_g);
+            Module1.SetClamped(numBackB, st->back_b);
+            Module1.SetClamped(numAllFric, all->mu);
+            Module1.SetClamped(numAllE, all->bounce);
+            Module1.SetClamped(numGroundFric, ground->mu);
+            Module1.SetClamped(numGroundE, ground->bounce);
+            Module1.SetClamped(numRotationFric, st->rotation_fric);
             this.comboGroundEna.SelectedIndex = st->ground != 0 ? 0 : 1;
             this.comboGroundView.SelectedIndex = st->ground_view;
             this.comboGroundEna_ViewReset();
@@ -91,7 +91,7 @@ namespace LANDARIX
                 STAGE_FIG* fig = Module1.StageFig(st, i);
                 for (int k = 0; k < 4; k++)
                 {
-                    Module1.cel(nums[i * 4 + k], (&fig->w)[k]);
+                    Module1.SetClamped(nums[i * 4 + k], (&fig->w)[k]);
                 }
                 TexSetItems(combos[i], files, std.cs.Get(&fig->tex));
             }
@@ -179,7 +179,7 @@ namespace LANDARIX
             NumericUpDown[] nums = GoalNums();
             for (int k = 0; k < nums.Length; k++)
             {
-                Module1.cel(nums[k], (&g->cx)[k]);
+                Module1.SetClamped(nums[k], (&g->cx)[k]);
             }
             this.rdGoalOn0.Checked = g->goal != 0;
             this.rdGoalOff0.Checked = g->goal == 0;
@@ -193,9 +193,9 @@ namespace LANDARIX
             NumericUpDown[] nums = PosRotNums();
             for (int k = 0; k < nums.Length; k++)
             {
-                Module1.cel(nums[k], (&rd->posrot.x)[k]);
+                Module1.SetClamped(nums[k], (&rd->posrot.x)[k]);
             }
-            Module1.cel(numHP, rd->hp);
+            Module1.SetClamped(numHP, rd->hp);
             this.chkGroundShadow.Checked = rd->shadow != 0;
             this.rdAlignCenter.Checked = rd->align == 0;
             this.rdAlignBase.Checked = rd->align != 0;
