@@ -394,7 +394,7 @@ internal partial class Module1
 
 	internal static unsafe std.lj* AdvanceIterator(std.lj* iterator, int _Off)
 	{
-		cba((std.es*)(void*)iterator, _Off);
+		AdvanceCellIterator((std.es*)(void*)iterator, _Off);
 		return iterator;
 	}
 
@@ -464,7 +464,7 @@ internal partial class Module1
 			long offset = (byte*)_Dest - (byte*)_First;
 			do
 			{
-				dcm((std.cs*)((byte*)current + offset), current);
+				AssignString((std.cs*)((byte*)current + offset), current);
 				current = (std.cs*)((byte*)current + 28);
 			}
 			while (current != _Last);
@@ -491,7 +491,7 @@ internal partial class Module1
 			long offset = (byte*)_Dest - (byte*)_First;
 			do
 			{
-				dcm((std.cs*)((byte*)current + offset), current);
+				AssignString((std.cs*)((byte*)current + offset), current);
 				current = (std.cs*)((byte*)current + 28);
 			}
 			while (current != _Last);
@@ -513,7 +513,7 @@ internal partial class Module1
 		{
 			do
 			{
-				dcm(_Dest, _First);
+				AssignString(_Dest, _First);
 				_Dest = (std.cs*)((byte*)_Dest + 28);
 				_First = (std.cs*)((byte*)_First + 28);
 			}
@@ -524,7 +524,7 @@ internal partial class Module1
 
 	internal static unsafe void ResetSetUp(OpenGLSetUp* setUp)
 	{
-		ddx((std.cs*)((byte*)setUp + 12));
+		FreeString((std.cs*)((byte*)setUp + 12));
 	}
 
 	internal static unsafe TEXTURE_RAW_DATA* InitTextureData(TEXTURE_RAW_DATA* texture)
@@ -625,7 +625,7 @@ internal partial class Module1
 
 	internal static unsafe void* DisposeSetUp(OpenGLSetUp* setUp, uint flags)
 	{
-		ddx((std.cs*)((byte*)setUp + 12));
+		FreeString((std.cs*)((byte*)setUp + 12));
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)setUp);
@@ -750,12 +750,12 @@ internal partial class Module1
 			return false;
 		}
 		// 1073741823 is the largest count whose byte size, count times 4, still fits in 32 bits.
-		// Larger requests go to bmq before anything is allocated.
+		// Larger requests go to ThrowVectorTooLong before anything is allocated.
 		if (1073741823U < _Capacity)
 		{
-			bmq();
+			ThrowVectorTooLong();
 		}
-		int* ptr = bmr((std.ValueCell*)((byte*)buffer + 8), _Capacity);
+		int* ptr = AllocateSlots((std.ValueCell*)((byte*)buffer + 8), _Capacity);
 		*(int*)((byte*)buffer + 12) = (int)ptr;
 		*(int*)((byte*)buffer + 16) = (int)ptr;
 		*(int*)((byte*)buffer + 20) = (int)_Capacity * 4 + (int)ptr;
@@ -894,7 +894,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Copies _Right's ints into vector, reusing vector's storage where it can. Assigning a buffer
-	/// to itself does nothing, and an empty _Right goes to bcr.
+	/// to itself does nothing, and an empty _Right goes to ClearVector.
 	/// </summary>
 	internal static unsafe std.BufferSlot* AssignFloatVector(std.BufferSlot* vector, std.BufferSlot* _Right)
 	{
@@ -905,7 +905,7 @@ internal partial class Module1
 			int rightCount = rightLast - rightFirst >> 2;
 			if (rightCount == 0)
 			{
-				bcr(vector);
+				ClearVector(vector);
 			}
 			else
 			{
@@ -915,7 +915,7 @@ internal partial class Module1
 				// last moves to first plus the new count, keeping any spare capacity.
 				if ((uint)rightCount <= (uint)size)
 				{
-					btd((int*)rightFirst, (int*)rightLast, (int*)first);
+					CopyIntRange((int*)rightFirst, (int*)rightLast, (int*)first);
 					*(int*)((byte*)vector + 16) = (*(int*)((byte*)_Right + 16) - *(int*)((byte*)_Right + 12) >> 2) * 4 + *(int*)((byte*)vector + 12);
 				}
 				else
@@ -936,7 +936,7 @@ internal partial class Module1
 					{
 						int sourceFirst = *(int*)((byte*)_Right + 12);
 						int* sourceMiddle = (int*)(size * 4 + sourceFirst);
-						btd((int*)sourceFirst, sourceMiddle, (int*)first);
+						CopyIntRange((int*)sourceFirst, sourceMiddle, (int*)first);
 						*(int*)((byte*)vector + 16) = (int)MoveIntsAppend(vector, sourceMiddle, (int*)(*(int*)((byte*)_Right + 16)), (int*)(*(int*)((byte*)vector + 16)));
 					}
 					else
@@ -1070,7 +1070,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Assigns *_Val to each 28-byte cell through dcm. An empty range does nothing.
+	/// Assigns *_Val to each 28-byte cell through AssignString. An empty range does nothing.
 	/// </summary>
 	internal static unsafe void FillCellRange(std.cs* _First, std.cs* _Last, std.cs* _Val)
 	{
@@ -1079,7 +1079,7 @@ internal partial class Module1
 		{
 			do
 			{
-				dcm(current, _Val);
+				AssignString(current, _Val);
 				current = (std.cs*)((byte*)current + 28);
 			}
 			while (current != _Last);
@@ -1100,7 +1100,7 @@ internal partial class Module1
 			do
 			{
 				current = (std.cs*)((byte*)current - 28);
-				dep((std.cs*)((byte*)current + offset), current);
+				AssignStringBackward((std.cs*)((byte*)current + offset), current);
 			}
 			while (current != _First);
 		}
@@ -1113,7 +1113,7 @@ internal partial class Module1
 		{
 			do
 			{
-				dcm(_First, _Val);
+				AssignString(_First, _Val);
 				_First = (std.cs*)((byte*)_First + 28);
 			}
 			while (_First != _Last);
@@ -1136,7 +1136,7 @@ internal partial class Module1
 			do
 			{
 				current = (std.cs*)((byte*)current - 28);
-				dep((std.cs*)((byte*)current + offset), current);
+				AssignStringBackward((std.cs*)((byte*)current + offset), current);
 			}
 			while (current != _First);
 		}

@@ -88,7 +88,7 @@ internal partial class Module1
         uint n = CountVectorItems(v);
         for (int i = 0; i < (int)n; i++)
         {
-            ddx(first + i);
+            FreeString(first + i);
         }
         delete(first);
         std.cs* block = items.Count == 0 ? null : (std.cs*)@new((uint)(items.Count * sizeof(std.cs)));

@@ -207,8 +207,8 @@ internal partial class Module1
         body->pos_z = 0.025;
         SaveRobot(robo);
         FreeSlots(&robo->bodies, p => DestroyBodyParam((BODY_PARAM*)p, 1));
-        ddx(&robo->name);
-        ddx(&robo->dir);
+        FreeString(&robo->name);
+        FreeString(&robo->dir);
         delete(robo);
         OpenRobot(sim, 0, name);
         return null;
@@ -231,9 +231,9 @@ internal partial class Module1
         }
         FreeSlots(&robo->bodies, p => DestroyBodyParam((BODY_PARAM*)p, 1));
         CloseSpace(robo);
-        ddx(&robo->name);
-        ddx(&robo->dir);
-        ddx(&robo->message);
+        FreeString(&robo->name);
+        FreeString(&robo->dir);
+        FreeString(&robo->message);
         delete(robo);
         SetRobot(Sim, id, null);
         if (Sim->selectrobot == robo)

@@ -56,7 +56,7 @@ internal partial class Module1
         StageFree(sim->dg_stage);
         delete(sim->dg_stage);
         sim->dg_stage = null;
-        ddx(&sim->exe_dir);
+        FreeString(&sim->exe_dir);
         Sim = null;
     }
 
@@ -161,7 +161,7 @@ internal partial class Module1
     /// <summary>Material destructor: frees its texture name.</summary>
     internal static unsafe void ReleasePolyMaterial(POLY_MATERIAL* material)
     {
-        ddx(&material->texture);
+        FreeString(&material->texture);
     }
 
     /// <summary>What is left of a mesh once its parts are released: the record is cleared.</summary>
@@ -185,7 +185,7 @@ internal partial class Module1
     /// <summary>Polygon file destructor: its name and its frames.</summary>
     internal static unsafe void ReleasePolyFile(POLY_FILE* file)
     {
-        ddx(&file->file);
+        FreeString(&file->file);
         FreeSlots(&file->frames, p => DeletePolyFrame((POLY_FRAME*)p, 1));
     }
 
@@ -240,7 +240,7 @@ internal partial class Module1
             free(screenShot->pixels);
             screenShot->pixels = 0;
         }
-        ddx(&screenShot->folder);
+        FreeString(&screenShot->folder);
     }
 
     /// <summary>Hands each slot of a vector to release, then frees the vector's block.</summary>

@@ -103,11 +103,11 @@ internal partial class Module1
         }
         for (int i = 0; i < FigKeys.Length; i++)
         {
-            ddx(&StageFig(st, i)->tex);
+            FreeString(&StageFig(st, i)->tex);
         }
-        ddx(&st->name);
-        ddx(&st->dir);
-        ddx(&st->ground_tex);
+        FreeString(&st->name);
+        FreeString(&st->dir);
+        FreeString(&st->ground_tex);
         if (st->contact_all != 0)
         {
             DestroyContactData((CONTACT_DATA*)st->contact_all, 1);

@@ -44,46 +44,46 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool ShouldRunStartupCleanup()
     {
-        return atw() && !tg || atx() && !ti && __native_startup_state == __enative_startup_state.__uninitialized;
+        return HasNativeEntry() && !NativeEntryInitialized || IsDefaultDomain() && !DefaultDomainInitialized && __native_startup_state == __enative_startup_state.__uninitialized;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsStartupFlagSet()
     {
-        return th;
+        return StartupFlag;
     }
 
-    internal static void ResetExitCounter()
+    internal static void ResetLoadedCount()
     {
-        ThreadCount = 0;
+        LoadedCount = 0;
     }
 
     internal static void ResetExitGuard()
     {
-        StartupMode = 0;
+        ExitGuard = 0;
     }
 
     internal static void ClearExitRequested()
     {
-        IsInitialized = false;
+        ExitRequested = false;
     }
 
-    internal static void ResetTbProgress()
+    internal static void ResetProgressStateC()
     {
         ProgressStateC = f.Progress.State.None;
     }
 
-    internal static void ResetSvProgress()
+    internal static void ResetProgressStateB()
     {
         ProgressStateB = f.Progress.State.None;
     }
 
-    internal static void ResetTeProgress()
+    internal static void ResetProgressStateD()
     {
         ProgressStateD = f.Progress.State.None;
     }
 
-    internal static void ResetSpProgress()
+    internal static void ResetProgressStateA()
     {
         ProgressStateA = f.Progress.State.None;
     }
@@ -91,14 +91,14 @@ internal partial class Module1
     internal unsafe static void ReportAppDomainInitFailure(f.LanguageSupport* A_0)
     {
         SetGcHandleMessage((GcHandleSlot*)A_0, "The C++ module failed to load while attempting to initialize the default appdomain." + '\n');
-        aua();
+        FailDefaultDomainInit();
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     internal unsafe static void ReportUnloadRegistrationFailure(f.LanguageSupport* A_0)
     {
         SetGcHandleMessage((GcHandleSlot*)A_0, "The C++ module failed to load during registration for the unload events." + '\n');
-        dcb(OnProcessExit);
+        RegisterExitHandler(OnProcessExit);
     }
 
     internal static void RunAppExitCallback()
@@ -107,20 +107,20 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Order matters: the exit callback runs first, and _cexit runs only while ts is set. Resetting
-    /// the startup state and ts afterwards stops a second pass from running native cleanup again.
+    /// Order matters: the exit callback runs first, and _cexit runs only while CexitOnExit is set. Resetting
+    /// the startup state and CexitOnExit afterwards stops a second pass from running native cleanup again.
     /// </summary>
     internal unsafe static int RunExitCleanup(void* cookie)
     {
         _exit_callback();
-        tg = false;
-        if (ts)
+        NativeEntryInitialized = false;
+        if (CexitOnExit)
         {
             _cexit();
             __native_startup_state = __enative_startup_state.__uninitialized;
-            ts = false;
+            CexitOnExit = false;
         }
-        ti = false;
+        DefaultDomainInitialized = false;
         return 0;
     }
 
@@ -128,18 +128,18 @@ internal partial class Module1
     [System.Runtime.ConstrainedExecution.PrePrepareMethod]
     internal static void OnProcessExit(object source, EventArgs arguments)
     {
-        // Only the first caller that finds ThreadCount nonzero swaps StartupMode from 0 to 1, so
+        // Only the first caller that finds LoadedCount nonzero swaps ExitGuard from 0 to 1, so
         // the exit callback runs at most once however many exit events fire.
-        if (ThreadCount != 0 && Interlocked.Exchange(ref StartupMode, 1) == 0)
+        if (LoadedCount != 0 && Interlocked.Exchange(ref ExitGuard, 1) == 0)
         {
             // The counter is decremented before the callback, but the final release waits until
             // after the callback has run, and happens only for the caller that brought the count
             // to zero.
-            bool val = Interlocked.Decrement(ref tj) == 0;
+            bool val = Interlocked.Decrement(ref ModuleRefCount) == 0;
             _app_exit_callback();
             if (val)
             {
-                aur();
+                ReleaseExitLock();
             }
         }
     }
@@ -150,16 +150,16 @@ internal partial class Module1
     {
         try
         {
-            bool flag = Interlocked.Decrement(ref tj) == 0;
+            bool flag = Interlocked.Decrement(ref ModuleRefCount) == 0;
             RunAppExitCallback();
             if (flag)
             {
-                aur();
+                ReleaseExitLock();
             }
         }
         catch (Exception ex)
         {
-            dca(innerException, ex);
+            ThrowDoubleFailure(innerException, ex);
         }
     }
 
@@ -181,10 +181,10 @@ internal partial class Module1
             }
             finally
             {
-                Interlocked.Increment(ref tj);
+                Interlocked.Increment(ref ModuleRefCount);
                 flag = true;
             }
-            auo(A_0);
+            MarkModuleLoaded(A_0);
         }
         catch (Exception ex)
         {
@@ -194,7 +194,7 @@ internal partial class Module1
             }
             // Reports the message last stored in the handle slot, which tells which startup stage
             // failed.
-            dby(GetGcHandleMessage((GcHandleSlot*)A_0), ex);
+            ThrowStartupFailure(GetGcHandleMessage((GcHandleSlot*)A_0), ex);
         }
     }
 
@@ -250,82 +250,82 @@ internal partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static ValueType GetTzObject()
+    internal unsafe static ValueType GetExitLockHandle()
     {
-        if (ExitListPointer != null)
+        if (ExitLockHandle != null)
         {
-            IntPtr value = new IntPtr(ExitListPointer);
+            IntPtr value = new IntPtr(ExitLockHandle);
             return (ValueType)GCHandle.FromIntPtr(value);
         }
         return null;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static void SetTzObject(object value)
+    internal unsafe static void ReplaceExitLock(object value)
     {
-        ExitListPointer = null;
-        ave(value);
+        ExitLockHandle = null;
+        SetExitLock(value);
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool HasTzObject()
+    internal static bool HasExitLock()
     {
-        return ((avf() != null) ? 1 : 0) != 0;
+        return ((GetExitLock() != null) ? 1 : 0) != 0;
     }
 
     /// <summary>
     /// Creates the lock object on first use with a count of 0. Every call then raises the count,
-    /// and DecrementUaAndRelease or ReleaseUaRefCount releases the object when the count reaches
+    /// and DecrementExitLockAndRelease or ReleaseExitLockRef releases the object when the count reaches
     /// zero.
     /// </summary>
     [System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static void EnsureTzObject()
+    internal unsafe static void AcquireExitLock()
     {
-        if (!HasTzObject())
+        if (!HasExitLock())
         {
             object value = new object();
-            ExitListPointer = null;
-            ave(value);
-            ExitCode = 0;
+            ExitLockHandle = null;
+            SetExitLock(value);
+            ExitLockCount = 0;
         }
-        ExitCode = ExitCode + 1;
+        ExitLockCount = ExitLockCount + 1;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
-    internal static void DecrementUaAndRelease()
+    internal static void DecrementExitLockAndRelease()
     {
-        ExitCode--;
-        if (ExitCode == 0)
+        ExitLockCount--;
+        if (ExitLockCount == 0)
         {
-            avg();
+            ClearExitLock();
         }
     }
 
     [System.Diagnostics.DebuggerStepThrough]
-    internal static void EnterTzLock()
+    internal static void EnterExitLock()
     {
-        Monitor.Enter(avf());
+        Monitor.Enter(GetExitLock());
     }
 
     [System.Diagnostics.DebuggerStepThrough]
-    internal static void ExitTzLock()
+    internal static void LeaveExitLock()
     {
-        Monitor.Exit(avf());
+        Monitor.Exit(GetExitLock());
     }
 
     /// <summary>
     /// Takes the lock only when the lock object exists; the caller should pass the returned flag to
-    /// TryExitTzLock.
+    /// TryLeaveExitLock.
     /// </summary>
     [System.Diagnostics.DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool TryEnterTzLock()
+    internal static bool TryEnterExitLock()
     {
         bool lockTaken = false;
-        if (HasTzObject())
+        if (HasExitLock())
         {
-            Monitor.Enter(avf());
+            Monitor.Enter(GetExitLock());
             lockTaken = true;
         }
         return lockTaken;
@@ -333,12 +333,12 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool TryExitTzLock()
+    internal static bool TryLeaveExitLock()
     {
         bool result = false;
-        if (HasTzObject())
+        if (HasExitLock())
         {
-            Monitor.Exit(avf());
+            Monitor.Exit(GetExitLock());
             result = true;
         }
         return result;
@@ -346,19 +346,19 @@ internal partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static bool InitTzAndCheck()
+    internal static bool AcquireExitLockAndCheck()
     {
-        EnsureTzObject();
-        return HasTzObject();
+        AcquireExitLock();
+        return HasExitLock();
     }
 
     [System.Diagnostics.DebuggerStepThrough]
-    internal static void ReleaseUaRefCount()
+    internal static void ReleaseExitLockRef()
     {
-        ExitCode--;
-        if (ExitCode == 0)
+        ExitLockCount--;
+        if (ExitLockCount == 0)
         {
-            avg();
+            ClearExitLock();
         }
     }
 
@@ -371,12 +371,12 @@ internal partial class Module1
     {
         bool flag = true;
         int result = 0;
-        if (InitTzAndCheck() == flag)
+        if (AcquireExitLockAndCheck() == flag)
         {
             IntPtr intPtr = Marshal.AllocHGlobal(128);
-            tx = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
-            ty = tx;
-            tw = 32u;
+            ExitListBegin = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            ExitListEnd = ExitListBegin;
+            ExitListSize = 32u;
             result = 1;
         }
         return result;
@@ -390,7 +390,7 @@ internal partial class Module1
     internal unsafe static int _initatexit_app_domain()
     {
         bool flag = true;
-        if (InitTzAndCheck() == flag)
+        if (AcquireExitLockAndCheck() == flag)
         {
             IntPtr intPtr = Marshal.AllocHGlobal(128);
             __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
@@ -408,12 +408,12 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetLogicErrorWhat(std.logic_error* A_0)
     {
-        return dcg((std.am*)((byte*)A_0 + 12));
+        return GetMessageChars((std.am*)((byte*)A_0 + 12));
     }
 
     internal unsafe static sbyte* GetRuntimeErrorWhat(std.runtime_error* A_0)
     {
-        return dcg((std.am*)((byte*)A_0 + 12));
+        return GetMessageChars((std.am*)((byte*)A_0 + 12));
     }
 
     /// <summary>
@@ -452,13 +452,13 @@ internal partial class Module1
             }
             finally
             {
-                dci(num);
+                EnterLockit(num);
                 flag = true;
             }
-            while (vt != null)
+            while (FacetListHead != null)
             {
-                ptr = vt;
-                vt = *(std._Fac_node**)vt;
+                ptr = FacetListHead;
+                FacetListHead = *(std._Fac_node**)FacetListHead;
                 DestroyFacNode(ptr, 1u);
             }
         }
@@ -466,14 +466,14 @@ internal partial class Module1
         {
             if (flag)
             {
-                dcj(num);
+                ExitLockit(num);
             }
         }
     }
 
     internal unsafe static void* DestroyFacNode(std._Fac_node* A_0, uint A_1)
     {
-        awi(A_0);
+        ReleaseFacNode(A_0);
         if ((A_1 & 1) != 0)
         {
             delete(A_0);
@@ -487,7 +487,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void RegisterFacet(std.locale.facet* _Fac)
     {
-        if (vt == null)
+        if (FacetListHead == null)
         {
             _AtModuleExit_m((delegate*<void>)(&_Fac_tidy_m));
         }
@@ -498,7 +498,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                *(std._Fac_node**)ptr = vt;
+                *(std._Fac_node**)ptr = FacetListHead;
                 *(std.locale.facet**)((byte*)ptr + 4) = _Fac;
                 ptr2 = ptr;
                 flag = true;
@@ -518,7 +518,7 @@ internal partial class Module1
                 delete(ptr);
             }
         }
-        vt = ptr2;
+        FacetListHead = ptr2;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -554,7 +554,7 @@ internal partial class Module1
 
     internal unsafe static void ResetShowMode(ODE_SHOW_MODE* A_0)
     {
-        bcr((BufferSlot*)((byte*)A_0 + 4));
+        ClearVector((BufferSlot*)((byte*)A_0 + 4));
         *(bool*)A_0 = false;
     }
 
@@ -947,7 +947,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyBodyParam(BODY_PARAM* A_0, uint A_1)
     {
-        ddx((std.cs*)((byte*)A_0 + 200));
+        FreeString((std.cs*)((byte*)A_0 + 200));
         if ((A_1 & 1) != 0)
         {
             delete(A_0);
@@ -986,7 +986,7 @@ internal partial class Module1
 
     internal unsafe static void ReleaseBodyParam(BODY_PARAM* A_0)
     {
-        ddx((std.cs*)((byte*)A_0 + 200));
+        FreeString((std.cs*)((byte*)A_0 + 200));
     }
 
     internal unsafe static void ReleaseShenHandles(SHEN* A_0)

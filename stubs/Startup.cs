@@ -29,51 +29,51 @@ internal partial class Module1
     internal static uint __native_dllmain_reason = uint.MaxValue;
     internal static uint __native_vcclrit_reason = uint.MaxValue;
     internal static __enative_startup_state __native_startup_state = __enative_startup_state.__uninitialized;
-    internal static bool tg;
-    internal static bool th;
-    internal static bool ti;
-    internal static bool ts;
-    internal static int tj;
-    internal static int ThreadCount;
-    internal static int StartupMode;
-    internal static bool IsInitialized;
-    internal static int ExitCode;
+    internal static bool NativeEntryInitialized;
+    internal static bool StartupFlag;
+    internal static bool DefaultDomainInitialized;
+    internal static bool CexitOnExit;
+    internal static int ModuleRefCount;
+    internal static int LoadedCount;
+    internal static int ExitGuard;
+    internal static bool ExitRequested;
+    internal static int ExitLockCount;
     internal static f.Progress.State ProgressStateA;
     internal static f.Progress.State ProgressStateB;
     internal static f.Progress.State ProgressStateC;
     internal static f.Progress.State ProgressStateD;
-    internal static unsafe void* ExitListPointer;
-    internal static unsafe delegate*<void>* tx;
-    internal static unsafe delegate*<void>* ty;
-    internal static uint tw;
+    internal static unsafe void* ExitLockHandle;
+    internal static unsafe delegate*<void>* ExitListBegin;
+    internal static unsafe delegate*<void>* ExitListEnd;
+    internal static uint ExitListSize;
     internal static unsafe delegate*<void>* __onexitbegin_app_domain;
     internal static unsafe delegate*<void>* __onexitend_app_domain;
     internal static uint __exit_list_size_app_domain;
     private static object exitLock;
 
     /// <summary>Whether the module was started by the native entry point (never here).</summary>
-    internal static bool atw()
+    internal static bool HasNativeEntry()
     {
         return false;
     }
 
     /// <summary>Whether the module runs in the default application domain.</summary>
-    internal static bool atx()
+    internal static bool IsDefaultDomain()
     {
         return AppDomain.CurrentDomain.IsDefaultAppDomain();
     }
 
-    internal static void ave(object value)
+    internal static void SetExitLock(object value)
     {
         exitLock = value;
     }
 
-    internal static object avf()
+    internal static object GetExitLock()
     {
         return exitLock;
     }
 
-    internal static void avg()
+    internal static void ClearExitLock()
     {
         exitLock = null;
     }
@@ -117,14 +117,14 @@ internal partial class Module1
     /// <summary>Runs the process exit list, last registered first.</summary>
     internal static unsafe void _exit_callback()
     {
-        if (tx == null)
+        if (ExitListBegin == null)
         {
             return;
         }
-        while (ty > tx)
+        while (ExitListEnd > ExitListBegin)
         {
-            ty--;
-            (*ty)();
+            ExitListEnd--;
+            (*ExitListEnd)();
         }
     }
 
@@ -136,39 +136,39 @@ internal partial class Module1
     }
 
     /// <summary>Registers the handler for process exit and domain unload.</summary>
-    internal static void dcb(EventHandler handler)
+    internal static void RegisterExitHandler(EventHandler handler)
     {
         AppDomain.CurrentDomain.ProcessExit += handler;
         AppDomain.CurrentDomain.DomainUnload += handler;
     }
 
     /// <summary>Loads the module: marks startup as done.</summary>
-    internal static unsafe void auo(f.LanguageSupport* A_0)
+    internal static unsafe void MarkModuleLoaded(f.LanguageSupport* A_0)
     {
         __native_startup_state = __enative_startup_state.__initialized;
-        ThreadCount++;
+        LoadedCount++;
     }
 
     /// <summary>Fails the default appdomain initialization.</summary>
-    internal static void aua()
+    internal static void FailDefaultDomainInit()
     {
         throw new TypeInitializationException("<Module>", null);
     }
 
     /// <summary>Releases the exit lock object.</summary>
-    internal static void aur()
+    internal static void ReleaseExitLock()
     {
-        avg();
+        ClearExitLock();
     }
 
     /// <summary>Raises a failure during startup with the stage's message.</summary>
-    internal static void dby(string message, Exception inner)
+    internal static void ThrowStartupFailure(string message, Exception inner)
     {
         throw new TypeInitializationException("<Module>", new InvalidOperationException(message, inner));
     }
 
     /// <summary>Raises a failure that happened while recovering from another.</summary>
-    internal static void dca(Exception first, Exception second)
+    internal static void ThrowDoubleFailure(Exception first, Exception second)
     {
         throw new AggregateException(first, second);
     }

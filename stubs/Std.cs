@@ -23,7 +23,7 @@ namespace std
 
         internal static void Set(cs* s, string value)
         {
-            Module1.ddx(s);
+            Module1.FreeString(s);
             byte[] bytes = Encoding.UTF8.GetBytes(value ?? "");
             byte* block = (byte*)Module1.@new((uint)bytes.Length + 1);
             Marshal.Copy(bytes, 0, (IntPtr)block, bytes.Length);
@@ -185,10 +185,10 @@ internal partial class Module1
     private static readonly object lockit = new object();
 
     /// <summary>The facet list's head.</summary>
-    internal static unsafe std._Fac_node* vt;
+    internal static unsafe std._Fac_node* FacetListHead;
 
     /// <summary>string assignment.</summary>
-    internal static unsafe std.cs* dcm(std.cs* _Left, std.cs* _Right)
+    internal static unsafe std.cs* AssignString(std.cs* _Left, std.cs* _Right)
     {
         if (_Left != _Right)
         {
@@ -198,13 +198,13 @@ internal partial class Module1
     }
 
     /// <summary>string assignment while moving cells backward.</summary>
-    internal static unsafe std.cs* dep(std.cs* _Left, std.cs* _Right)
+    internal static unsafe std.cs* AssignStringBackward(std.cs* _Left, std.cs* _Right)
     {
-        return dcm(_Left, _Right);
+        return AssignString(_Left, _Right);
     }
 
     /// <summary>string destructor: frees the characters and leaves an empty string.</summary>
-    internal static unsafe void ddx(std.cs* _Str)
+    internal static unsafe void FreeString(std.cs* _Str)
     {
         if (_Str->ptr != 0)
         {
@@ -216,32 +216,32 @@ internal partial class Module1
     }
 
     /// <summary>c_str() of an exception's message.</summary>
-    internal static unsafe sbyte* dcg(std.am* _Str)
+    internal static unsafe sbyte* GetMessageChars(std.am* _Str)
     {
         int p = ((std.cs*)_Str)->ptr;
         return p == 0 ? (sbyte*)@new(1) : (sbyte*)p;
     }
 
     /// <summary>vector clear: the elements go, the block stays.</summary>
-    internal static unsafe void bcr(std.BufferSlot* _Vec)
+    internal static unsafe void ClearVector(std.BufferSlot* _Vec)
     {
         _Vec->last = _Vec->first;
     }
 
     /// <summary>allocator::allocate for 4-byte slots.</summary>
-    internal static unsafe int* bmr(std.ValueCell* _Al, uint _Count)
+    internal static unsafe int* AllocateSlots(std.ValueCell* _Al, uint _Count)
     {
         return (int*)@new(_Count * 4);
     }
 
     /// <summary>vector length error.</summary>
-    internal static void bmq()
+    internal static void ThrowVectorTooLong()
     {
         throw new OutOfMemoryException("vector<T> too long");
     }
 
     /// <summary>copy of an int range, front to back.</summary>
-    internal static unsafe int* btd(int* _First, int* _Last, int* _Dest)
+    internal static unsafe int* CopyIntRange(int* _First, int* _Last, int* _Dest)
     {
         while (_First != _Last)
         {
@@ -251,25 +251,25 @@ internal partial class Module1
     }
 
     /// <summary>checked iterator += over 28-byte string cells.</summary>
-    internal static unsafe std.es* cba(std.es* _It, int _Off)
+    internal static unsafe std.es* AdvanceCellIterator(std.es* _It, int _Off)
     {
         *(int*)((byte*)_It + 4) += _Off * 28;
         return _It;
     }
 
     /// <summary>facet node destructor: releases the facet it holds.</summary>
-    internal static unsafe void awi(std._Fac_node* _Node)
+    internal static unsafe void ReleaseFacNode(std._Fac_node* _Node)
     {
         delete((void*)*(uint*)((byte*)_Node + 4));
     }
 
     /// <summary>_Lockit constructor and destructor.</summary>
-    internal static void dci(int _Kind)
+    internal static void EnterLockit(int _Kind)
     {
         System.Threading.Monitor.Enter(lockit);
     }
 
-    internal static void dcj(int _Kind)
+    internal static void ExitLockit(int _Kind)
     {
         System.Threading.Monitor.Exit(lockit);
     }
