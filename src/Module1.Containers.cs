@@ -26,14 +26,14 @@ internal partial class Module1
 	/// This method and its like never read their tag parameters; the tags only choose between
 	/// overloads.
 	/// </summary>
-	internal static unsafe std.random_access_iterator_tag* UnwrapTagPointer(std.random_access_iterator_tag* tag, std.cs*** iterator)
+	internal static unsafe std.random_access_iterator_tag* UnwrapTagPointer(std.random_access_iterator_tag* tag, std.basic_string*** iterator)
 	{
 		return tag;
 	}
 
-	internal static unsafe void CopyCellsForward(std.cs** _First, uint _Count, std.cs** _Val, std.random_access_iterator_tag category, std._Range_checked_iterator_tag checkedTag)
+	internal static unsafe void CopyCellsForward(std.basic_string** _First, uint _Count, std.basic_string** _Val, std.random_access_iterator_tag category, std._Range_checked_iterator_tag checkedTag)
 	{
-		std.cs** current;
+		std.basic_string** current;
 		uint remaining = _Count;
 		current = _First;
 		if (0U < _Count)
@@ -42,7 +42,7 @@ internal partial class Module1
 			{
 				*(int*)current = *(int*)_Val;
 				remaining -= 1U;
-				current = (std.cs**)((byte*)current + 4);
+				current = (std.basic_string**)((byte*)current + 4);
 			}
 			while (remaining > 0U);
 		}
@@ -70,7 +70,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe POLY_FRAME** MoveFramesForward(POLY_FRAME** _First, POLY_FRAME** _Last, POLY_FRAME** _Dest, std.NativeRecord05* _Al)
+	internal static unsafe POLY_FRAME** MoveFramesForward(POLY_FRAME** _First, POLY_FRAME** _Last, POLY_FRAME** _Dest, std.FrameAllocator* _Al)
 	{
 		int byteCount;
 		// Counts the 4-byte slots between _First and _Last; the int casts assume 32-bit addresses.
@@ -86,7 +86,7 @@ internal partial class Module1
 		return (POLY_FRAME**)end;
 	}
 
-	internal static unsafe POLY_FILE** MoveFilesForward(POLY_FILE** _First, POLY_FILE** _Last, POLY_FILE** _Dest, std.NativeRecord06* _Al)
+	internal static unsafe POLY_FILE** MoveFilesForward(POLY_FILE** _First, POLY_FILE** _Last, POLY_FILE** _Dest, std.FileAllocator* _Al)
 	{
 		int byteCount;
 		uint count = (uint)((int)_Last - (int)_First >> 2);
@@ -99,7 +99,7 @@ internal partial class Module1
 		return (POLY_FILE**)end;
 	}
 
-	internal static unsafe SPACE_GROUPE** MoveGroupsForward(SPACE_GROUPE** _First, SPACE_GROUPE** _Last, SPACE_GROUPE** _Dest, std.NativeRecord10* _Al)
+	internal static unsafe SPACE_GROUPE** MoveGroupsForward(SPACE_GROUPE** _First, SPACE_GROUPE** _Last, SPACE_GROUPE** _Dest, std.GroupAllocator* _Al)
 	{
 		int byteCount;
 		uint count = (uint)((int)_Last - (int)_First >> 2);
@@ -112,7 +112,7 @@ internal partial class Module1
 		return (SPACE_GROUPE**)end;
 	}
 
-	internal static unsafe GOAL_AREA** MoveGoalsForward(GOAL_AREA** _First, GOAL_AREA** _Last, GOAL_AREA** _Dest, std.NativeRecord16* _Al)
+	internal static unsafe GOAL_AREA** MoveGoalsForward(GOAL_AREA** _First, GOAL_AREA** _Last, GOAL_AREA** _Dest, std.GoalAllocator* _Al)
 	{
 		int byteCount;
 		uint count = (uint)((int)_Last - (int)_First >> 2);
@@ -181,7 +181,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void CopyCellsForwardChecked(std.cs** _First, uint _Count, std.cs** _Val, std._Range_checked_iterator_tag checkedTag)
+	internal static unsafe void CopyCellsForwardChecked(std.basic_string** _First, uint _Count, std.basic_string** _Val, std._Range_checked_iterator_tag checkedTag)
 	{
 		if (0U < _Count)
 		{
@@ -189,7 +189,7 @@ internal partial class Module1
 			{
 				*(int*)_First = *(int*)_Val;
 				_Count -= 1U;
-				_First = (std.cs**)((byte*)_First + 4);
+				_First = (std.basic_string**)((byte*)_First + 4);
 			}
 			while (_Count > 0U);
 		}
@@ -209,7 +209,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe POLY_FRAME** MoveFramesChecked(POLY_FRAME** _First, POLY_FRAME** _Last, POLY_FRAME** _Dest, std.NativeRecord05* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag checkedTag)
+	internal static unsafe POLY_FRAME** MoveFramesChecked(POLY_FRAME** _First, POLY_FRAME** _Last, POLY_FRAME** _Dest, std.FrameAllocator* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag checkedTag)
 	{
 		int byteCount;
 		uint count = (uint)((int)_Last - (int)_First >> 2);
@@ -222,7 +222,7 @@ internal partial class Module1
 		return (POLY_FRAME**)end;
 	}
 
-	internal static unsafe POLY_FILE** MoveFilesChecked(POLY_FILE** _First, POLY_FILE** _Last, POLY_FILE** _Dest, std.NativeRecord06* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag checkedTag)
+	internal static unsafe POLY_FILE** MoveFilesChecked(POLY_FILE** _First, POLY_FILE** _Last, POLY_FILE** _Dest, std.FileAllocator* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag checkedTag)
 	{
 		int byteCount;
 		uint count = (uint)((int)_Last - (int)_First >> 2);
@@ -235,7 +235,7 @@ internal partial class Module1
 		return (POLY_FILE**)end;
 	}
 
-	internal static unsafe SPACE_GROUPE** MoveGroupsChecked(SPACE_GROUPE** _First, SPACE_GROUPE** _Last, SPACE_GROUPE** _Dest, std.NativeRecord10* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag checkedTag)
+	internal static unsafe SPACE_GROUPE** MoveGroupsChecked(SPACE_GROUPE** _First, SPACE_GROUPE** _Last, SPACE_GROUPE** _Dest, std.GroupAllocator* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag checkedTag)
 	{
 		int byteCount;
 		uint count = (uint)((int)_Last - (int)_First >> 2);
@@ -248,7 +248,7 @@ internal partial class Module1
 		return (SPACE_GROUPE**)end;
 	}
 
-	internal static unsafe GOAL_AREA** MoveGoalsChecked(GOAL_AREA** _First, GOAL_AREA** _Last, GOAL_AREA** _Dest, std.NativeRecord16* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag checkedTag)
+	internal static unsafe GOAL_AREA** MoveGoalsChecked(GOAL_AREA** _First, GOAL_AREA** _Last, GOAL_AREA** _Dest, std.GoalAllocator* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag checkedTag)
 	{
 		int byteCount;
 		uint count = (uint)((int)_Last - (int)_First >> 2);
@@ -350,13 +350,13 @@ internal partial class Module1
 		rtext.SelectedText = msg;
 	}
 
-	internal static unsafe std.lj* GetVectorRange(std.fy* vector, std.lj* range)
+	internal static unsafe std.StringIterator* GetVectorRange(std.StringVector* vector, std.StringIterator* range)
 	{
-		std.cs* ptr = (std.cs*)(*(int*)((byte*)vector + 12));
+		std.basic_string* ptr = (std.basic_string*)(*(int*)((byte*)vector + 12));
 		*(int*)range = 0;
 		// The range holds the container word at +0 and the position at +4. The container slot is
 		// cleared before +12 <= +16 is checked.
-		if (!(ptr <= (std.cs*)(*(int*)((byte*)vector + 16))))
+		if (!(ptr <= (std.basic_string*)(*(int*)((byte*)vector + 16))))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -365,11 +365,11 @@ internal partial class Module1
 		return range;
 	}
 
-	internal static unsafe std.lj* GetVectorRangeReversed(std.fy* vector, std.lj* range)
+	internal static unsafe std.StringIterator* GetVectorRangeReversed(std.StringVector* vector, std.StringIterator* range)
 	{
-		std.cs* ptr = (std.cs*)(*(int*)((byte*)vector + 16));
+		std.basic_string* ptr = (std.basic_string*)(*(int*)((byte*)vector + 16));
 		*(int*)range = 0;
-		if (!((std.cs*)(*(int*)((byte*)vector + 12)) <= ptr))
+		if (!((std.basic_string*)(*(int*)((byte*)vector + 12)) <= ptr))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -378,12 +378,12 @@ internal partial class Module1
 		return range;
 	}
 
-	internal static unsafe std.lj* MakeVectorRange(std.lj* range, std.cs* _Ptr, std._Container_base_aux* _Pvector)
+	internal static unsafe std.StringIterator* MakeVectorRange(std.StringIterator* range, std.basic_string* _Ptr, std._Container_base_aux* _Pvector)
 	{
 		*(int*)range = 0;
 		// The position may equal the end at +16, so one-past-the-end positions are accepted. A
 		// null container, or a position outside +12..+16, goes to _invalid_parameter_noinfo.
-		if (_Pvector == null || (std.cs*)(*(int*)((byte*)_Pvector + 12)) > _Ptr || !(_Ptr <= (std.cs*)(*(int*)((byte*)_Pvector + 16))))
+		if (_Pvector == null || (std.basic_string*)(*(int*)((byte*)_Pvector + 12)) > _Ptr || !(_Ptr <= (std.basic_string*)(*(int*)((byte*)_Pvector + 16))))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -392,13 +392,13 @@ internal partial class Module1
 		return range;
 	}
 
-	internal static unsafe std.lj* AdvanceIterator(std.lj* iterator, int _Off)
+	internal static unsafe std.StringIterator* AdvanceIterator(std.StringIterator* iterator, int _Off)
 	{
-		AdvanceCellIterator((std.es*)(void*)iterator, _Off);
+		AdvanceCellIterator((std.StringConstIterator*)(void*)iterator, _Off);
 		return iterator;
 	}
 
-	internal static unsafe bool RangesEqual(std.es* range, std.es* _Right)
+	internal static unsafe bool RangesEqual(std.StringConstIterator* range, std.StringConstIterator* _Right)
 	{
 		uint container = (uint)(*(int*)range);
 		bool hasContainer;
@@ -419,10 +419,10 @@ internal partial class Module1
 		return *(int*)((byte*)range + 4) == *(int*)((byte*)_Right + 4);
 	}
 
-	internal static unsafe std.es* MakeCheckedRange(std.es* range, std.cs* _Ptr, std._Container_base_aux* _Pvector)
+	internal static unsafe std.StringConstIterator* MakeCheckedRange(std.StringConstIterator* range, std.basic_string* _Ptr, std._Container_base_aux* _Pvector)
 	{
 		*(int*)range = 0;
-		if (_Pvector == null || (std.cs*)(*(int*)((byte*)_Pvector + 12)) > _Ptr || !(_Ptr <= (std.cs*)(*(int*)((byte*)_Pvector + 16))))
+		if (_Pvector == null || (std.basic_string*)(*(int*)((byte*)_Pvector + 12)) > _Ptr || !(_Ptr <= (std.basic_string*)(*(int*)((byte*)_Pvector + 16))))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -431,7 +431,7 @@ internal partial class Module1
 		return range;
 	}
 
-	internal static unsafe bool RangesEqualChecked(std.es* range, std.es* _Right)
+	internal static unsafe bool RangesEqualChecked(std.StringConstIterator* range, std.StringConstIterator* _Right)
 	{
 		uint container = (uint)(*(int*)range);
 		bool hasContainer;
@@ -450,12 +450,12 @@ internal partial class Module1
 		return *(int*)((byte*)range + 4) == *(int*)((byte*)_Right + 4);
 	}
 
-	internal static unsafe std.cs* CopyCellRange(std.cs* _First, std.cs* _Last, std.cs* _Dest)
+	internal static unsafe std.basic_string* CopyCellRange(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest)
 	{
 		// The destination end is computed before the loop from whole 28-byte cells, so a 56-byte
 		// range gives _Dest + 56.
-		std.cs* result = (std.cs*)((byte*)_Dest + ((byte*)_Last - (byte*)_First) / 28 * 28);
-		std.cs* current = _First;
+		std.basic_string* result = (std.basic_string*)((byte*)_Dest + ((byte*)_Last - (byte*)_First) / 28 * 28);
+		std.basic_string* current = _First;
 		if (_First != _Last)
 		{
 			// One fixed offset maps each source cell to its destination. The walk runs front to
@@ -464,58 +464,58 @@ internal partial class Module1
 			long offset = (byte*)_Dest - (byte*)_First;
 			do
 			{
-				AssignString((std.cs*)((byte*)current + offset), current);
-				current = (std.cs*)((byte*)current + 28);
+				AssignString((std.basic_string*)((byte*)current + offset), current);
+				current = (std.basic_string*)((byte*)current + 28);
 			}
 			while (current != _Last);
 		}
 		return result;
 	}
 
-	internal static unsafe std.cs* GetCellAt(std.cs** _It)
+	internal static unsafe std.basic_string* GetCellAt(std.basic_string** _It)
 	{
-		return (std.cs*)(*(int*)_It);
+		return (std.basic_string*)(*(int*)_It);
 	}
 
-	internal static unsafe std.random_access_iterator_tag* UnwrapCellTag(std.random_access_iterator_tag* tag, std.cs** first, std.cs** last)
+	internal static unsafe std.random_access_iterator_tag* UnwrapCellTag(std.random_access_iterator_tag* tag, std.basic_string** first, std.basic_string** last)
 	{
 		return tag;
 	}
 
-	internal static unsafe std.cs* CopyCellRangeChecked(std.cs* _First, std.cs* _Last, std.cs* _Dest, std.random_access_iterator_tag category, std._Nonscalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag checkedTag)
+	internal static unsafe std.basic_string* CopyCellRangeChecked(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std.random_access_iterator_tag category, std._Nonscalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag checkedTag)
 	{
-		std.cs* result = (std.cs*)((byte*)_Dest + ((byte*)_Last - (byte*)_First) / 28 * 28);
-		std.cs* current = _First;
+		std.basic_string* result = (std.basic_string*)((byte*)_Dest + ((byte*)_Last - (byte*)_First) / 28 * 28);
+		std.basic_string* current = _First;
 		if (_First != _Last)
 		{
 			long offset = (byte*)_Dest - (byte*)_First;
 			do
 			{
-				AssignString((std.cs*)((byte*)current + offset), current);
-				current = (std.cs*)((byte*)current + 28);
+				AssignString((std.basic_string*)((byte*)current + offset), current);
+				current = (std.basic_string*)((byte*)current + 28);
 			}
 			while (current != _Last);
 		}
 		return result;
 	}
 
-	internal static unsafe std.cs* GetCellAtChecked(std.cs** _It, std._Unchanged_checked_iterator_base_type_tag baseTag)
+	internal static unsafe std.basic_string* GetCellAtChecked(std.basic_string** _It, std._Unchanged_checked_iterator_base_type_tag baseTag)
 	{
-		return (std.cs*)(*(int*)_It);
+		return (std.basic_string*)(*(int*)_It);
 	}
 
 	/// <summary>
 	/// Returns _Dest advanced past the last cell written.
 	/// </summary>
-	internal static unsafe std.cs* CopyCellRangeFast(std.cs* _First, std.cs* _Last, std.cs* _Dest, std.forward_iterator_tag category, std._Nonscalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag checkedTag)
+	internal static unsafe std.basic_string* CopyCellRangeFast(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std.forward_iterator_tag category, std._Nonscalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag checkedTag)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
 				AssignString(_Dest, _First);
-				_Dest = (std.cs*)((byte*)_Dest + 28);
-				_First = (std.cs*)((byte*)_First + 28);
+				_Dest = (std.basic_string*)((byte*)_Dest + 28);
+				_First = (std.basic_string*)((byte*)_First + 28);
 			}
 			while (_First != _Last);
 		}
@@ -524,7 +524,7 @@ internal partial class Module1
 
 	internal static unsafe void ResetSetUp(OpenGLSetUp* setUp)
 	{
-		FreeString((std.cs*)((byte*)setUp + 12));
+		FreeString((std.basic_string*)((byte*)setUp + 12));
 	}
 
 	internal static unsafe TEXTURE_RAW_DATA* InitTextureData(TEXTURE_RAW_DATA* texture)
@@ -625,7 +625,7 @@ internal partial class Module1
 
 	internal static unsafe void* DisposeSetUp(OpenGLSetUp* setUp, uint flags)
 	{
-		FreeString((std.cs*)((byte*)setUp + 12));
+		FreeString((std.basic_string*)((byte*)setUp + 12));
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)setUp);
@@ -664,7 +664,7 @@ internal partial class Module1
 		return simulation;
 	}
 
-	internal static unsafe void ReleaseVectorPointer(std.jx* holder)
+	internal static unsafe void ReleaseVectorPointer(std.VectorProxyHolder* holder)
 	{
 		delete((void*)(*(int*)holder));
 	}
@@ -673,7 +673,7 @@ internal partial class Module1
 	/// First, last and end are zeroed after the block is released, so a later reserve or assign
 	/// sees an empty buffer.
 	/// </summary>
-	internal static unsafe void ClearRobotBuffer(std.gj* buffer)
+	internal static unsafe void ClearRobotBuffer(std.RobotVector* buffer)
 	{
 		uint data = (uint)(*(int*)((byte*)buffer + 12));
 		if (data != 0U)
@@ -685,21 +685,21 @@ internal partial class Module1
 		*(int*)((byte*)buffer + 20) = 0;
 	}
 
-	internal static unsafe void ReleaseIteratorPointer(std.lu* holder)
+	internal static unsafe void ReleaseIteratorPointer(std.IteratorProxyHolder* holder)
 	{
 		delete((void*)(*(int*)holder));
 	}
 
-	internal static unsafe void NoOpRobotRange(std.gj* buffer, ROBOT** _First, ROBOT** _Last)
+	internal static unsafe void NoOpRobotRange(std.RobotVector* buffer, ROBOT** _First, ROBOT** _Last)
 	{
 	}
 
-	internal static unsafe void FreeRobotPointer(std.NativeRecord15* allocator, ROBOT** _Ptr, uint count)
+	internal static unsafe void FreeRobotPointer(std.RobotAllocator* allocator, ROBOT** _Ptr, uint count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe void NoOpRobotRangeAlloc(ROBOT** _First, ROBOT** _Last, std.NativeRecord15* _Al)
+	internal static unsafe void NoOpRobotRangeAlloc(ROBOT** _First, ROBOT** _Last, std.RobotAllocator* _Al)
 	{
 	}
 
@@ -709,7 +709,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void NoOpRobotRangeAllocTag(ROBOT** _First, ROBOT** _Last, std.NativeRecord15* _Al, std._Scalar_ptr_iterator_tag pointerTag)
+	internal static unsafe void NoOpRobotRangeAllocTag(ROBOT** _First, ROBOT** _Last, std.RobotAllocator* _Al, std._Scalar_ptr_iterator_tag pointerTag)
 	{
 	}
 
@@ -729,7 +729,7 @@ internal partial class Module1
 		return (int*)((int)(_Pos * 4U) + *(int*)((byte*)buffer + 12));
 	}
 
-	internal static unsafe void ReleaseIntPointer(std.hb* holder)
+	internal static unsafe void ReleaseIntPointer(std.IntProxyHolder* holder)
 	{
 		delete((void*)(*(int*)holder));
 	}
@@ -755,7 +755,7 @@ internal partial class Module1
 		{
 			ThrowVectorTooLong();
 		}
-		int* ptr = AllocateSlots((std.ValueCell*)((byte*)buffer + 8), _Capacity);
+		int* ptr = AllocateSlots((std.IntAllocator*)((byte*)buffer + 8), _Capacity);
 		*(int*)((byte*)buffer + 12) = (int)ptr;
 		*(int*)((byte*)buffer + 16) = (int)ptr;
 		*(int*)((byte*)buffer + 20) = (int)_Capacity * 4 + (int)ptr;
@@ -774,7 +774,7 @@ internal partial class Module1
 		*(int*)((byte*)buffer + 20) = 0;
 	}
 
-	internal static unsafe std.hb* AllocateHandle(std.hb* handle, std.ValueCell* _Al)
+	internal static unsafe std.IntProxyHolder* AllocateIntProxy(std.IntProxyHolder* handle, std.IntAllocator* _Al)
 	{
 		void* memory = @new(4U);
 		std._Aux_cont* aux;
@@ -807,17 +807,17 @@ internal partial class Module1
 		return handle;
 	}
 
-	internal static unsafe void ReleaseHandleBuffer(std.kr* holder)
+	internal static unsafe void ReleaseHandleBuffer(std.SlotProxyHolder* holder)
 	{
 		delete((void*)(*(int*)holder));
 	}
 
-	internal static unsafe std.ValueCell* UnwrapGyAllocator(std.ValueCell* allocator)
+	internal static unsafe std.IntAllocator* UnwrapIntAllocator(std.IntAllocator* allocator)
 	{
 		return allocator;
 	}
 
-	internal static unsafe std.kr* AllocateKrHandle(std.kr* handle, std.ValueCell* _Al)
+	internal static unsafe std.SlotProxyHolder* AllocateSlotProxy(std.SlotProxyHolder* handle, std.IntAllocator* _Al)
 	{
 		void* memory = @new(4U);
 		std._Aux_cont* aux;
@@ -847,7 +847,7 @@ internal partial class Module1
 		return handle;
 	}
 
-	internal static unsafe std.mc* UnwrapMcAllocator(std.mc* target, std.ValueCell* allocator)
+	internal static unsafe std.AuxAllocator* RebindAuxAllocator(std.AuxAllocator* target, std.IntAllocator* allocator)
 	{
 		return target;
 	}
@@ -960,7 +960,7 @@ internal partial class Module1
 		return vector;
 	}
 
-	internal static unsafe std.ei* GetFirstIteratorRange(std.BufferSlot* buffer, std.ei* range)
+	internal static unsafe std.SlotIterator* GetFirstIteratorRange(std.BufferSlot* buffer, std.SlotIterator* range)
 	{
 		int* ptr = (int*)(*(int*)((byte*)buffer + 12));
 		*(int*)range = 0;
@@ -973,7 +973,7 @@ internal partial class Module1
 		return range;
 	}
 
-	internal static unsafe std.ei* GetLastIteratorRange(std.BufferSlot* buffer, std.ei* range)
+	internal static unsafe std.SlotIterator* GetLastIteratorRange(std.BufferSlot* buffer, std.SlotIterator* range)
 	{
 		int* ptr = (int*)(*(int*)((byte*)buffer + 16));
 		*(int*)range = 0;
@@ -999,18 +999,18 @@ internal partial class Module1
 		return (int*)end;
 	}
 
-	internal static unsafe int* GetIteratorPointer(std.ei* _It)
+	internal static unsafe int* GetIteratorPointer(std.SlotIterator* _It)
 	{
 		return (int*)(*(int*)((byte*)_It + 4));
 	}
 
-	internal static unsafe std._Scalar_ptr_iterator_tag UnwrapIntTag(std.ei* iterator, int** pointer)
+	internal static unsafe std._Scalar_ptr_iterator_tag UnwrapIntTag(std.SlotIterator* iterator, int** pointer)
 	{
 		std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe int* MoveIntRange(int* _First, int* _Last, int* _Dest, std.ValueCell* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag checkedTag)
+	internal static unsafe int* MoveIntRange(int* _First, int* _Last, int* _Dest, std.IntAllocator* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag checkedTag)
 	{
 		int byteCount;
 		uint count = (uint)((int)_Last - (int)_First >> 2);
@@ -1023,17 +1023,17 @@ internal partial class Module1
 		return (int*)end;
 	}
 
-	internal static unsafe int* GetIteratorBase(std.ei* _It, std._Different_checked_iterator_base_type_tag baseTag)
+	internal static unsafe int* GetIteratorBase(std.SlotIterator* _It, std._Different_checked_iterator_base_type_tag baseTag)
 	{
 		return (int*)(*(int*)((byte*)_It + 4));
 	}
 
-	internal static unsafe int* GetIteratorPointerAlt(std.ei* iterator)
+	internal static unsafe int* GetIteratorPointerAlt(std.SlotIterator* iterator)
 	{
 		return (int*)(*(int*)((byte*)iterator + 4));
 	}
 
-	internal static unsafe uint CountVectorItems(std.fy* vector)
+	internal static unsafe uint CountVectorItems(std.StringVector* vector)
 	{
 		uint first = (uint)(*(int*)((byte*)vector + 12));
 		int count;
@@ -1049,7 +1049,7 @@ internal partial class Module1
 		return (uint)count;
 	}
 
-	internal static unsafe int CountRangeItems(std.es* range, std.es* _Right)
+	internal static unsafe int CountRangeItems(std.StringConstIterator* range, std.StringConstIterator* _Right)
 	{
 		uint container = (uint)(*(int*)range);
 		bool hasContainer;
@@ -1072,26 +1072,26 @@ internal partial class Module1
 	/// <summary>
 	/// Assigns *_Val to each 28-byte cell through AssignString. An empty range does nothing.
 	/// </summary>
-	internal static unsafe void FillCellRange(std.cs* _First, std.cs* _Last, std.cs* _Val)
+	internal static unsafe void FillCellRange(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Val)
 	{
-		std.cs* current = _First;
+		std.basic_string* current = _First;
 		if (_First != _Last)
 		{
 			do
 			{
 				AssignString(current, _Val);
-				current = (std.cs*)((byte*)current + 28);
+				current = (std.basic_string*)((byte*)current + 28);
 			}
 			while (current != _Last);
 		}
 	}
 
-	internal static unsafe std.cs* MoveCellRangeBackward(std.cs* _First, std.cs* _Last, std.cs* _Dest)
+	internal static unsafe std.basic_string* MoveCellRangeBackward(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest)
 	{
 		// Here _Dest marks the end of the destination, and its start is returned. For three cells
 		// that is _Dest - 84.
-		std.cs* result = (std.cs*)((byte*)_Dest - ((byte*)_Last - (byte*)_First) / 28 * 28);
-		std.cs* current = _Last;
+		std.basic_string* result = (std.basic_string*)((byte*)_Dest - ((byte*)_Last - (byte*)_First) / 28 * 28);
+		std.basic_string* current = _Last;
 		if (_First != _Last)
 		{
 			// Walking from the back lets the destination overlap the tail of the source, as long
@@ -1099,44 +1099,44 @@ internal partial class Module1
 			long offset = (byte*)_Dest - (byte*)_Last;
 			do
 			{
-				current = (std.cs*)((byte*)current - 28);
-				AssignStringBackward((std.cs*)((byte*)current + offset), current);
+				current = (std.basic_string*)((byte*)current - 28);
+				AssignStringBackward((std.basic_string*)((byte*)current + offset), current);
 			}
 			while (current != _First);
 		}
 		return result;
 	}
 
-	internal static unsafe void FillCellRangeFast(std.cs* _First, std.cs* _Last, std.cs* _Val)
+	internal static unsafe void FillCellRangeFast(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Val)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
 				AssignString(_First, _Val);
-				_First = (std.cs*)((byte*)_First + 28);
+				_First = (std.basic_string*)((byte*)_First + 28);
 			}
 			while (_First != _Last);
 		}
 	}
 
-	internal static unsafe std._Swap_move_tag UnwrapSwapTag(std.cs** iterator)
+	internal static unsafe std._Swap_move_tag UnwrapSwapTag(std.basic_string** iterator)
 	{
 		std._Swap_move_tag result = default(std._Swap_move_tag);
 		return result;
 	}
 
-	internal static unsafe std.cs* MoveCellRangeBackwardTag(std.cs* _First, std.cs* _Last, std.cs* _Dest, std.random_access_iterator_tag category, std._Swap_move_tag _Move_cat, std._Range_checked_iterator_tag checkedTag)
+	internal static unsafe std.basic_string* MoveCellRangeBackwardTag(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std.random_access_iterator_tag category, std._Swap_move_tag _Move_cat, std._Range_checked_iterator_tag checkedTag)
 	{
-		std.cs* result = (std.cs*)((byte*)_Dest - ((byte*)_Last - (byte*)_First) / 28 * 28);
-		std.cs* current = _Last;
+		std.basic_string* result = (std.basic_string*)((byte*)_Dest - ((byte*)_Last - (byte*)_First) / 28 * 28);
+		std.basic_string* current = _Last;
 		if (_First != _Last)
 		{
 			long offset = (byte*)_Dest - (byte*)_Last;
 			do
 			{
-				current = (std.cs*)((byte*)current - 28);
-				AssignStringBackward((std.cs*)((byte*)current + offset), current);
+				current = (std.basic_string*)((byte*)current - 28);
+				AssignStringBackward((std.basic_string*)((byte*)current + offset), current);
 			}
 			while (current != _First);
 		}

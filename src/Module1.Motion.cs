@@ -67,34 +67,34 @@ internal partial class Module1
         form.Text = form.Text.Replace(NonRobotText, "");
     }
 
-    //***** 文字列ベクタ（std.cs のセル） *****//
+    //***** 文字列ベクタ（std.basic_string のセル） *****//
 
-    /// <summary>The strings of a vector of std.cs cells, kept with its capacity equal to its size.</summary>
-    internal static unsafe List<string> CellsGet(std.fy* v)
+    /// <summary>The strings of a vector of std.basic_string cells, kept with its capacity equal to its size.</summary>
+    internal static unsafe List<string> CellsGet(std.StringVector* v)
     {
         var list = new List<string>();
-        std.cs* first = (std.cs*)(*(int*)((byte*)v + 12));
+        std.basic_string* first = (std.basic_string*)(*(int*)((byte*)v + 12));
         uint n = CountVectorItems(v);
         for (int i = 0; i < (int)n; i++)
         {
-            list.Add(std.cs.Get(first + i));
+            list.Add(std.basic_string.Get(first + i));
         }
         return list;
     }
 
-    internal static unsafe void CellsSet(std.fy* v, List<string> items)
+    internal static unsafe void CellsSet(std.StringVector* v, List<string> items)
     {
-        std.cs* first = (std.cs*)(*(int*)((byte*)v + 12));
+        std.basic_string* first = (std.basic_string*)(*(int*)((byte*)v + 12));
         uint n = CountVectorItems(v);
         for (int i = 0; i < (int)n; i++)
         {
             FreeString(first + i);
         }
         delete(first);
-        std.cs* block = items.Count == 0 ? null : (std.cs*)@new((uint)(items.Count * sizeof(std.cs)));
+        std.basic_string* block = items.Count == 0 ? null : (std.basic_string*)@new((uint)(items.Count * sizeof(std.basic_string)));
         for (int i = 0; i < items.Count; i++)
         {
-            std.cs.Set(block + i, items[i]);
+            std.basic_string.Set(block + i, items[i]);
         }
         *(int*)((byte*)v + 12) = (int)block;
         *(int*)((byte*)v + 16) = (int)(block + items.Count);

@@ -46,7 +46,7 @@ internal partial class Module1
 
     internal static unsafe string RobotDir(ROBOT* robo)
     {
-        return std.cs.Get(&robo->dir);
+        return std.basic_string.Get(&robo->dir);
     }
 
     /// <summary>A new robot record with no bodies.</summary>
@@ -74,7 +74,7 @@ internal partial class Module1
         body->col_r = body->col_g = body->col_b = 0.7f;
         body->col_a = 1.0f;
         body->axis_x = 1.0;
-        std.cs.Set(&body->name, "body" + robo->bodies.size());
+        std.basic_string.Set(&body->name, "body" + robo->bodies.size());
         robo->bodies.push_back((int)body);
         BodyPrepare(body);
         return body;
@@ -111,7 +111,7 @@ internal partial class Module1
     /// <summary>Points a polygon at a file; its frames are those of the file, all shown.</summary>
     internal static unsafe void PolySetFile(ROBOT* robo, POLY_FILE* poly, string file)
     {
-        std.cs.Set(&poly->file, file);
+        std.basic_string.Set(&poly->file, file);
         poly->type = file.EndsWith(".stl", StringComparison.OrdinalIgnoreCase) ? POLY_FILE.POLY_TYPE.STL : POLY_FILE.POLY_TYPE.X;
         FreeSlots(&poly->frames, p => DeletePolyFrame((POLY_FRAME*)p, 1));
         int count = poly->type == POLY_FILE.POLY_TYPE.X ? XFrameNames(Path.Combine(RobotDir(robo), file)).Count : 0;
@@ -154,8 +154,8 @@ internal partial class Module1
         Sim = sim;
         CloseRobot(id);
         ROBOT* robo = NewRobotRecord(id);
-        std.cs.Set(&robo->name, name);
-        std.cs.Set(&robo->dir, Path.Combine(RobotRoot(sim), name));
+        std.basic_string.Set(&robo->name, name);
+        std.basic_string.Set(&robo->dir, Path.Combine(RobotRoot(sim), name));
         SetRobot(sim, id, robo);
         if (id == 0)
         {
@@ -170,7 +170,7 @@ internal partial class Module1
         {
             FreeSlots(&robo->bodies, p => DestroyBodyParam((BODY_PARAM*)p, 1));
             robo->error = 1;
-            std.cs.Set(&robo->message, "ロボットファイルを読み込めません: " + ex.Message);
+            std.basic_string.Set(&robo->message, "ロボットファイルを読み込めません: " + ex.Message);
             return robo;
         }
         ServoOpen(robo);
@@ -201,8 +201,8 @@ internal partial class Module1
         }
         Directory.CreateDirectory(dir);
         ROBOT* robo = NewRobotRecord(0);
-        std.cs.Set(&robo->name, name);
-        std.cs.Set(&robo->dir, dir);
+        std.basic_string.Set(&robo->name, name);
+        std.basic_string.Set(&robo->dir, dir);
         BODY_PARAM* body = AddBody(robo);
         body->pos_z = 0.025;
         SaveRobot(robo);
@@ -281,7 +281,7 @@ internal partial class Module1
     internal static unsafe bool SaveRobot(ROBOT* robo)
     {
         var sb = new StringBuilder();
-        sb.Append("name ").Append(std.cs.Get(&robo->name)).Append('\n');
+        sb.Append("name ").Append(std.basic_string.Get(&robo->name)).Append('\n');
         sb.Append("foot ").Append(robo->footR).Append(' ').Append(robo->footL).Append('\n');
         sb.Append("camera ").Append(robo->camID).Append('\n');
         sb.Append("texture ").Append(robo->commonTex).Append('\n');
@@ -298,7 +298,7 @@ internal partial class Module1
                 F(b->deg_x), F(b->deg_y), F(b->deg_z),
                 F(b->col_r), F(b->col_g), F(b->col_b), F(b->col_a),
                 F(b->joint_x), F(b->joint_y), F(b->joint_z), F(b->axis_x), F(b->axis_y), F(b->axis_z),
-                std.cs.Get(&b->name))).Append('\n');
+                std.basic_string.Get(&b->name))).Append('\n');
         }
         for (int i = 0; i < (int)robo->bodies.size(); i++)
         {
@@ -315,7 +315,7 @@ internal partial class Module1
                     i.ToString(Inv), p->hidden.ToString(Inv), p->center.ToString(Inv),
                     F(p->pos_x), F(p->pos_y), F(p->pos_z), F(p->rot_x), F(p->rot_y), F(p->rot_z),
                     F(p->col_r), F(p->col_g), F(p->col_b), F(p->zoom_x), F(p->zoom_y), F(p->zoom_z),
-                    shown.ToString(), std.cs.Get(&p->file))).Append('\n');
+                    shown.ToString(), std.basic_string.Get(&p->file))).Append('\n');
             }
         }
         try
@@ -392,7 +392,7 @@ internal partial class Module1
                     b->axis_x = D(w[25]);
                     b->axis_y = D(w[26]);
                     b->axis_z = D(w[27]);
-                    std.cs.Set(&b->name, string.Join(" ", w.Skip(28)));
+                    std.basic_string.Set(&b->name, string.Join(" ", w.Skip(28)));
                     if (b->parent >= (int)robo->bodies.size() - 1)
                     {
                         throw new FormatException("body " + (robo->bodies.size() - 1) + ": parent " + b->parent);

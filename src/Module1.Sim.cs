@@ -19,7 +19,7 @@ internal partial class Module1
         sim->mode_flg = 0;
         sim->ExeMode = mode;
         sim->mode = 0;
-        std.cs.Set(&sim->exe_dir, new string(exe_dir));
+        std.basic_string.Set(&sim->exe_dir, new string(exe_dir));
         sim->dt = 0.05;
         sim->time = 0.0;
         sim->pause = 0;
@@ -63,7 +63,7 @@ internal partial class Module1
     /// <summary>The exe folder the simulator was built with.</summary>
     internal static unsafe string ExeDir(ODE_SIM* sim)
     {
-        return std.cs.Get(&sim->exe_dir);
+        return std.basic_string.Get(&sim->exe_dir);
     }
 
     /// <summary>The robot in slot id, null when none.</summary>

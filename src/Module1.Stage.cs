@@ -43,7 +43,7 @@ internal partial class Module1
 
     internal static unsafe string StageDir(DG_STAGE* st)
     {
-        return std.cs.Get(&st->dir);
+        return std.basic_string.Get(&st->dir);
     }
 
     /// <summary>Whether the stage loaded is of type (STAGE_TYPE_*).</summary>
@@ -164,8 +164,8 @@ internal partial class Module1
             StageDefaults(sim);
             return "ステージファイルを読み込めません: " + ex.Message;
         }
-        std.cs.Set(&st->name, name);
-        std.cs.Set(&st->dir, dir);
+        std.basic_string.Set(&st->name, name);
+        std.basic_string.Set(&st->dir, dir);
         return null;
     }
 
@@ -190,8 +190,8 @@ internal partial class Module1
             return "同じ名前のステージがあります。";
         }
         StageDefaults(sim);
-        std.cs.Set(&sim->dg_stage->name, name);
-        std.cs.Set(&sim->dg_stage->dir, dir);
+        std.basic_string.Set(&sim->dg_stage->name, name);
+        std.basic_string.Set(&sim->dg_stage->dir, dir);
         return SaveStage(sim->dg_stage) ? null : "ステージを保存できません: " + dir;
     }
 
@@ -282,7 +282,7 @@ internal partial class Module1
         sb.Append(Line("time", st->time_limit));
         sb.Append(Line("rounds", st->rounds));
         sb.Append(Line("ringout", st->ring_out));
-        sb.Append(Line("ground", st->ground, st->ground_view, Tex(std.cs.Get(&st->ground_tex))));
+        sb.Append(Line("ground", st->ground, st->ground_view, Tex(std.basic_string.Get(&st->ground_tex))));
         sb.Append(Line("gravity", st->gravity));
         sb.Append(Line("back", st->back_r, st->back_g, st->back_b));
         sb.Append(Line("friction", all->mu, all->bounce, ground->mu, ground->bounce, st->rotation_fric));
@@ -305,7 +305,7 @@ internal partial class Module1
         for (int i = 0; i < FigKeys.Length; i++)
         {
             STAGE_FIG* fig = StageFig(st, i);
-            sb.Append(Line("fig", FigKeys[i], fig->w, fig->h, fig->x, fig->y, Tex(std.cs.Get(&fig->tex))));
+            sb.Append(Line("fig", FigKeys[i], fig->w, fig->h, fig->x, fig->y, Tex(std.basic_string.Get(&fig->tex))));
         }
         for (int i = 0; i < (int)st->dg_body.size(); i++)
         {
@@ -362,7 +362,7 @@ internal partial class Module1
                 case "ground":
                     st->ground = I(w[1]);
                     st->ground_view = I(w[2]);
-                    std.cs.Set(&st->ground_tex, TexRead(w, 3));
+                    std.basic_string.Set(&st->ground_tex, TexRead(w, 3));
                     break;
                 case "gravity":
                     st->gravity = D(w[1]);
@@ -410,7 +410,7 @@ internal partial class Module1
                     fig->h = I(w[3]);
                     fig->x = I(w[4]);
                     fig->y = I(w[5]);
-                    std.cs.Set(&fig->tex, TexRead(w, 6));
+                    std.basic_string.Set(&fig->tex, TexRead(w, 6));
                     break;
                 }
                 case "body":

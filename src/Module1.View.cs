@@ -279,7 +279,7 @@ internal partial class Module1
             }
             frame.UnlockBits(data);
         }
-        string path = Path.Combine(std.cs.Get(&screenShot->folder), name + ".png");
+        string path = Path.Combine(std.basic_string.Get(&screenShot->folder), name + ".png");
         // Saved through a FileStream: a folder that cannot be written throws an IOException here,
         // where libgdiplus would throw a plain Exception.
         using (var png = new Bitmap(w, h, w * 4, PixelFormat.Format32bppArgb, (IntPtr)screenShot->pixels))

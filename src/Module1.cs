@@ -70,32 +70,32 @@ internal partial class Module1
 
     internal static void ResetProgressStateC()
     {
-        ProgressStateC = f.Progress.State.None;
+        ProgressStateC = CrtImplementationDetails.Progress.State.None;
     }
 
     internal static void ResetProgressStateB()
     {
-        ProgressStateB = f.Progress.State.None;
+        ProgressStateB = CrtImplementationDetails.Progress.State.None;
     }
 
     internal static void ResetProgressStateD()
     {
-        ProgressStateD = f.Progress.State.None;
+        ProgressStateD = CrtImplementationDetails.Progress.State.None;
     }
 
     internal static void ResetProgressStateA()
     {
-        ProgressStateA = f.Progress.State.None;
+        ProgressStateA = CrtImplementationDetails.Progress.State.None;
     }
 
-    internal unsafe static void ReportAppDomainInitFailure(f.LanguageSupport* A_0)
+    internal unsafe static void ReportAppDomainInitFailure(CrtImplementationDetails.LanguageSupport* A_0)
     {
         SetGcHandleMessage((GcHandleSlot*)A_0, "The C++ module failed to load while attempting to initialize the default appdomain." + '\n');
         FailDefaultDomainInit();
     }
 
     [System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static void ReportUnloadRegistrationFailure(f.LanguageSupport* A_0)
+    internal unsafe static void ReportUnloadRegistrationFailure(CrtImplementationDetails.LanguageSupport* A_0)
     {
         SetGcHandleMessage((GcHandleSlot*)A_0, "The C++ module failed to load during registration for the unload events." + '\n');
         RegisterExitHandler(OnProcessExit);
@@ -146,7 +146,7 @@ internal partial class Module1
 
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static void ReleaseAppDomainLock(f.LanguageSupport* A_0, Exception innerException)
+    internal unsafe static void ReleaseAppDomainLock(CrtImplementationDetails.LanguageSupport* A_0, Exception innerException)
     {
         try
         {
@@ -165,7 +165,7 @@ internal partial class Module1
 
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static void LoadNativeModule(f.LanguageSupport* A_0)
+    internal unsafe static void LoadNativeModule(CrtImplementationDetails.LanguageSupport* A_0)
     {
         // The counter increment sits in a finally block inside a constrained region, so it cannot
         // be interrupted part-way. The flag then shows for certain whether the catch block has to
@@ -198,13 +198,13 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static f.LanguageSupport* InitNativeHandle(f.LanguageSupport* A_0)
+    internal unsafe static CrtImplementationDetails.LanguageSupport* InitNativeHandle(CrtImplementationDetails.LanguageSupport* A_0)
     {
         AllocGcHandleSlot((GcHandleSlot*)A_0);
         return A_0;
     }
 
-    internal unsafe static void FreeNativeHandle(f.LanguageSupport* A_0)
+    internal unsafe static void FreeNativeHandle(CrtImplementationDetails.LanguageSupport* A_0)
     {
         FreeGcHandleSlot((GcHandleSlot*)A_0);
     }
@@ -408,12 +408,12 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetLogicErrorWhat(std.logic_error* A_0)
     {
-        return GetMessageChars((std.am*)((byte*)A_0 + 12));
+        return GetMessageChars((std.basic_string*)((byte*)A_0 + 12));
     }
 
     internal unsafe static sbyte* GetRuntimeErrorWhat(std.runtime_error* A_0)
     {
-        return GetMessageChars((std.am*)((byte*)A_0 + 12));
+        return GetMessageChars((std.basic_string*)((byte*)A_0 + 12));
     }
 
     /// <summary>
@@ -522,7 +522,7 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal unsafe static std.bh* AssignStateBlock(std.bh* A_0, std.bh* A_1)
+    internal unsafe static std.StateBlock* AssignStateBlock(std.StateBlock* A_0, std.StateBlock* A_1)
     {
         return A_0;
     }
@@ -530,7 +530,7 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static ModuleHandle GetThisModuleHandle()
     {
-        return typeof(f.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -947,7 +947,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyBodyParam(BODY_PARAM* A_0, uint A_1)
     {
-        FreeString((std.cs*)((byte*)A_0 + 200));
+        FreeString((std.basic_string*)((byte*)A_0 + 200));
         if ((A_1 & 1) != 0)
         {
             delete(A_0);
@@ -986,7 +986,7 @@ internal partial class Module1
 
     internal unsafe static void ReleaseBodyParam(BODY_PARAM* A_0)
     {
-        FreeString((std.cs*)((byte*)A_0 + 200));
+        FreeString((std.basic_string*)((byte*)A_0 + 200));
     }
 
     internal unsafe static void ReleaseShenHandles(SHEN* A_0)

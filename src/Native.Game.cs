@@ -19,5 +19,5 @@ namespace MONOGRAPH_GO.PHYSIC
 public unsafe partial struct ROBOT
 {
     /// <summary>The motion each joypad key runs (JOY_* order), "" for none.</summary>
-    [FieldOffset(768)] public std.fy joy_motion;
+    [FieldOffset(768)] public std.StringVector joy_motion;
 }

@@ -2,11 +2,11 @@
 // history, the simulator's message queue and the gyro gain of a joint.
 using System.Runtime.InteropServices;
 
-/// <summary>The lines typed into the command window (std.cs cells), and the line shown.</summary>
+/// <summary>The lines typed into the command window (std.basic_string cells), and the line shown.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 32)]
 public unsafe partial struct HistoryQueue
 {
-    [FieldOffset(0)] public std.fy lines;
+    [FieldOffset(0)] public std.StringVector lines;
     [FieldOffset(24)] public int pos;
 }
 
@@ -20,7 +20,7 @@ namespace MONOGRAPH_GO.PHYSIC
 {
     public unsafe partial struct ODE_SIM
     {
-        /// <summary>Messages waiting for the command window (std.cs cells).</summary>
-        [FieldOffset(512)] public std.fy messages;
+        /// <summary>Messages waiting for the command window (std.basic_string cells).</summary>
+        [FieldOffset(512)] public std.StringVector messages;
     }
 }

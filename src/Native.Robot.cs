@@ -15,7 +15,7 @@ public unsafe partial struct ROBOT
     [FieldOffset(8)] public double height;
     /// <summary>1 when the robot is fixed in the air.</summary>
     [FieldOffset(16)] public int reserved3;
-    [FieldOffset(24)] public std.cs name;
+    [FieldOffset(24)] public std.basic_string name;
     /// <summary>The bodies that are the right and the left foot, -1 when not set.</summary>
     [FieldOffset(52)] public int footR;
     [FieldOffset(56)] public int footL;
@@ -29,9 +29,9 @@ public unsafe partial struct ROBOT
     /// <summary>Where the robot stands when it is opened or reset.</summary>
     [FieldOffset(96)] public ROBOT_INIT_POSROT init;
     /// <summary>The robot's folder.</summary>
-    [FieldOffset(152)] public std.cs dir;
+    [FieldOffset(152)] public std.basic_string dir;
     /// <summary>Why the robot file failed to load.</summary>
-    [FieldOffset(180)] public std.cs message;
+    [FieldOffset(180)] public std.basic_string message;
 }
 
 /// <summary>
@@ -79,7 +79,7 @@ public unsafe partial struct BODY_PARAM
     [FieldOffset(184)] public double unit_z;
     /// <summary>The joint's value now: degrees for a hinge, metres for a slider.</summary>
     [FieldOffset(192)] public double angle;
-    [FieldOffset(200)] public std.cs name;
+    [FieldOffset(200)] public std.basic_string name;
     /// <summary>The polygon files placed on the body (POLY_FILE* in 4-byte slots).</summary>
     [FieldOffset(228)] public std.BufferSlot polys;
     [FieldOffset(256)] public double cur_x;
@@ -105,7 +105,7 @@ public unsafe partial struct POLY_FILE
 {
     public enum POLY_TYPE { X, STL }
 
-    [FieldOffset(0)] public std.cs file;
+    [FieldOffset(0)] public std.basic_string file;
     [FieldOffset(28)] public POLY_TYPE type;
     /// <summary>The frames of an X file (POLY_FRAME* in 4-byte slots), one per frame of the file.</summary>
     [FieldOffset(32)] public std.BufferSlot frames;

@@ -10,8 +10,8 @@ using System.Runtime.InteropServices;
 public unsafe partial struct DG_STAGE
 {
     [FieldOffset(0)] public std.BufferSlot dg_body;
-    [FieldOffset(24)] public std.cs name;
-    [FieldOffset(52)] public std.cs dir;
+    [FieldOffset(24)] public std.basic_string name;
+    [FieldOffset(52)] public std.basic_string dir;
     /// <summary>No game 0, battle 1, dash 2.</summary>
     [FieldOffset(80)] public int type;
     /// <summary>The camera the stage uses (the items of FormStage.comCamera).</summary>
@@ -39,7 +39,7 @@ public unsafe partial struct DG_STAGE
     [FieldOffset(152)] public int contact_all;
     [FieldOffset(156)] public int contact_ground;
     /// <summary>The ground's texture (a png file in the stage folder), empty for none.</summary>
-    [FieldOffset(160)] public std.cs ground_tex;
+    [FieldOffset(160)] public std.basic_string ground_tex;
     [FieldOffset(192)] public STAGE_FIG waku;
     [FieldOffset(240)] public STAGE_FIG timer;
     [FieldOffset(288)] public STAGE_FIG life;
@@ -61,7 +61,7 @@ public struct STAGE_FIG
     [FieldOffset(4)] public int h;
     [FieldOffset(8)] public int x;
     [FieldOffset(12)] public int y;
-    [FieldOffset(16)] public std.cs tex;
+    [FieldOffset(16)] public std.basic_string tex;
 }
 
 /// <summary>A body of a stage: a plain shape, fixed in place or free with its mass.</summary>

@@ -9,7 +9,7 @@ public unsafe partial struct GL_ScreenShot
     [FieldOffset(0)] public uint pixels;
     [FieldOffset(4)] public int width;
     [FieldOffset(8)] public int height;
-    [FieldOffset(12)] public std.cs folder;
+    [FieldOffset(12)] public std.basic_string folder;
     [FieldOffset(80)] public int recording;
 }
 

@@ -39,13 +39,13 @@ namespace MONOGRAPH_GO.PHYSIC
         /// <summary>The pad pictures of joypads 1 and 2.</summary>
         [FieldOffset(64)] public int joy_gazou0;
         [FieldOffset(68)] public int joy_gazou1;
-        [FieldOffset(72)] public std.cs exe_dir;
+        [FieldOffset(72)] public std.basic_string exe_dir;
         /// <summary>Simulated time in seconds, and the step of one tick.</summary>
         [FieldOffset(104)] public double time;
         [FieldOffset(112)] public double dt;
         [FieldOffset(120)] public int pause;
         /// <summary>The robot slots (ROBOT* in 4-byte slots); slot 0 is the robot being designed.</summary>
-        [FieldOffset(128)] public std.gj robots;
+        [FieldOffset(128)] public std.RobotVector robots;
     }
 }
 
@@ -171,7 +171,7 @@ public struct POLY_MATERIAL
     [FieldOffset(4)] public float g;
     [FieldOffset(8)] public float b;
     [FieldOffset(12)] public float a;
-    [FieldOffset(16)] public std.cs texture;
+    [FieldOffset(16)] public std.basic_string texture;
 }
 
 /// <summary>Triangles: +0 vertices, +4 normals, +8 texture coordinates (blocks), +12 count.</summary>
@@ -293,7 +293,7 @@ public struct OpenGL_DRAW_STACK
 [StructLayout(LayoutKind.Explicit, Size = 40)]
 public struct OpenGLSetUp
 {
-    [FieldOffset(12)] public std.cs font;
+    [FieldOffset(12)] public std.basic_string font;
 }
 
 /// <summary>2D text: +4 the base of its 256 display lists.</summary>

@@ -5,7 +5,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-public class f
+public class CrtImplementationDetails
 {
     [StructLayout(LayoutKind.Explicit, Size = 4)]
     public struct LanguageSupport { }
@@ -38,10 +38,10 @@ internal partial class Module1
     internal static int ExitGuard;
     internal static bool ExitRequested;
     internal static int ExitLockCount;
-    internal static f.Progress.State ProgressStateA;
-    internal static f.Progress.State ProgressStateB;
-    internal static f.Progress.State ProgressStateC;
-    internal static f.Progress.State ProgressStateD;
+    internal static CrtImplementationDetails.Progress.State ProgressStateA;
+    internal static CrtImplementationDetails.Progress.State ProgressStateB;
+    internal static CrtImplementationDetails.Progress.State ProgressStateC;
+    internal static CrtImplementationDetails.Progress.State ProgressStateD;
     internal static unsafe void* ExitLockHandle;
     internal static unsafe delegate*<void>* ExitListBegin;
     internal static unsafe delegate*<void>* ExitListEnd;
@@ -143,7 +143,7 @@ internal partial class Module1
     }
 
     /// <summary>Loads the module: marks startup as done.</summary>
-    internal static unsafe void MarkModuleLoaded(f.LanguageSupport* A_0)
+    internal static unsafe void MarkModuleLoaded(CrtImplementationDetails.LanguageSupport* A_0)
     {
         __native_startup_state = __enative_startup_state.__initialized;
         LoadedCount++;

@@ -10,18 +10,18 @@ namespace std
 {
     /// <summary>std::string: +4 the character block, +20 the length, +24 the capacity.</summary>
     [StructLayout(LayoutKind.Explicit, Size = 28)]
-    public unsafe struct cs
+    public unsafe struct basic_string
     {
         [FieldOffset(4)] internal int ptr;
         [FieldOffset(20)] internal int size;
         [FieldOffset(24)] internal int res;
 
-        internal static string Get(cs* s)
+        internal static string Get(basic_string* s)
         {
             return s->ptr == 0 ? "" : Encoding.UTF8.GetString((byte*)s->ptr, s->size);
         }
 
-        internal static void Set(cs* s, string value)
+        internal static void Set(basic_string* s, string value)
         {
             Module1.FreeString(s);
             byte[] bytes = Encoding.UTF8.GetBytes(value ?? "");
@@ -32,10 +32,6 @@ namespace std
             s->res = bytes.Length;
         }
     }
-
-    /// <summary>The message string held by logic_error and runtime_error.</summary>
-    [StructLayout(LayoutKind.Explicit, Size = 28)]
-    public struct am { }
 
     [StructLayout(LayoutKind.Explicit, Size = 40)]
     public struct logic_error { }
@@ -108,21 +104,21 @@ namespace std
 
     /// <summary>std::vector of ROBOT* slots.</summary>
     [StructLayout(LayoutKind.Explicit, Size = 24)]
-    public struct gj { }
+    public struct RobotVector { }
 
     /// <summary>std::vector of strings (28-byte cells).</summary>
     [StructLayout(LayoutKind.Explicit, Size = 24)]
-    public struct fy { }
+    public struct StringVector { }
 
     /// <summary>Checked iterators: +0 the container word, +4 the position.</summary>
     [StructLayout(LayoutKind.Explicit, Size = 8)]
-    public struct lj { }
+    public struct StringIterator { }
 
     [StructLayout(LayoutKind.Explicit, Size = 8)]
-    public struct es { }
+    public struct StringConstIterator { }
 
     [StructLayout(LayoutKind.Explicit, Size = 8)]
-    public struct ei { }
+    public struct SlotIterator { }
 
     [StructLayout(LayoutKind.Explicit, Size = 4)]
     public struct _Container_base_aux { }
@@ -135,30 +131,30 @@ namespace std
 
     /// <summary>Holders of one allocated proxy block.</summary>
     [StructLayout(LayoutKind.Explicit, Size = 4)]
-    public struct jx { }
+    public struct VectorProxyHolder { }
 
     [StructLayout(LayoutKind.Explicit, Size = 4)]
-    public struct lu { }
+    public struct IteratorProxyHolder { }
 
     [StructLayout(LayoutKind.Explicit, Size = 4)]
-    public struct hb { }
+    public struct IntProxyHolder { }
 
     [StructLayout(LayoutKind.Explicit, Size = 4)]
-    public struct kr { }
+    public struct SlotProxyHolder { }
 
     [StructLayout(LayoutKind.Explicit, Size = 4)]
-    public struct mc { }
+    public struct AuxAllocator { }
 
     [StructLayout(LayoutKind.Explicit, Size = 4)]
-    public struct bh { }
+    public struct StateBlock { }
 
     /// <summary>Allocators.</summary>
-    public struct ValueCell { }
-    public struct NativeRecord05 { }
-    public struct NativeRecord06 { }
-    public struct NativeRecord10 { }
-    public struct NativeRecord15 { }
-    public struct NativeRecord16 { }
+    public struct IntAllocator { }
+    public struct FrameAllocator { }
+    public struct FileAllocator { }
+    public struct GroupAllocator { }
+    public struct RobotAllocator { }
+    public struct GoalAllocator { }
 
     /// <summary>A node of the facet list: +0 the next node, +4 the facet.</summary>
     [StructLayout(LayoutKind.Explicit, Size = 8)]
@@ -188,23 +184,23 @@ internal partial class Module1
     internal static unsafe std._Fac_node* FacetListHead;
 
     /// <summary>string assignment.</summary>
-    internal static unsafe std.cs* AssignString(std.cs* _Left, std.cs* _Right)
+    internal static unsafe std.basic_string* AssignString(std.basic_string* _Left, std.basic_string* _Right)
     {
         if (_Left != _Right)
         {
-            std.cs.Set(_Left, std.cs.Get(_Right));
+            std.basic_string.Set(_Left, std.basic_string.Get(_Right));
         }
         return _Left;
     }
 
     /// <summary>string assignment while moving cells backward.</summary>
-    internal static unsafe std.cs* AssignStringBackward(std.cs* _Left, std.cs* _Right)
+    internal static unsafe std.basic_string* AssignStringBackward(std.basic_string* _Left, std.basic_string* _Right)
     {
         return AssignString(_Left, _Right);
     }
 
     /// <summary>string destructor: frees the characters and leaves an empty string.</summary>
-    internal static unsafe void FreeString(std.cs* _Str)
+    internal static unsafe void FreeString(std.basic_string* _Str)
     {
         if (_Str->ptr != 0)
         {
@@ -216,9 +212,9 @@ internal partial class Module1
     }
 
     /// <summary>c_str() of an exception's message.</summary>
-    internal static unsafe sbyte* GetMessageChars(std.am* _Str)
+    internal static unsafe sbyte* GetMessageChars(std.basic_string* _Str)
     {
-        int p = ((std.cs*)_Str)->ptr;
+        int p = _Str->ptr;
         return p == 0 ? (sbyte*)@new(1) : (sbyte*)p;
     }
 
@@ -229,7 +225,7 @@ internal partial class Module1
     }
 
     /// <summary>allocator::allocate for 4-byte slots.</summary>
-    internal static unsafe int* AllocateSlots(std.ValueCell* _Al, uint _Count)
+    internal static unsafe int* AllocateSlots(std.IntAllocator* _Al, uint _Count)
     {
         return (int*)@new(_Count * 4);
     }
@@ -251,7 +247,7 @@ internal partial class Module1
     }
 
     /// <summary>checked iterator += over 28-byte string cells.</summary>
-    internal static unsafe std.es* AdvanceCellIterator(std.es* _It, int _Off)
+    internal static unsafe std.StringConstIterator* AdvanceCellIterator(std.StringConstIterator* _It, int _Off)
     {
         *(int*)((byte*)_It + 4) += _Off * 28;
         return _It;

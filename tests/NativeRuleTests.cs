@@ -126,9 +126,9 @@ namespace LANDARIX.Tests
         {
             int* a = stackalloc int[] { 7, 100 };
             int* b = stackalloc int[] { 7, 100 };
-            Assert.True(Module1.RangesEqual((std.es*)a, (std.es*)b));
+            Assert.True(Module1.RangesEqual((std.StringConstIterator*)a, (std.StringConstIterator*)b));
             b[1] = 128;
-            Assert.False(Module1.RangesEqual((std.es*)a, (std.es*)b));
+            Assert.False(Module1.RangesEqual((std.StringConstIterator*)a, (std.StringConstIterator*)b));
         }
     }
 }

@@ -123,7 +123,7 @@ namespace LANDARIX.Tests
                 Util.Get<TextBox>(project, "textName").Text = name;
                 Util.Fire(project, "btnNew_Click");
                 Assert.Contains(name, Util.Get<ListBox>(project, "listRobot").Items.Cast<string>());
-                Assert.Equal(name, std.cs.Get(&sim->selectrobot->name));
+                Assert.Equal(name, std.basic_string.Get(&sim->selectrobot->name));
                 Assert.Equal(1u, sim->selectrobot->bodies.size());
                 Assert.True(File.Exists(Path.Combine(Module1.RobotRoot(sim), name, Module1.RobotFileName)));
                 Assert.Single(Util.Get<RadioButton[]>(edit, "rdJ"));
@@ -254,7 +254,7 @@ namespace LANDARIX.Tests
                 Assert.True(((POLY_FRAME*)waist->frames[0])->show);
                 Assert.False(((POLY_FRAME*)waist->frames[1])->show);
                 POLY_FILE* foot = Module1.GetPoly(Module1.GetBody(robo, 3), 0);
-                Assert.Equal("waist.x", std.cs.Get(&foot->file));
+                Assert.Equal("waist.x", std.basic_string.Get(&foot->file));
                 Assert.Equal(2u, foot->frames.size());
                 Module1.SaveRobot(robo);
                 Assert.Equal(saved, RobotFile(sim, name));
@@ -290,7 +290,7 @@ namespace LANDARIX.Tests
                 Util.Fire(edit, "btnPolyAdd_Click");
                 Util.Fire(edit, "btnPolyPaste_Click");
                 POLY_FILE* pasted = Module1.GetPoly(Module1.GetBody(robo, 6), 0);
-                Assert.Equal("waist.x", std.cs.Get(&pasted->file));
+                Assert.Equal("waist.x", std.basic_string.Get(&pasted->file));
                 Assert.Equal(2u, pasted->frames.size());
                 Assert.Equal(2.0f, pasted->zoom_x);
                 Assert.Equal("waist.x", Util.Get<ComboBox>(edit, "comboPolyFile").SelectedItem);

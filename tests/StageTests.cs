@@ -147,7 +147,7 @@ namespace LANDARIX.Tests
                 Assert.NotNull(Module1.NewStage(sim, "  "));
                 Assert.NotNull(Module1.NewStage(sim, "battle"));
                 Assert.NotNull(Module1.NewStage(sim, "a/b"));
-                Assert.Equal("battle", std.cs.Get(&sim->dg_stage->name));
+                Assert.Equal("battle", std.basic_string.Get(&sim->dg_stage->name));
                 Assert.Equal(1u, sim->dg_stage->dg_body.size());
             }
             finally
@@ -170,7 +170,7 @@ namespace LANDARIX.Tests
                 C<TextBox>(make, "txtName").Text = name;
                 Util.Fire(make, "btnNew_Click");
                 Util.Pump();
-                Assert.Equal(name, std.cs.Get(&sim->dg_stage->name));
+                Assert.Equal(name, std.basic_string.Get(&sim->dg_stage->name));
                 Assert.True(File.Exists(Path.Combine(dir, Module1.StageFileName)));
                 Assert.Equal(0, FormNewStage1.OpenFlg);
 
@@ -226,7 +226,7 @@ namespace LANDARIX.Tests
                 Directory.CreateDirectory(dir);
                 File.WriteAllText(Path.Combine(dir, Module1.StageFileName), "type 1\nrobot 5 1 0 0 0 0 0 0 100 0 0\n");
                 Assert.NotNull(Module1.LoadStage(sim, name));
-                Assert.Equal("", std.cs.Get(&sim->dg_stage->name));
+                Assert.Equal("", std.basic_string.Get(&sim->dg_stage->name));
                 Assert.True(Module1.IsStageType(sim, Module1.STAGE_TYPE_NONE));
                 Assert.NotNull(Module1.LoadStage(sim, Unique("t_none")));
             }

@@ -103,7 +103,7 @@ namespace LANDARIX
             text.Clear();
             if (robo->error != 0)
             {
-                Module1.RichMessage(text, Color.OrangeRed, std.cs.Get(&robo->message));
+                Module1.RichMessage(text, Color.OrangeRed, std.basic_string.Get(&robo->message));
             }
             else
             {

@@ -128,7 +128,7 @@ namespace LANDARIX
                     continue;
                 }
                 int y = 4 + JointIds.Count * 24;
-                FormPause.JointLabel(panelGain, y, i + ":" + std.cs.Get(&body->name));
+                FormPause.JointLabel(panelGain, y, i + ":" + std.basic_string.Get(&body->name));
                 NumericUpDown num = FormPause.JointBox(panelGain, y);
                 num.DecimalPlaces = 3;
                 num.Increment = 0.01m;

@@ -55,7 +55,7 @@ namespace LANDARIX
 
         private unsafe string JointName(int k)
         {
-            return std.cs.Get(&Joint(k)->name);
+            return std.basic_string.Get(&Joint(k)->name);
         }
 
         //******************************************************************************************//
@@ -105,7 +105,7 @@ namespace LANDARIX
             }
             for (int i = 0; i < (int)robo->bodies.size(); i++)
             {
-                string name = i + ":" + std.cs.Get(&Module1.GetBody(robo, i)->name);
+                string name = i + ":" + std.basic_string.Get(&Module1.GetBody(robo, i)->name);
                 comboIKfix1.Items.Add(name);
                 comboIKfix2.Items.Add(name);
                 comboIKmove.Items.Add(name);

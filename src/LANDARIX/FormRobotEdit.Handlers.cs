@@ -187,7 +187,7 @@ namespace LANDARIX
             {
                 return;
             }
-            PolyName = std.cs.Get(&p->file);
+            PolyName = std.basic_string.Get(&p->file);
             PolyType = p->type;
             PolyFileID = comboPolyFile.SelectedIndex;
             PolyColR = p->col_r;
@@ -541,7 +541,7 @@ namespace LANDARIX
                 rdJ[i] = new RadioButton();
                 rdJ[i].AutoSize = true;
                 rdJ[i].Location = new Point(3, 3 + i * 20);
-                rdJ[i].Text = "#" + i + " " + std.cs.Get(&Module1.GetBody(Robo, i)->name);
+                rdJ[i].Text = "#" + i + " " + std.basic_string.Get(&Module1.GetBody(Robo, i)->name);
                 panel1.Controls.Add(rdJ[i]);
                 comboFootR.Items.Add(i.ToString());
                 comboFootL.Items.Add(i.ToString());
@@ -689,7 +689,7 @@ namespace LANDARIX
             panelXFrame.Visible = p->type == POLY_FILE.POLY_TYPE.X;
             panelStlCol.Visible = p->type == POLY_FILE.POLY_TYPE.STL;
             checkedListXFrames.Items.Clear();
-            var names = Module1.XFrameNames(Path.Combine(Module1.RobotDir(Robo), std.cs.Get(&p->file)));
+            var names = Module1.XFrameNames(Path.Combine(Module1.RobotDir(Robo), std.basic_string.Get(&p->file)));
             for (int k = 0; k < names.Count && k < (int)p->frames.size(); k++)
             {
                 checkedListXFrames.Items.Add(names[k], ((POLY_FRAME*)p->frames[k])->show);
@@ -704,7 +704,7 @@ namespace LANDARIX
             comboPolyFile.Items.AddRange(Directory.GetFiles(Module1.RobotDir(Robo))
                 .Where(f => Path.GetExtension(f).ToLowerInvariant() == ext)
                 .Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal).ToArray());
-            comboPolyFile.SelectedIndex = comboPolyFile.Items.IndexOf(std.cs.Get(&p->file));
+            comboPolyFile.SelectedIndex = comboPolyFile.Items.IndexOf(std.basic_string.Get(&p->file));
         }
 
         /// <summary>Points the selected polygon at the file chosen in comboPolyFile.</summary>

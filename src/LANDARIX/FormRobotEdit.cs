@@ -203,7 +203,7 @@ namespace LANDARIX {
                 panel1.Controls.Clear();
                 this.InitView();
             } else {
-                textBoxErrMsg.Text = Robo == null ? "ロボットが開かれていません。" : std.cs.Get(&Robo->message);
+                textBoxErrMsg.Text = Robo == null ? "ロボットが開かれていません。" : std.basic_string.Get(&Robo->message);
                 hidePanel.Visible = true;
                 panel1.Controls.Clear();
                 tabControl1.TabPages.Clear();

@@ -130,7 +130,7 @@ namespace LANDARIX
 
         private unsafe void FolderSet(string path)
         {
-            std.cs.Set(&ScreenShot->folder, path);
+            std.basic_string.Set(&ScreenShot->folder, path);
             txtFolder.Text = path;
             btnShot.Enabled = true;
             btnRec.Enabled = true;
@@ -174,7 +174,7 @@ namespace LANDARIX
         {
             using (FolderBrowserDialog dlg = new FolderBrowserDialog())
             {
-                dlg.SelectedPath = std.cs.Get(&ScreenShot->folder);
+                dlg.SelectedPath = std.basic_string.Get(&ScreenShot->folder);
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     FolderSet(dlg.SelectedPath);

@@ -337,7 +337,7 @@ namespace LANDARIX
             JointIds = Enumerable.Range(0, (int)robo->bodies.size()).Where(i => Module1.IsServoJoint(Module1.GetBody(robo, i))).ToList();
             foreach (int i in JointIds)
             {
-                comboJoint.Items.Add(i + ":" + std.cs.Get(&Module1.GetBody(robo, i)->name));
+                comboJoint.Items.Add(i + ":" + std.basic_string.Get(&Module1.GetBody(robo, i)->name));
             }
             if (JointIds.Count > 0)
             {

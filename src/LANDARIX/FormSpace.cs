@@ -369,7 +369,7 @@ namespace LANDARIX
             }
             for (int i = 0; i < (int)Robo->bodies.size(); i++)
             {
-                this.listBody.Items.Add(i + ":" + std.cs.Get(&Module1.GetBody(Robo, i)->name));
+                this.listBody.Items.Add(i + ":" + std.basic_string.Get(&Module1.GetBody(Robo, i)->name));
             }
             this.GroupListReset(0);
         }

@@ -83,7 +83,7 @@ namespace LANDARIX
             this.comboGroundView.SelectedIndex = st->ground_view;
             this.comboGroundEna_ViewReset();
             List<string> files = Module1.StageTextures(st);
-            TexSetItems(comboGroundTex, files, std.cs.Get(&st->ground_tex));
+            TexSetItems(comboGroundTex, files, std.basic_string.Get(&st->ground_tex));
             NumericUpDown[] nums = FigNums();
             ComboBox[] combos = FigCombos();
             for (int i = 0; i < combos.Length; i++)
@@ -93,7 +93,7 @@ namespace LANDARIX
                 {
                     Module1.SetClamped(nums[i * 4 + k], (&fig->w)[k]);
                 }
-                TexSetItems(combos[i], files, std.cs.Get(&fig->tex));
+                TexSetItems(combos[i], files, std.basic_string.Get(&fig->tex));
             }
             this.chkFigSample.Checked = st->fig_sample != 0;
             this.txtAboutPng.Text = "(*1) ステージのフォルダにあるpngファイル\r\n" + Module1.StageDir(st);
@@ -223,10 +223,10 @@ namespace LANDARIX
             string error = sel == null ? "ロボットが開かれていません。" : null;
             if (error == null)
             {
-                ROBOT* robo = Module1.StageOpenRobot(OdeSim, which, std.cs.Get(&sel->name));
+                ROBOT* robo = Module1.StageOpenRobot(OdeSim, which, std.basic_string.Get(&sel->name));
                 if (robo->error != 0)
                 {
-                    error = std.cs.Get(&robo->message);
+                    error = std.basic_string.Get(&robo->message);
                     Module1.CloseRobot(Module1.GameSlot(OdeSim, which));
                 }
             }
@@ -285,7 +285,7 @@ namespace LANDARIX
 
         private unsafe void FigTex(ComboBox combo)
         {
-            std.cs.Set(&Module1.StageFig(Stage, Array.IndexOf(FigCombos(), combo))->tex, TexName(combo));
+            std.basic_string.Set(&Module1.StageFig(Stage, Array.IndexOf(FigCombos(), combo))->tex, TexName(combo));
             IsDataChanged = true;
         }
 
@@ -381,7 +381,7 @@ namespace LANDARIX
 
         private unsafe void comboGroundTex_SelectedIndexChanged(object sender, EventArgs e)
         {
-            std.cs.Set(&Stage->ground_tex, TexName(comboGroundTex));
+            std.basic_string.Set(&Stage->ground_tex, TexName(comboGroundTex));
             IsDataChanged = true;
         }
 

@@ -71,7 +71,7 @@ namespace LANDARIX
         private unsafe void FormStageSelect_Load(object sender, EventArgs e)
         {
             this.listStage.Items.AddRange(Module1.StageNames(OdeSim).ToArray());
-            this.listStage.SelectedItem = std.cs.Get(&OdeSim->dg_stage->name);
+            this.listStage.SelectedItem = std.basic_string.Get(&OdeSim->dg_stage->name);
         }
 
         // 選択したステージを読み込む

@@ -73,7 +73,7 @@ namespace LANDARIX
             for (int i = 0; i < Module1.RobotSlots; i++)
             {
                 ROBOT* robo = Module1.GetRobot(OdeSim, i);
-                sb.AppendLine("ロボット" + i + ": " + (robo == null ? "なし" : std.cs.Get(&robo->name)));
+                sb.AppendLine("ロボット" + i + ": " + (robo == null ? "なし" : std.basic_string.Get(&robo->name)));
             }
             sb.AppendLine("ステージ: 物体 " + OdeSim->dg_stage->dg_body.size() + " 個");
             this.textBox1.Text = sb.ToString();
