@@ -88,16 +88,16 @@ internal partial class Module1
         ProgressStateA = CrtImplementationDetails.Progress.State.None;
     }
 
-    internal unsafe static void ReportAppDomainInitFailure(CrtImplementationDetails.LanguageSupport* A_0)
+    internal unsafe static void ReportAppDomainInitFailure(CrtImplementationDetails.LanguageSupport* support)
     {
-        SetGcHandleMessage((GcHandleSlot*)A_0, "The C++ module failed to load while attempting to initialize the default appdomain." + '\n');
+        SetGcHandleMessage((GcHandleSlot*)support, "The C++ module failed to load while attempting to initialize the default appdomain." + '\n');
         FailDefaultDomainInit();
     }
 
     [System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static void ReportUnloadRegistrationFailure(CrtImplementationDetails.LanguageSupport* A_0)
+    internal unsafe static void ReportUnloadRegistrationFailure(CrtImplementationDetails.LanguageSupport* support)
     {
-        SetGcHandleMessage((GcHandleSlot*)A_0, "The C++ module failed to load during registration for the unload events." + '\n');
+        SetGcHandleMessage((GcHandleSlot*)support, "The C++ module failed to load during registration for the unload events." + '\n');
         RegisterExitHandler(OnProcessExit);
     }
 
@@ -146,7 +146,7 @@ internal partial class Module1
 
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static void ReleaseAppDomainLock(CrtImplementationDetails.LanguageSupport* A_0, Exception innerException)
+    internal unsafe static void ReleaseAppDomainLock(CrtImplementationDetails.LanguageSupport* support, Exception innerException)
     {
         try
         {
@@ -165,7 +165,7 @@ internal partial class Module1
 
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static void LoadNativeModule(CrtImplementationDetails.LanguageSupport* A_0)
+    internal unsafe static void LoadNativeModule(CrtImplementationDetails.LanguageSupport* support)
     {
         // The counter increment sits in a finally block inside a constrained region, so it cannot
         // be interrupted part-way. The flag then shows for certain whether the catch block has to
@@ -174,7 +174,7 @@ internal partial class Module1
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            SetGcHandleMessage((GcHandleSlot*)A_0, "The C++ module failed to load." + '\n');
+            SetGcHandleMessage((GcHandleSlot*)support, "The C++ module failed to load." + '\n');
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -184,29 +184,29 @@ internal partial class Module1
                 Interlocked.Increment(ref ModuleRefCount);
                 flag = true;
             }
-            MarkModuleLoaded(A_0);
+            MarkModuleLoaded(support);
         }
         catch (Exception ex)
         {
             if (flag)
             {
-                ReleaseAppDomainLock(A_0, ex);
+                ReleaseAppDomainLock(support, ex);
             }
             // Reports the message last stored in the handle slot, which tells which startup stage
             // failed.
-            ThrowStartupFailure(GetGcHandleMessage((GcHandleSlot*)A_0), ex);
+            ThrowStartupFailure(GetGcHandleMessage((GcHandleSlot*)support), ex);
         }
     }
 
-    internal unsafe static CrtImplementationDetails.LanguageSupport* InitNativeHandle(CrtImplementationDetails.LanguageSupport* A_0)
+    internal unsafe static CrtImplementationDetails.LanguageSupport* InitNativeHandle(CrtImplementationDetails.LanguageSupport* support)
     {
-        AllocGcHandleSlot((GcHandleSlot*)A_0);
-        return A_0;
+        AllocGcHandleSlot((GcHandleSlot*)support);
+        return support;
     }
 
-    internal unsafe static void FreeNativeHandle(CrtImplementationDetails.LanguageSupport* A_0)
+    internal unsafe static void FreeNativeHandle(CrtImplementationDetails.LanguageSupport* support)
     {
-        FreeGcHandleSlot((GcHandleSlot*)A_0);
+        FreeGcHandleSlot((GcHandleSlot*)support);
     }
 
     /// <summary>
@@ -214,37 +214,37 @@ internal partial class Module1
     /// created empty, and SetGcHandleMessage fills in its target later.
     /// </summary>
     [System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static GcHandleSlot* AllocGcHandleSlot(GcHandleSlot* A_0)
+    internal unsafe static GcHandleSlot* AllocGcHandleSlot(GcHandleSlot* slot)
     {
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
-        *(int*)A_0 = (int)value;
-        return A_0;
+        *(int*)slot = (int)value;
+        return slot;
     }
 
     /// <summary>
     /// The slot is zeroed after Free so it cannot be used again with a freed handle.
     /// </summary>
     [System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static void FreeGcHandleSlot(GcHandleSlot* A_0)
+    internal unsafe static void FreeGcHandleSlot(GcHandleSlot* slot)
     {
-        IntPtr value = new IntPtr(*(int*)A_0);
+        IntPtr value = new IntPtr(*(int*)slot);
         GCHandle handle = (GCHandle)value;
         handle.Free();
-        *(int*)A_0 = 0;
+        *(int*)slot = 0;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static GcHandleSlot* SetGcHandleMessage(GcHandleSlot* A_0, string t)
+    internal unsafe static GcHandleSlot* SetGcHandleMessage(GcHandleSlot* slot, string t)
     {
-        IntPtr value = new IntPtr(*(int*)A_0);
+        IntPtr value = new IntPtr(*(int*)slot);
         GCHandle handle = (GCHandle)value;
         handle.Target = t;
-        return A_0;
+        return slot;
     }
 
-    internal unsafe static string GetGcHandleMessage(GcHandleSlot* A_0)
+    internal unsafe static string GetGcHandleMessage(GcHandleSlot* slot)
     {
-        IntPtr value = new IntPtr(*(int*)A_0);
+        IntPtr value = new IntPtr(*(int*)slot);
         GCHandle handle = (GCHandle)value;
         return (string)handle.Target;
     }
@@ -401,19 +401,19 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal unsafe static std._Container_base_aux* AssignContainerBase(std._Container_base_aux* A_0, std._Container_base_aux* A_1)
+    internal unsafe static std._Container_base_aux* AssignContainerBase(std._Container_base_aux* container, std._Container_base_aux* other)
     {
-        return A_0;
+        return container;
     }
 
-    internal unsafe static sbyte* GetLogicErrorWhat(std.logic_error* A_0)
+    internal unsafe static sbyte* GetLogicErrorWhat(std.logic_error* error)
     {
-        return GetMessageChars((std.basic_string*)((byte*)A_0 + 12));
+        return GetMessageChars((std.basic_string*)((byte*)error + 12));
     }
 
-    internal unsafe static sbyte* GetRuntimeErrorWhat(std.runtime_error* A_0)
+    internal unsafe static sbyte* GetRuntimeErrorWhat(std.runtime_error* error)
     {
-        return GetMessageChars((std.basic_string*)((byte*)A_0 + 12));
+        return GetMessageChars((std.basic_string*)((byte*)error + 12));
     }
 
     /// <summary>
@@ -427,11 +427,11 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std._Fac_node* InitFacNode(std._Fac_node* A_0, std._Fac_node* _Nextarg, std.locale.facet* _Facptrarg)
+    internal unsafe static std._Fac_node* InitFacNode(std._Fac_node* node, std._Fac_node* _Nextarg, std.locale.facet* _Facptrarg)
     {
-        *(std._Fac_node**)A_0 = _Nextarg;
-        *(std.locale.facet**)((byte*)A_0 + 4) = _Facptrarg;
-        return A_0;
+        *(std._Fac_node**)node = _Nextarg;
+        *(std.locale.facet**)((byte*)node + 4) = _Facptrarg;
+        return node;
     }
 
     /// <summary>
@@ -471,14 +471,14 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void* DestroyFacNode(std._Fac_node* A_0, uint A_1)
+    internal unsafe static void* DestroyFacNode(std._Fac_node* node, uint flags)
     {
-        ReleaseFacNode(A_0);
-        if ((A_1 & 1) != 0)
+        ReleaseFacNode(node);
+        if ((flags & 1) != 0)
         {
-            delete(A_0);
+            delete(node);
         }
-        return A_0;
+        return node;
     }
 
     /// <summary>
@@ -522,9 +522,9 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal unsafe static std.StateBlock* AssignStateBlock(std.StateBlock* A_0, std.StateBlock* A_1)
+    internal unsafe static std.StateBlock* AssignStateBlock(std.StateBlock* block, std.StateBlock* other)
     {
-        return A_0;
+        return block;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -542,124 +542,124 @@ internal partial class Module1
         return (delegate*<void*>)functionPointer.ToPointer();
     }
 
-    internal unsafe static void* DestroyLpf(LpfData* A_0, uint A_1)
+    internal unsafe static void* DestroyLpf(LpfData* lpf, uint flags)
     {
-        ReleaseLpf(A_0);
-        if ((A_1 & 1) != 0)
+        ReleaseLpf(lpf);
+        if ((flags & 1) != 0)
         {
-            delete(A_0);
+            delete(lpf);
         }
-        return A_0;
+        return lpf;
     }
 
-    internal unsafe static void ResetShowMode(ODE_SHOW_MODE* A_0)
+    internal unsafe static void ResetShowMode(ODE_SHOW_MODE* showMode)
     {
-        ClearVector((BufferSlot*)((byte*)A_0 + 4));
-        *(bool*)A_0 = false;
+        ClearVector((BufferSlot*)((byte*)showMode + 4));
+        *(bool*)showMode = false;
     }
 
-    internal unsafe static void SetShowModeFlagOn(ODE_SHOW_MODE* A_0)
+    internal unsafe static void SetShowModeFlagOn(ODE_SHOW_MODE* showMode)
     {
-        *(bool*)((byte*)A_0 + 1) = true;
+        *(bool*)((byte*)showMode + 1) = true;
     }
 
-    internal unsafe static void SetShowModeFlagOff(ODE_SHOW_MODE* A_0)
+    internal unsafe static void SetShowModeFlagOff(ODE_SHOW_MODE* showMode)
     {
-        *(bool*)((byte*)A_0 + 1) = false;
+        *(bool*)((byte*)showMode + 1) = false;
     }
 
     /// <summary>
     /// Frees each of the three buffers only when it is set and zeroes the pointer after, so calling
     /// this twice does not free anything twice. The count at offset 12 is always cleared.
     /// </summary>
-    internal unsafe static void FreeTriangleBuffers(TRIANGLE* A_0)
+    internal unsafe static void FreeTriangleBuffers(TRIANGLE* triangle)
     {
-        uint num = *(uint*)A_0;
+        uint num = *(uint*)triangle;
         if (num != 0)
         {
             free(num);
-            *(int*)A_0 = 0;
+            *(int*)triangle = 0;
         }
-        uint num2 = *(uint*)((byte*)A_0 + 4);
+        uint num2 = *(uint*)((byte*)triangle + 4);
         if (num2 != 0)
         {
             free(num2);
-            *(int*)((byte*)A_0 + 4) = 0;
+            *(int*)((byte*)triangle + 4) = 0;
         }
-        uint num3 = *(uint*)((byte*)A_0 + 8);
+        uint num3 = *(uint*)((byte*)triangle + 8);
         if (num3 != 0)
         {
             free(num3);
-            *(int*)((byte*)A_0 + 8) = 0;
+            *(int*)((byte*)triangle + 8) = 0;
         }
-        *(int*)((byte*)A_0 + 12) = 0;
+        *(int*)((byte*)triangle + 12) = 0;
     }
 
-    internal unsafe static void ReleaseTriangleBuffers(TRIANGLE* A_0)
+    internal unsafe static void ReleaseTriangleBuffers(TRIANGLE* triangle)
     {
-        uint num = *(uint*)A_0;
+        uint num = *(uint*)triangle;
         if (num != 0)
         {
             free(num);
-            *(int*)A_0 = 0;
+            *(int*)triangle = 0;
         }
-        uint num2 = *(uint*)((byte*)A_0 + 4);
+        uint num2 = *(uint*)((byte*)triangle + 4);
         if (num2 != 0)
         {
             free(num2);
-            *(int*)((byte*)A_0 + 4) = 0;
+            *(int*)((byte*)triangle + 4) = 0;
         }
-        uint num3 = *(uint*)((byte*)A_0 + 8);
+        uint num3 = *(uint*)((byte*)triangle + 8);
         if (num3 != 0)
         {
             free(num3);
-            *(int*)((byte*)A_0 + 8) = 0;
+            *(int*)((byte*)triangle + 8) = 0;
         }
-        *(int*)((byte*)A_0 + 12) = 0;
+        *(int*)((byte*)triangle + 12) = 0;
     }
 
-    internal unsafe static void ReleasePolyTexture(POLY_TEX* A_0)
+    internal unsafe static void ReleasePolyTexture(POLY_TEX* polyTex)
     {
-        Texture* ptr = *(Texture**)((byte*)A_0 + 8);
+        Texture* ptr = *(Texture**)((byte*)polyTex + 8);
         if (ptr != null)
         {
             ReleaseTexture(ptr);
             delete(ptr);
         }
-        *(int*)((byte*)A_0 + 8) = 0;
+        *(int*)((byte*)polyTex + 8) = 0;
     }
 
-    internal unsafe static void* DestroyTexture(Texture* A_0, uint A_1)
+    internal unsafe static void* DestroyTexture(Texture* texture, uint flags)
     {
-        ReleaseTexture(A_0);
-        if ((A_1 & 1) != 0)
+        ReleaseTexture(texture);
+        if ((flags & 1) != 0)
         {
-            delete(A_0);
+            delete(texture);
         }
-        return A_0;
+        return texture;
     }
 
     /// <summary>
     /// Releases the material, the triangles and the texture holder with its texture, nulling each
     /// pointer so a repeated call skips them.
     /// </summary>
-    internal unsafe static void ReleasePolyData(POLY_DATA* A_0)
+    internal unsafe static void ReleasePolyData(POLY_DATA* data)
     {
-        POLY_MATERIAL* ptr = *(POLY_MATERIAL**)A_0;
+        POLY_MATERIAL* ptr = *(POLY_MATERIAL**)data;
         if (ptr != null)
         {
             ReleasePolyMaterial(ptr);
             delete(ptr);
         }
-        *(int*)A_0 = 0;
-        TRIANGLE* ptr2 = *(TRIANGLE**)((byte*)A_0 + 4);
+        *(int*)data = 0;
+        TRIANGLE* ptr2 = *(TRIANGLE**)((byte*)data + 4);
         if (ptr2 != null)
         {
             FreeTriangleBuffers(ptr2);
             delete(ptr2);
         }
-        *(int*)((byte*)A_0 + 4) = 0;
-        POLY_TEX* ptr3 = *(POLY_TEX**)((byte*)A_0 + 8);
+        *(int*)((byte*)data + 4) = 0;
+        POLY_TEX* ptr3 = *(POLY_TEX**)((byte*)data + 8);
         if (ptr3 != null)
         {
             Texture* ptr4 = *(Texture**)((byte*)ptr3 + 8);
@@ -671,164 +671,164 @@ internal partial class Module1
             *(int*)((byte*)ptr3 + 8) = 0;
             delete(ptr3);
         }
-        *(int*)((byte*)A_0 + 8) = 0;
-        ClearPolyData(A_0);
+        *(int*)((byte*)data + 8) = 0;
+        ClearPolyData(data);
     }
 
-    internal unsafe static void* DestroyPolyMaterial(POLY_MATERIAL* A_0, uint A_1)
+    internal unsafe static void* DestroyPolyMaterial(POLY_MATERIAL* material, uint flags)
     {
-        ReleasePolyMaterial(A_0);
-        if ((A_1 & 1) != 0)
+        ReleasePolyMaterial(material);
+        if ((flags & 1) != 0)
         {
-            delete(A_0);
+            delete(material);
         }
-        return A_0;
+        return material;
     }
 
-    internal unsafe static void* DestroyTriangle(TRIANGLE* A_0, uint A_1)
+    internal unsafe static void* DestroyTriangle(TRIANGLE* triangle, uint flags)
     {
-        FreeTriangleBuffers(A_0);
-        if ((A_1 & 1) != 0)
+        FreeTriangleBuffers(triangle);
+        if ((flags & 1) != 0)
         {
-            delete(A_0);
+            delete(triangle);
         }
-        return A_0;
+        return triangle;
     }
 
-    internal unsafe static void* DestroyPolyTexture(POLY_TEX* A_0, uint A_1)
+    internal unsafe static void* DestroyPolyTexture(POLY_TEX* polyTex, uint flags)
     {
-        Texture* ptr = *(Texture**)((byte*)A_0 + 8);
+        Texture* ptr = *(Texture**)((byte*)polyTex + 8);
         if (ptr != null)
         {
             ReleaseTexture(ptr);
             delete(ptr);
         }
-        *(int*)((byte*)A_0 + 8) = 0;
-        if ((A_1 & 1) != 0)
+        *(int*)((byte*)polyTex + 8) = 0;
+        if ((flags & 1) != 0)
         {
-            delete(A_0);
+            delete(polyTex);
         }
-        return A_0;
+        return polyTex;
     }
 
     /// <summary>
     /// New frames start with index -1 and both flags set to true.
     /// </summary>
-    internal unsafe static POLY_FRAME* InitPolyFrame(POLY_FRAME* A_0)
+    internal unsafe static POLY_FRAME* InitPolyFrame(POLY_FRAME* frame)
     {
-        *(int*)A_0 = -1;
-        *(bool*)((byte*)A_0 + 4) = true;
-        *(bool*)((byte*)A_0 + 5) = true;
-        return A_0;
+        *(int*)frame = -1;
+        *(bool*)((byte*)frame + 4) = true;
+        *(bool*)((byte*)frame + 5) = true;
+        return frame;
     }
 
-    internal unsafe static void ResetPolyFrame(POLY_FRAME* A_0)
+    internal unsafe static void ResetPolyFrame(POLY_FRAME* frame)
     {
     }
 
-    internal unsafe static void* DestroyPolyData(POLY_DATA* A_0, uint A_1)
+    internal unsafe static void* DestroyPolyData(POLY_DATA* data, uint flags)
     {
-        ReleasePolyData(A_0);
-        if ((A_1 & 1) != 0)
+        ReleasePolyData(data);
+        if ((flags & 1) != 0)
         {
-            delete(A_0);
+            delete(data);
         }
-        return A_0;
+        return data;
     }
 
-    internal unsafe static void* DestroyPolyFrameDb(POLY_FRAME_DB* A_0, uint A_1)
+    internal unsafe static void* DestroyPolyFrameDb(POLY_FRAME_DB* db, uint flags)
     {
-        ReleasePolyFrameDb(A_0);
-        if ((A_1 & 1) != 0)
+        ReleasePolyFrameDb(db);
+        if ((flags & 1) != 0)
         {
-            delete(A_0);
+            delete(db);
         }
-        return A_0;
+        return db;
     }
 
-    internal unsafe static void* DestroyPolyFileDb(POLY_FILE_DB* A_0, uint A_1)
+    internal unsafe static void* DestroyPolyFileDb(POLY_FILE_DB* db, uint flags)
     {
-        ReleasePolyFileDb(A_0);
-        if ((A_1 & 1) != 0)
+        ReleasePolyFileDb(db);
+        if ((flags & 1) != 0)
         {
-            delete(A_0);
+            delete(db);
         }
-        return A_0;
+        return db;
     }
 
-    internal unsafe static void ConvertPolyFileDegreesToRadians(POLY_FILE* A_0)
+    internal unsafe static void ConvertPolyFileDegreesToRadians(POLY_FILE* file)
     {
-        mDeg2R((double*)((byte*)A_0 + 112), *(double*)((byte*)A_0 + 88), *(double*)((byte*)A_0 + 96), *(double*)((byte*)A_0 + 104));
+        mDeg2R((double*)((byte*)file + 112), *(double*)((byte*)file + 88), *(double*)((byte*)file + 96), *(double*)((byte*)file + 104));
     }
 
-    internal unsafe static void* DeletePolyFrame(POLY_FRAME* A_0, uint A_1)
+    internal unsafe static void* DeletePolyFrame(POLY_FRAME* frame, uint flags)
     {
-        if ((A_1 & 1) != 0)
+        if ((flags & 1) != 0)
         {
-            delete(A_0);
+            delete(frame);
         }
-        return A_0;
+        return frame;
     }
 
-    internal unsafe static void* DestroyPolyFile(POLY_FILE* A_0, uint A_1)
+    internal unsafe static void* DestroyPolyFile(POLY_FILE* file, uint flags)
     {
-        ReleasePolyFile(A_0);
-        if ((A_1 & 1) != 0)
+        ReleasePolyFile(file);
+        if ((flags & 1) != 0)
         {
-            delete(A_0);
+            delete(file);
         }
-        return A_0;
+        return file;
     }
 
-    internal unsafe static void ConvertBodyParamDegreesToRadians(BODY_PARAM* A_0)
+    internal unsafe static void ConvertBodyParamDegreesToRadians(BODY_PARAM* param)
     {
-        mDeg2R((double*)((byte*)A_0 + 288), *(double*)((byte*)A_0 + 384), *(double*)((byte*)A_0 + 392), *(double*)((byte*)A_0 + 400));
+        mDeg2R((double*)((byte*)param + 288), *(double*)((byte*)param + 384), *(double*)((byte*)param + 392), *(double*)((byte*)param + 400));
     }
 
-    internal unsafe static double* GetBodyJointAxis(BODY_PARAM* A_0)
+    internal unsafe static double* GetBodyJointAxis(BODY_PARAM* param)
     {
-        return (double*)((byte*)A_0 + 144);
+        return (double*)((byte*)param + 144);
     }
 
     /// <summary>
     /// Stores the raw axis and a unit copy at offset 168. Example: the axis (0, 3, 4) has length 5,
     /// so the unit copy is (0, 0.6, 0.8).
     /// </summary>
-    internal unsafe static void SetBodyJointAxis(BODY_PARAM* A_0, double* joint_axis)
+    internal unsafe static void SetBodyJointAxis(BODY_PARAM* param, double* joint_axis)
     {
-        *(double*)((byte*)A_0 + 144) = *(double*)joint_axis;
-        *(double*)((byte*)A_0 + 152) = *(double*)((byte*)joint_axis + 8);
-        double num = (*(double*)((byte*)A_0 + 160) = *(double*)((byte*)joint_axis + 16));
+        *(double*)((byte*)param + 144) = *(double*)joint_axis;
+        *(double*)((byte*)param + 152) = *(double*)((byte*)joint_axis + 8);
+        double num = (*(double*)((byte*)param + 160) = *(double*)((byte*)joint_axis + 16));
         double num2;
-        double num3 = *(double*)((byte*)A_0 + 152);
-        double num4 = (num2 = *(double*)((byte*)A_0 + 144));
+        double num3 = *(double*)((byte*)param + 152);
+        double num4 = (num2 = *(double*)((byte*)param + 144));
         num4 = Math.Sqrt(num2 * num4 + num3 * num3 + num * num);
         // An axis of length 0.0001 or less has no usable direction, so the unit axis falls back to
         // +X instead of dividing by almost zero.
         if (num4 > 0.0001)
         {
-            *(double*)((byte*)A_0 + 168) = *(double*)((byte*)A_0 + 144) / num4;
-            *(double*)((byte*)A_0 + 176) = *(double*)((byte*)A_0 + 152) / num4;
-            *(double*)((byte*)A_0 + 184) = *(double*)((byte*)A_0 + 160) / num4;
+            *(double*)((byte*)param + 168) = *(double*)((byte*)param + 144) / num4;
+            *(double*)((byte*)param + 176) = *(double*)((byte*)param + 152) / num4;
+            *(double*)((byte*)param + 184) = *(double*)((byte*)param + 160) / num4;
         }
         else
         {
-            *(double*)((byte*)A_0 + 168) = 1.0;
-            *(double*)((byte*)A_0 + 176) = 0.0;
-            *(double*)((byte*)A_0 + 184) = 0.0;
+            *(double*)((byte*)param + 168) = 1.0;
+            *(double*)((byte*)param + 176) = 0.0;
+            *(double*)((byte*)param + 184) = 0.0;
         }
     }
 
-    internal unsafe static void CopyBodyVectorA(BODY_PARAM* A_0)
+    internal unsafe static void CopyBodyVectorA(BODY_PARAM* param)
     {
-        *(float*)((byte*)A_0 + 560) = *(float*)((byte*)A_0 + 544);
-        *(float*)((byte*)A_0 + 564) = *(float*)((byte*)A_0 + 548);
-        *(float*)((byte*)A_0 + 568) = *(float*)((byte*)A_0 + 552);
+        *(float*)((byte*)param + 560) = *(float*)((byte*)param + 544);
+        *(float*)((byte*)param + 564) = *(float*)((byte*)param + 548);
+        *(float*)((byte*)param + 568) = *(float*)((byte*)param + 552);
     }
 
-    internal unsafe static void CopyBodyScalarB(BODY_PARAM* A_0)
+    internal unsafe static void CopyBodyScalarB(BODY_PARAM* param)
     {
-        *(float*)((byte*)A_0 + 572) = *(float*)((byte*)A_0 + 556);
+        *(float*)((byte*)param + 572) = *(float*)((byte*)param + 556);
     }
 
     /// <summary>
@@ -837,58 +837,58 @@ internal partial class Module1
     /// effective limits are the stored limits scaled by that factor, with min and max swapped; this
     /// matches GetContMinLimit and GetContMaxLimit.
     /// </summary>
-    internal unsafe static void ClampContAngle(CONT* A_0, double deg_ref)
+    internal unsafe static void ClampContAngle(CONT* cont, double deg_ref)
     {
-        double num = ((!(*(double*)((byte*)A_0 + 112) >= 0.0)) ? (*(double*)((byte*)A_0 + 192) * *(double*)((byte*)A_0 + 112)) : (*(double*)((byte*)A_0 + 200)));
+        double num = ((!(*(double*)((byte*)cont + 112) >= 0.0)) ? (*(double*)((byte*)cont + 192) * *(double*)((byte*)cont + 112)) : (*(double*)((byte*)cont + 200)));
         // The upper bound is applied first and the lower bound second, so if the range is inverted
         // the lower limit wins.
         if (deg_ref > num)
         {
-            deg_ref = ((!(*(double*)((byte*)A_0 + 112) >= 0.0)) ? (*(double*)((byte*)A_0 + 192) * *(double*)((byte*)A_0 + 112)) : (*(double*)((byte*)A_0 + 200)));
+            deg_ref = ((!(*(double*)((byte*)cont + 112) >= 0.0)) ? (*(double*)((byte*)cont + 192) * *(double*)((byte*)cont + 112)) : (*(double*)((byte*)cont + 200)));
         }
-        double num2 = ((!(*(double*)((byte*)A_0 + 112) >= 0.0)) ? (*(double*)((byte*)A_0 + 200) * *(double*)((byte*)A_0 + 112)) : (*(double*)((byte*)A_0 + 192)));
+        double num2 = ((!(*(double*)((byte*)cont + 112) >= 0.0)) ? (*(double*)((byte*)cont + 200) * *(double*)((byte*)cont + 112)) : (*(double*)((byte*)cont + 192)));
         if (deg_ref < num2)
         {
-            deg_ref = ((!(*(double*)((byte*)A_0 + 112) >= 0.0)) ? (*(double*)((byte*)A_0 + 200) * *(double*)((byte*)A_0 + 112)) : (*(double*)((byte*)A_0 + 192)));
+            deg_ref = ((!(*(double*)((byte*)cont + 112) >= 0.0)) ? (*(double*)((byte*)cont + 200) * *(double*)((byte*)cont + 112)) : (*(double*)((byte*)cont + 192)));
         }
-        *(double*)((byte*)A_0 + 144) = deg_ref;
-        *(double*)((byte*)A_0 + 152) = deg_ref * 0.017453292519943278;
+        *(double*)((byte*)cont + 144) = deg_ref;
+        *(double*)((byte*)cont + 152) = deg_ref * 0.017453292519943278;
     }
 
-    internal unsafe static void SetContRefAngle(CONT* A_0, double ref_deg)
+    internal unsafe static void SetContRefAngle(CONT* cont, double ref_deg)
     {
-        *(double*)((byte*)A_0 + 128) = ref_deg;
-        *(double*)((byte*)A_0 + 136) = ref_deg * 0.017453292519943278;
+        *(double*)((byte*)cont + 128) = ref_deg;
+        *(double*)((byte*)cont + 136) = ref_deg * 0.017453292519943278;
     }
 
-    internal unsafe static void SetContDefaultLimits(CONT* A_0)
+    internal unsafe static void SetContDefaultLimits(CONT* cont)
     {
-        *(double*)((byte*)A_0 + 176) = 0.01;
-        *(double*)((byte*)A_0 + 184) = 1.0;
+        *(double*)((byte*)cont + 176) = 0.01;
+        *(double*)((byte*)cont + 184) = 1.0;
     }
 
-    internal unsafe static void SetContFineLimits(CONT* A_0)
+    internal unsafe static void SetContFineLimits(CONT* cont)
     {
-        *(double*)((byte*)A_0 + 176) = 0.001;
-        *(double*)((byte*)A_0 + 184) = 0.001;
+        *(double*)((byte*)cont + 176) = 0.001;
+        *(double*)((byte*)cont + 184) = 0.001;
     }
 
     /// <summary>
     /// The kind value 1 selects the fine step at offset 176; any other kind uses offset 184.
     /// </summary>
-    internal unsafe static double GetContStep(CONT* A_0)
+    internal unsafe static double GetContStep(CONT* cont)
     {
-        return (*(int*)A_0 != 1) ? (*(double*)((byte*)A_0 + 184)) : (*(double*)((byte*)A_0 + 176));
+        return (*(int*)cont != 1) ? (*(double*)((byte*)cont + 184)) : (*(double*)((byte*)cont + 176));
     }
 
-    internal unsafe static double GetContMinLimit(CONT* A_0)
+    internal unsafe static double GetContMinLimit(CONT* cont)
     {
-        return (!(*(double*)((byte*)A_0 + 112) >= 0.0)) ? (*(double*)((byte*)A_0 + 200) * *(double*)((byte*)A_0 + 112)) : (*(double*)((byte*)A_0 + 192));
+        return (!(*(double*)((byte*)cont + 112) >= 0.0)) ? (*(double*)((byte*)cont + 200) * *(double*)((byte*)cont + 112)) : (*(double*)((byte*)cont + 192));
     }
 
-    internal unsafe static double GetContMaxLimit(CONT* A_0)
+    internal unsafe static double GetContMaxLimit(CONT* cont)
     {
-        return (!(*(double*)((byte*)A_0 + 112) >= 0.0)) ? (*(double*)((byte*)A_0 + 192) * *(double*)((byte*)A_0 + 112)) : (*(double*)((byte*)A_0 + 200));
+        return (!(*(double*)((byte*)cont + 112) >= 0.0)) ? (*(double*)((byte*)cont + 192) * *(double*)((byte*)cont + 112)) : (*(double*)((byte*)cont + 200));
     }
 
     /// <summary>
@@ -897,32 +897,32 @@ internal partial class Module1
     /// limits are left unchanged.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool TrySetContLimits(CONT* A_0, double min_deg, double max_deg, int ScriptMin, int ScriptMax)
+    internal unsafe static bool TrySetContLimits(CONT* cont, double min_deg, double max_deg, int ScriptMin, int ScriptMax)
     {
         if (min_deg > max_deg)
         {
             return false;
         }
-        if (min_deg / *(double*)((byte*)A_0 + 176) < (double)ScriptMin)
+        if (min_deg / *(double*)((byte*)cont + 176) < (double)ScriptMin)
         {
             return false;
         }
-        if (max_deg / *(double*)((byte*)A_0 + 176) > (double)ScriptMax)
+        if (max_deg / *(double*)((byte*)cont + 176) > (double)ScriptMax)
         {
             return false;
         }
         // With a negative factor the limits are stored already multiplied by it and with min and
         // max swapped. The getters multiply by the factor again, so for the factor -1 they give
         // back the original min_deg and max_deg.
-        if (*(double*)((byte*)A_0 + 112) >= 0.0)
+        if (*(double*)((byte*)cont + 112) >= 0.0)
         {
-            *(double*)((byte*)A_0 + 192) = min_deg;
-            *(double*)((byte*)A_0 + 200) = max_deg;
+            *(double*)((byte*)cont + 192) = min_deg;
+            *(double*)((byte*)cont + 200) = max_deg;
         }
         else
         {
-            *(double*)((byte*)A_0 + 192) = *(double*)((byte*)A_0 + 112) * max_deg;
-            *(double*)((byte*)A_0 + 200) = *(double*)((byte*)A_0 + 112) * min_deg;
+            *(double*)((byte*)cont + 192) = *(double*)((byte*)cont + 112) * max_deg;
+            *(double*)((byte*)cont + 200) = *(double*)((byte*)cont + 112) * min_deg;
         }
         return true;
     }
@@ -931,133 +931,133 @@ internal partial class Module1
     /// The geometry is destroyed before the body it may be attached to, and each handle is used
     /// only when it is nonzero.
     /// </summary>
-    internal unsafe static void ReleaseOdeVar(ODE_VAR* A_0)
+    internal unsafe static void ReleaseOdeVar(ODE_VAR* odeVar)
     {
-        uint num = *(uint*)((byte*)A_0 + 4);
+        uint num = *(uint*)((byte*)odeVar + 4);
         if (num != 0)
         {
             dGeomDestroy(num);
         }
-        uint num2 = *(uint*)A_0;
+        uint num2 = *(uint*)odeVar;
         if (num2 != 0)
         {
             dBodyDestroy(num2);
         }
     }
 
-    internal unsafe static void* DestroyBodyParam(BODY_PARAM* A_0, uint A_1)
+    internal unsafe static void* DestroyBodyParam(BODY_PARAM* param, uint flags)
     {
-        FreeString((std.basic_string*)((byte*)A_0 + 200));
-        if ((A_1 & 1) != 0)
+        FreeString((std.basic_string*)((byte*)param + 200));
+        if ((flags & 1) != 0)
         {
-            delete(A_0);
+            delete(param);
         }
-        return A_0;
+        return param;
     }
 
-    internal unsafe static void* DestroyPolygon(POLYGON* A_0, uint A_1)
+    internal unsafe static void* DestroyPolygon(POLYGON* polygon, uint flags)
     {
-        ReleasePolygon(A_0);
-        if ((A_1 & 1) != 0)
+        ReleasePolygon(polygon);
+        if ((flags & 1) != 0)
         {
-            delete(A_0);
+            delete(polygon);
         }
-        return A_0;
+        return polygon;
     }
 
-    internal unsafe static void* DestroyOdeVar(ODE_VAR* A_0, uint A_1)
+    internal unsafe static void* DestroyOdeVar(ODE_VAR* odeVar, uint flags)
     {
-        uint num = *(uint*)((byte*)A_0 + 4);
+        uint num = *(uint*)((byte*)odeVar + 4);
         if (num != 0)
         {
             dGeomDestroy(num);
         }
-        uint num2 = *(uint*)A_0;
+        uint num2 = *(uint*)odeVar;
         if (num2 != 0)
         {
             dBodyDestroy(num2);
         }
-        if ((A_1 & 1) != 0)
+        if ((flags & 1) != 0)
         {
-            delete(A_0);
+            delete(odeVar);
         }
-        return A_0;
+        return odeVar;
     }
 
-    internal unsafe static void ReleaseBodyParam(BODY_PARAM* A_0)
+    internal unsafe static void ReleaseBodyParam(BODY_PARAM* param)
     {
-        FreeString((std.basic_string*)((byte*)A_0 + 200));
+        FreeString((std.basic_string*)((byte*)param + 200));
     }
 
-    internal unsafe static void ReleaseShenHandles(SHEN* A_0)
+    internal unsafe static void ReleaseShenHandles(SHEN* shen)
     {
-        DeleteDisplayList(*(int*)((byte*)A_0 + 112));
-        *(int*)((byte*)A_0 + 112) = 0;
-        DeleteDisplayList(*(int*)((byte*)A_0 + 116));
-        *(int*)((byte*)A_0 + 116) = 0;
-        DeleteDisplayList(*(int*)((byte*)A_0 + 120));
-        *(int*)((byte*)A_0 + 120) = 0;
-        DeleteDisplayList(*(int*)((byte*)A_0 + 124));
-        *(int*)((byte*)A_0 + 124) = 0;
+        DeleteDisplayList(*(int*)((byte*)shen + 112));
+        *(int*)((byte*)shen + 112) = 0;
+        DeleteDisplayList(*(int*)((byte*)shen + 116));
+        *(int*)((byte*)shen + 116) = 0;
+        DeleteDisplayList(*(int*)((byte*)shen + 120));
+        *(int*)((byte*)shen + 120) = 0;
+        DeleteDisplayList(*(int*)((byte*)shen + 124));
+        *(int*)((byte*)shen + 124) = 0;
     }
 
-    internal unsafe static void ReleaseBeamParamBody(BEAM_PARAM* A_0)
+    internal unsafe static void ReleaseBeamParamBody(BEAM_PARAM* beamParam)
     {
-        BODY* ptr = *(BODY**)A_0;
+        BODY* ptr = *(BODY**)beamParam;
         if (ptr != null)
         {
             ReleaseBody(ptr);
             delete(ptr);
         }
-        *(int*)A_0 = 0;
+        *(int*)beamParam = 0;
     }
 
-    internal unsafe static void* DestroyBody(BODY* A_0, uint A_1)
+    internal unsafe static void* DestroyBody(BODY* body, uint flags)
     {
-        ReleaseBody(A_0);
-        if ((A_1 & 1) != 0)
+        ReleaseBody(body);
+        if ((flags & 1) != 0)
         {
-            delete(A_0);
+            delete(body);
         }
-        return A_0;
+        return body;
     }
 
-    internal unsafe static void* DestroyBeamParam(BEAM_PARAM* A_0, uint A_1)
+    internal unsafe static void* DestroyBeamParam(BEAM_PARAM* beamParam, uint flags)
     {
-        BODY* ptr = *(BODY**)A_0;
+        BODY* ptr = *(BODY**)beamParam;
         if (ptr != null)
         {
             ReleaseBody(ptr);
             delete(ptr);
         }
-        *(int*)A_0 = 0;
-        if ((A_1 & 1) != 0)
+        *(int*)beamParam = 0;
+        if ((flags & 1) != 0)
         {
-            delete(A_0);
+            delete(beamParam);
         }
-        return A_0;
+        return beamParam;
     }
 
-    internal unsafe static void ReleaseBeamBody(BEAM* A_0)
+    internal unsafe static void ReleaseBeamBody(BEAM* beam)
     {
-        BODY* ptr = *(BODY**)((byte*)A_0 + 20);
+        BODY* ptr = *(BODY**)((byte*)beam + 20);
         if (ptr != null)
         {
             ReleaseBody(ptr);
             delete(ptr);
         }
-        *(int*)((byte*)A_0 + 20) = 0;
+        *(int*)((byte*)beam + 20) = 0;
     }
 
-    internal unsafe static void CopyRobotInitPosRot(ROBOT_INIT_POSROT* A_0, ROBOT_INIT_POSROT* src)
+    internal unsafe static void CopyRobotInitPosRot(ROBOT_INIT_POSROT* posRot, ROBOT_INIT_POSROT* src)
     {
-        *(int*)A_0 = *(int*)src;
-        *(double*)((byte*)A_0 + 8) = *(double*)((byte*)src + 8);
-        *(double*)((byte*)A_0 + 16) = *(double*)((byte*)src + 16);
-        *(double*)((byte*)A_0 + 24) = *(double*)((byte*)src + 24);
-        *(double*)((byte*)A_0 + 32) = *(double*)((byte*)src + 32);
-        *(double*)((byte*)A_0 + 40) = *(double*)((byte*)src + 40);
-        *(double*)((byte*)A_0 + 48) = *(double*)((byte*)src + 48);
+        *(int*)posRot = *(int*)src;
+        *(double*)((byte*)posRot + 8) = *(double*)((byte*)src + 8);
+        *(double*)((byte*)posRot + 16) = *(double*)((byte*)src + 16);
+        *(double*)((byte*)posRot + 24) = *(double*)((byte*)src + 24);
+        *(double*)((byte*)posRot + 32) = *(double*)((byte*)src + 32);
+        *(double*)((byte*)posRot + 40) = *(double*)((byte*)src + 40);
+        *(double*)((byte*)posRot + 48) = *(double*)((byte*)src + 48);
     }
 
     /// <summary>
@@ -1065,37 +1065,37 @@ internal partial class Module1
     /// CFM. The later writes then switch the active mode back to bounce (kind 1) with mu 0.5 and
     /// bounce 0.2, while the soft values stay stored for a later switch to soft mode.
     /// </summary>
-    internal unsafe static CONTACT_DATA* InitContactData(CONTACT_DATA* A_0, double dt)
+    internal unsafe static CONTACT_DATA* InitContactData(CONTACT_DATA* contact, double dt)
     {
-        *(int*)((byte*)A_0 + 4) = dJointGroupCreate(0);
-        *(double*)((byte*)A_0 + 88) = dt;
+        *(int*)((byte*)contact + 4) = dJointGroupCreate(0);
+        *(double*)((byte*)contact + 88) = dt;
         // Default soft contact with kk ≈ 157913.67 and cc ≈ 1507.96. The ERP and CFM derived here
         // depend on the dt stored just above.
-        SetContactSoftParams((CONTACT_DATA*)A_0, 0.5, 1E-08, 1E-08, 157913.6704174297, 1507.964473723101);
-        *(int*)A_0 = 1;
-        *(int*)((byte*)A_0 + 8) = 12292;
-        *(double*)((byte*)A_0 + 16) = 0.5;
-        *(double*)((byte*)A_0 + 24) = 0.2;
-        *(double*)((byte*)A_0 + 32) = 0.0;
-        return A_0;
+        SetContactSoftParams((CONTACT_DATA*)contact, 0.5, 1E-08, 1E-08, 157913.6704174297, 1507.964473723101);
+        *(int*)contact = 1;
+        *(int*)((byte*)contact + 8) = 12292;
+        *(double*)((byte*)contact + 16) = 0.5;
+        *(double*)((byte*)contact + 24) = 0.2;
+        *(double*)((byte*)contact + 32) = 0.0;
+        return contact;
     }
 
-    internal unsafe static void ReleaseContactJointGroup(CONTACT_DATA* A_0)
+    internal unsafe static void ReleaseContactJointGroup(CONTACT_DATA* contact)
     {
-        dJointGroupDestroy(*(int*)((byte*)A_0 + 4));
+        dJointGroupDestroy(*(int*)((byte*)contact + 4));
     }
 
     /// <summary>
     /// Selects bounce mode (kind 1). Only the friction and bounce fields are written, so the
     /// soft-mode fields at offsets 40 to 88 keep their last values.
     /// </summary>
-    internal unsafe static void SetContactBounceParams(CONTACT_DATA* A_0, double mu0, double bouce0, double bounce_vel0)
+    internal unsafe static void SetContactBounceParams(CONTACT_DATA* contact, double mu0, double bouce0, double bounce_vel0)
     {
-        *(int*)A_0 = 1;
-        *(int*)((byte*)A_0 + 8) = 12292;
-        *(double*)((byte*)A_0 + 16) = mu0;
-        *(double*)((byte*)A_0 + 24) = bouce0;
-        *(double*)((byte*)A_0 + 32) = bounce_vel0;
+        *(int*)contact = 1;
+        *(int*)((byte*)contact + 8) = 12292;
+        *(double*)((byte*)contact + 16) = mu0;
+        *(double*)((byte*)contact + 24) = bouce0;
+        *(double*)((byte*)contact + 32) = bounce_vel0;
     }
 
     /// <summary>
@@ -1104,19 +1104,19 @@ internal partial class Module1
     /// 1/(h*kk + cc). Example: h = 0.01, kk = 157913.67, cc = 1507.96 gives h*kk = 1579.14, sum =
     /// 3087.10, ERP ≈ 0.5115, CFM ≈ 3.24e-4.
     /// </summary>
-    internal unsafe static void SetContactSoftParams(CONTACT_DATA* A_0, double mu0, double slip10, double slip20, double kk, double cc)
+    internal unsafe static void SetContactSoftParams(CONTACT_DATA* contact, double mu0, double slip10, double slip20, double kk, double cc)
     {
         double num2;
-        *(int*)A_0 = 2;
-        *(int*)((byte*)A_0 + 8) = 13080;
-        *(double*)((byte*)A_0 + 16) = mu0;
-        *(double*)((byte*)A_0 + 40) = slip10;
-        *(double*)((byte*)A_0 + 48) = slip20;
-        *(double*)((byte*)A_0 + 72) = kk;
-        *(double*)((byte*)A_0 + 80) = cc;
+        *(int*)contact = 2;
+        *(int*)((byte*)contact + 8) = 13080;
+        *(double*)((byte*)contact + 16) = mu0;
+        *(double*)((byte*)contact + 40) = slip10;
+        *(double*)((byte*)contact + 48) = slip20;
+        *(double*)((byte*)contact + 72) = kk;
+        *(double*)((byte*)contact + 80) = cc;
         // dt must already be stored at offset 88 before this runs, which is why InitContactData
         // writes it first; a zero dt makes ERP zero and CFM equal to 1/cc.
-        double num = *(double*)((byte*)A_0 + 88) * kk;
+        double num = *(double*)((byte*)contact + 88) * kk;
         num2 = num + cc;
         // A near-zero denominator (both kk and cc about zero) is replaced by 0.001 so CFM stays
         // finite; CFM then becomes 1000 and ERP is computed against that floor.
@@ -1124,8 +1124,8 @@ internal partial class Module1
         {
             num2 = 0.001;
         }
-        *(double*)((byte*)A_0 + 56) = num / num2;
-        *(double*)((byte*)A_0 + 64) = 1.0 / num2;
+        *(double*)((byte*)contact + 56) = num / num2;
+        *(double*)((byte*)contact + 64) = 1.0 / num2;
     }
 
     /// <summary>
@@ -1133,23 +1133,23 @@ internal partial class Module1
     /// SetContactSoftParams. Call it after dt or the spring values change so the derived pair stays
     /// consistent with them.
     /// </summary>
-    internal unsafe static void RecomputeContactErp(CONTACT_DATA* A_0)
+    internal unsafe static void RecomputeContactErp(CONTACT_DATA* contact)
     {
-        double num = *(double*)((byte*)A_0 + 88) * *(double*)((byte*)A_0 + 72);
-        double num2 = *(double*)((byte*)A_0 + 80) + num;
+        double num = *(double*)((byte*)contact + 88) * *(double*)((byte*)contact + 72);
+        double num2 = *(double*)((byte*)contact + 80) + num;
         if (Math.Abs(num2) < 0.0001)
         {
             num2 = 0.001;
         }
-        *(double*)((byte*)A_0 + 56) = num / num2;
-        *(double*)((byte*)A_0 + 64) = 1.0 / num2;
+        *(double*)((byte*)contact + 56) = num / num2;
+        *(double*)((byte*)contact + 64) = 1.0 / num2;
     }
 
-    internal unsafe static SPACE_GROUPE* InitSpaceGroup(SPACE_GROUPE* A_0, double dt)
+    internal unsafe static SPACE_GROUPE* InitSpaceGroup(SPACE_GROUPE* group, double dt)
     {
         CONTACT_DATA* ptr;
-        *(int*)A_0 = 0;
-        *(int*)((byte*)A_0 + 4) = -1;
+        *(int*)group = 0;
+        *(int*)((byte*)group + 4) = -1;
         // If allocating the 104-byte block fails, the contact pointer stays null and the group is
         // left without contact data.
         CONTACT_DATA* ptr2 = (CONTACT_DATA*)@new(104u);
@@ -1174,8 +1174,8 @@ internal partial class Module1
                 delete(ptr2);
             }
         }
-        *(CONTACT_DATA**)((byte*)A_0 + 8) = ptr;
-        return A_0;
+        *(CONTACT_DATA**)((byte*)group + 8) = ptr;
+        return group;
     }
 
     /// <summary>
@@ -1183,58 +1183,58 @@ internal partial class Module1
     /// -1, so a group that was never marked keeps its space. The contact joint group is destroyed
     /// together with its holder.
     /// </summary>
-    internal unsafe static void ReleaseSpaceGroup(SPACE_GROUPE* A_0)
+    internal unsafe static void ReleaseSpaceGroup(SPACE_GROUPE* group)
     {
-        if (*(int*)((byte*)A_0 + 4) >= 0)
+        if (*(int*)((byte*)group + 4) >= 0)
         {
-            uint num = *(uint*)A_0;
+            uint num = *(uint*)group;
             if (num != 0)
             {
                 dSpaceDestroy(num);
-                *(int*)A_0 = 0;
+                *(int*)group = 0;
             }
         }
-        CONTACT_DATA* ptr = *(CONTACT_DATA**)((byte*)A_0 + 8);
+        CONTACT_DATA* ptr = *(CONTACT_DATA**)((byte*)group + 8);
         if (ptr != null)
         {
             dJointGroupDestroy(*(int*)((byte*)ptr + 4));
             delete(ptr);
         }
-        *(int*)((byte*)A_0 + 8) = 0;
+        *(int*)((byte*)group + 8) = 0;
     }
 
     /// <summary>
     /// Cleanup is turned off on the new hash space, so destroying the space does not destroy the
     /// geometries inside it; they must be destroyed on their own.
     /// </summary>
-    internal unsafe static void CreateHashSpace(SPACE_GROUPE* A_0, dxSpace* parent_sp)
+    internal unsafe static void CreateHashSpace(SPACE_GROUPE* group, dxSpace* parent_sp)
     {
         dxSpace* ptr = dHashSpaceCreate(parent_sp);
-        *(dxSpace**)A_0 = ptr;
+        *(dxSpace**)group = ptr;
         dSpaceSetCleanup(ptr, 0);
     }
 
-    internal unsafe static dxSpace* GetSpaceHandle(SPACE_GROUPE* A_0)
+    internal unsafe static dxSpace* GetSpaceHandle(SPACE_GROUPE* group)
     {
-        return *(dxSpace**)A_0;
+        return *(dxSpace**)group;
     }
 
-    internal unsafe static void* DestroyContactData(CONTACT_DATA* A_0, uint A_1)
+    internal unsafe static void* DestroyContactData(CONTACT_DATA* contact, uint flags)
     {
-        dJointGroupDestroy(*(int*)((byte*)A_0 + 4));
-        if ((A_1 & 1) != 0)
+        dJointGroupDestroy(*(int*)((byte*)contact + 4));
+        if ((flags & 1) != 0)
         {
-            delete(A_0);
+            delete(contact);
         }
-        return A_0;
+        return contact;
     }
 
     /// <summary>
     /// The end minus start byte distance shifted right by 2 gives the element count for 4-byte
     /// entries; for example 40 bytes gives 10.
     /// </summary>
-    internal unsafe static int GetSpaceClassCount(SPACE_CLASS* A_0)
+    internal unsafe static int GetSpaceClassCount(SPACE_CLASS* spaceClass)
     {
-        return *(int*)((byte*)A_0 + 16) - *(int*)((byte*)A_0 + 12) >> 2;
+        return *(int*)((byte*)spaceClass + 16) - *(int*)((byte*)spaceClass + 12) >> 2;
     }
 }

@@ -143,7 +143,7 @@ internal partial class Module1
     }
 
     /// <summary>Loads the module: marks startup as done.</summary>
-    internal static unsafe void MarkModuleLoaded(CrtImplementationDetails.LanguageSupport* A_0)
+    internal static unsafe void MarkModuleLoaded(CrtImplementationDetails.LanguageSupport* support)
     {
         __native_startup_state = __enative_startup_state.__initialized;
         LoadedCount++;
