@@ -81,7 +81,7 @@ internal partial class Module1
 		byte* end = (byte*)_Dest + byteCount;
 		if (count > 0U)
 		{
-			memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+			memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
 		}
 		return (POLY_FRAME**)end;
 	}
@@ -94,7 +94,7 @@ internal partial class Module1
 		byte* end = (byte*)_Dest + byteCount;
 		if (count > 0U)
 		{
-			memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+			memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
 		}
 		return (POLY_FILE**)end;
 	}
@@ -107,7 +107,7 @@ internal partial class Module1
 		byte* end = (byte*)_Dest + byteCount;
 		if (count > 0U)
 		{
-			memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+			memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
 		}
 		return (SPACE_GROUPE**)end;
 	}
@@ -120,7 +120,7 @@ internal partial class Module1
 		byte* end = (byte*)_Dest + byteCount;
 		if (count > 0U)
 		{
-			memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+			memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
 		}
 		return (GOAL_AREA**)end;
 	}
@@ -217,7 +217,7 @@ internal partial class Module1
 		byte* end = (byte*)_Dest + byteCount;
 		if (count > 0U)
 		{
-			memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+			memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
 		}
 		return (POLY_FRAME**)end;
 	}
@@ -230,7 +230,7 @@ internal partial class Module1
 		byte* end = (byte*)_Dest + byteCount;
 		if (count > 0U)
 		{
-			memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+			memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
 		}
 		return (POLY_FILE**)end;
 	}
@@ -243,7 +243,7 @@ internal partial class Module1
 		byte* end = (byte*)_Dest + byteCount;
 		if (count > 0U)
 		{
-			memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+			memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
 		}
 		return (SPACE_GROUPE**)end;
 	}
@@ -256,7 +256,7 @@ internal partial class Module1
 		byte* end = (byte*)_Dest + byteCount;
 		if (count > 0U)
 		{
-			memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+			memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
 		}
 		return (GOAL_AREA**)end;
 	}
@@ -584,7 +584,7 @@ internal partial class Module1
 		// released. The pointer is returned either way.
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)simMode);
+			delete(simMode);
 		}
 		return simMode;
 	}
@@ -594,7 +594,7 @@ internal partial class Module1
 		ReleaseDrawStack(drawStack);
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)drawStack);
+			delete(drawStack);
 		}
 		return drawStack;
 	}
@@ -604,7 +604,7 @@ internal partial class Module1
 		glDeleteLists((uint)(*(int*)((byte*)text + 4)), 256);
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)text);
+			delete(text);
 		}
 		return text;
 	}
@@ -618,7 +618,7 @@ internal partial class Module1
 		ReleaseScreenShot(screenShot);
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)screenShot);
+			delete(screenShot);
 		}
 		return screenShot;
 	}
@@ -628,7 +628,7 @@ internal partial class Module1
 		FreeString((std.basic_string*)((byte*)setUp + 12));
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)setUp);
+			delete(setUp);
 		}
 		return setUp;
 	}
@@ -649,7 +649,7 @@ internal partial class Module1
 		}
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)texture);
+			delete(texture);
 		}
 		return texture;
 	}
@@ -659,7 +659,7 @@ internal partial class Module1
 		FreeSimulation(simulation);
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)simulation);
+			delete(simulation);
 		}
 		return simulation;
 	}
@@ -696,7 +696,7 @@ internal partial class Module1
 
 	internal static unsafe void FreeRobotPointer(std.RobotAllocator* allocator, ROBOT** _Ptr, uint count)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe void NoOpRobotRangeAlloc(ROBOT** _First, ROBOT** _Last, std.RobotAllocator* _Al)
@@ -800,7 +800,7 @@ internal partial class Module1
 			// Runs only when the try block did not complete.
 			if (!constructed)
 			{
-				delete((void*)placed, memory);
+				delete(placed, memory);
 			}
 		}
 		*(int*)handle = (int)aux;
@@ -840,7 +840,7 @@ internal partial class Module1
 		{
 			if (!constructed)
 			{
-				delete((void*)placed, memory);
+				delete(placed, memory);
 			}
 		}
 		*(int*)handle = (int)aux;
@@ -994,7 +994,7 @@ internal partial class Module1
 		byte* end = (byte*)_Ptr + byteCount;
 		if (count > 0U)
 		{
-			memmove_s((void*)_Ptr, (uint)byteCount, (void*)_First, (uint)byteCount);
+			memmove_s(_Ptr, (uint)byteCount, _First, (uint)byteCount);
 		}
 		return (int*)end;
 	}
@@ -1018,7 +1018,7 @@ internal partial class Module1
 		byte* end = (byte*)_Dest + byteCount;
 		if (count > 0U)
 		{
-			memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+			memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
 		}
 		return (int*)end;
 	}

@@ -255,7 +255,7 @@ internal partial class Module1
         if (ExitLockHandle != null)
         {
             IntPtr value = new IntPtr(ExitLockHandle);
-            return (ValueType)GCHandle.FromIntPtr(value);
+            return GCHandle.FromIntPtr(value);
         }
         return null;
     }
@@ -796,7 +796,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void SetBodyJointAxis(BODY_PARAM* param, double* joint_axis)
     {
-        *(double*)((byte*)param + 144) = *(double*)joint_axis;
+        *(double*)((byte*)param + 144) = *joint_axis;
         *(double*)((byte*)param + 152) = *(double*)((byte*)joint_axis + 8);
         double num = (*(double*)((byte*)param + 160) = *(double*)((byte*)joint_axis + 16));
         double num2;
@@ -903,11 +903,11 @@ internal partial class Module1
         {
             return false;
         }
-        if (min_deg / *(double*)((byte*)cont + 176) < (double)ScriptMin)
+        if (min_deg / *(double*)((byte*)cont + 176) < ScriptMin)
         {
             return false;
         }
-        if (max_deg / *(double*)((byte*)cont + 176) > (double)ScriptMax)
+        if (max_deg / *(double*)((byte*)cont + 176) > ScriptMax)
         {
             return false;
         }
@@ -1071,7 +1071,7 @@ internal partial class Module1
         *(double*)((byte*)contact + 88) = dt;
         // Default soft contact with kk ≈ 157913.67 and cc ≈ 1507.96. The ERP and CFM derived here
         // depend on the dt stored just above.
-        SetContactSoftParams((CONTACT_DATA*)contact, 0.5, 1E-08, 1E-08, 157913.6704174297, 1507.964473723101);
+        SetContactSoftParams(contact, 0.5, 1E-08, 1E-08, 157913.6704174297, 1507.964473723101);
         *(int*)contact = 1;
         *(int*)((byte*)contact + 8) = 12292;
         *(double*)((byte*)contact + 16) = 0.5;

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using Microsoft;
-using Microsoft.VisualBasic;
 using System.Runtime.InteropServices;
 
 public partial class SoundClass : IDisposable
@@ -52,7 +50,7 @@ public partial class SoundClass : IDisposable
         // 플레이에 필요한 메모리 주소 확보
         // The buffer of a sound loaded before is unpinned first.
         if (gcHandle != null) { ((GCHandle)gcHandle).Free(); }
-        GCHandle _gcHandle = GCHandle.Alloc((object)waveBuffer, GCHandleType.Pinned);
+        GCHandle _gcHandle = GCHandle.Alloc(waveBuffer, GCHandleType.Pinned);
         // The handle is stored boxed so it stays alive, keeping waveBuffer pinned at a fixed
         // address during playback.
         gcHandle = _gcHandle;

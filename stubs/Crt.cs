@@ -24,10 +24,10 @@ internal partial class Module1
 
     private static void MapArena()
     {
-        IntPtr p = mmap(new IntPtr(0x10000000), new UIntPtr((ulong)ArenaSize), PROT_READ_WRITE, MAP_PRIVATE_ANONYMOUS_NORESERVE, -1, IntPtr.Zero);
+        IntPtr p = mmap(new IntPtr(0x10000000), new UIntPtr(ArenaSize), PROT_READ_WRITE, MAP_PRIVATE_ANONYMOUS_NORESERVE, -1, IntPtr.Zero);
         if (p == new IntPtr(-1) || (long)p + ArenaSize > int.MaxValue)
         {
-            p = mmap(IntPtr.Zero, new UIntPtr((ulong)ArenaSize), PROT_READ_WRITE, MAP_PRIVATE_ANONYMOUS_NORESERVE | MAP_32BIT, -1, IntPtr.Zero);
+            p = mmap(IntPtr.Zero, new UIntPtr(ArenaSize), PROT_READ_WRITE, MAP_PRIVATE_ANONYMOUS_NORESERVE | MAP_32BIT, -1, IntPtr.Zero);
         }
         if (p == new IntPtr(-1) || (long)p + ArenaSize > int.MaxValue)
         {

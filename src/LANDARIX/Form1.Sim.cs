@@ -2,7 +2,6 @@ namespace LANDARIX
 {
     using System;
     using System.ComponentModel;
-    using System.Windows.Forms;
 
     unsafe public partial class Form1
     {

@@ -1,12 +1,7 @@
 namespace LANDARIX
 {
     using System;
-    using System.Collections.Generic;
-    using System.ComponentModel;
-    using System.Drawing;
     using System.Windows.Forms;
-    using System.DirectoryServices;
-    using System.Management;
     using System.Resources;
 
     unsafe public partial class Form1 : Form

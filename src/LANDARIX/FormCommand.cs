@@ -1,10 +1,8 @@
 namespace LANDARIX
 {
-    using std;
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
 

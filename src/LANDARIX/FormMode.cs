@@ -1,7 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace LANDARIX

@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
-using Microsoft.VisualBasic;
 
 namespace LANDARIX {
     public partial class FormRobotEdit : Form {

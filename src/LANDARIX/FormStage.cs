@@ -1,10 +1,5 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.VisualBasic;
-using System.Management;
 
 namespace LANDARIX
 {
