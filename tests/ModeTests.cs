@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using LANDARIX;
 using Xunit;
 
 namespace LANDARIX.Tests
@@ -107,7 +106,7 @@ namespace LANDARIX.Tests
                 Choose(form, "rbDemo");
                 Assert.NotNull(Util.Child<FormMode>(form));
                 Assert.Equal(1, FormMode.OpenFlg);
-                Assert.NotEqual((nint)0, Module1.PlayingSound);
+                Assert.NotEqual(0, Module1.PlayingSound);
                 Assert.False(Module1.PlayingLoop);
                 Assert.Equal(new[] { "モード", "ウィンドウ", "ヘルプ" }, Menus(form));
             }

@@ -1,10 +1,8 @@
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using LANDARIX;
 using Xunit;
 
 namespace LANDARIX.Tests

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using LANDARIX;
 using Xunit;
 
 namespace LANDARIX.Tests

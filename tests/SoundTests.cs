@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using LANDARIX;
 using Xunit;
 
 namespace LANDARIX.Tests
@@ -30,10 +29,10 @@ namespace LANDARIX.Tests
                 Assert.True(Module1.PlayingLoop);
 
                 Util.Call(sound, "Pause");
-                Assert.Equal((nint)0, Module1.PlayingSound);
+                Assert.Equal(0, Module1.PlayingSound);
                 // While paused, a new clip only waits.
                 Util.Call(sound, "RunDash");
-                Assert.Equal((nint)0, Module1.PlayingSound);
+                Assert.Equal(0, Module1.PlayingSound);
                 Util.Call(sound, "ResumePause");
                 Assert.Equal(Address(sound, "SoundDashRun"), Module1.PlayingSound);
                 Assert.True(Module1.PlayingLoop);
@@ -43,11 +42,11 @@ namespace LANDARIX.Tests
                 Assert.Equal(Address(sound, "SoundBattleClear"), Module1.PlayingSound);
                 Util.Call(sound, "Pause");
                 Util.Call(sound, "ResumePause");
-                Assert.Equal((nint)0, Module1.PlayingSound);
+                Assert.Equal(0, Module1.PlayingSound);
 
                 Util.Call(sound, "Stop");
                 Util.Call(sound, "ResumePause");
-                Assert.Equal((nint)0, Module1.PlayingSound);
+                Assert.Equal(0, Module1.PlayingSound);
             }
             finally
             {
@@ -68,7 +67,7 @@ namespace LANDARIX.Tests
             GC.Collect();
             Assert.False(before.IsAlive);
             clip.Dispose();
-            Assert.Equal((nint)0, Module1.PlayingSound);
+            Assert.Equal(0, Module1.PlayingSound);
             Assert.Null(clip.gcHandle);
             clip.Dispose();
         }

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Windows.Forms;
-using LANDARIX;
 using Xunit;
 
 namespace LANDARIX.Tests

@@ -897,7 +897,7 @@ namespace LANDARIX
         {
             if (tabControl1.SelectedTab == tabPageWalk)
             {
-                WalkShow(WalkCheck(out WALK_JOINTS w));
+                WalkShow(WalkCheck(out _));
             }
         }
 
