@@ -8,25 +8,25 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsDllMainInitialized()
     {
-        return ((__native_dllmain_reason != uint.MaxValue) ? 1 : 0) != 0;
+        return __native_dllmain_reason != uint.MaxValue;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsDllProcessAttach()
     {
-        return ((__native_dllmain_reason == 1) ? 1 : 0) != 0;
+        return __native_dllmain_reason == 1;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsDllProcessDetach()
     {
-        return ((__native_dllmain_reason == 0) ? 1 : 0) != 0;
+        return __native_dllmain_reason == 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsVcclrItInitialized()
     {
-        return ((__native_vcclrit_reason != uint.MaxValue) ? 1 : 0) != 0;
+        return __native_vcclrit_reason != uint.MaxValue;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -135,9 +135,9 @@ internal partial class Module1
             // The counter is decremented before the callback, but the final release waits until
             // after the callback has run, and happens only for the caller that brought the count
             // to zero.
-            bool val = Interlocked.Decrement(ref ModuleRefCount) == 0;
+            bool lastReference = Interlocked.Decrement(ref ModuleRefCount) == 0;
             _app_exit_callback();
-            if (val)
+            if (lastReference)
             {
                 ReleaseExitLock();
             }
@@ -150,9 +150,9 @@ internal partial class Module1
     {
         try
         {
-            bool flag = Interlocked.Decrement(ref ModuleRefCount) == 0;
+            bool lastReference = Interlocked.Decrement(ref ModuleRefCount) == 0;
             RunAppExitCallback();
-            if (flag)
+            if (lastReference)
             {
                 ReleaseExitLock();
             }
@@ -168,9 +168,9 @@ internal partial class Module1
     internal unsafe static void LoadNativeModule(CrtImplementationDetails.LanguageSupport* support)
     {
         // The counter increment sits in a finally block inside a constrained region, so it cannot
-        // be interrupted part-way. The flag then shows for certain whether the catch block has to
+        // be interrupted part-way. counted then shows for certain whether the catch block has to
         // undo it.
-        bool flag = false;
+        bool counted = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
@@ -182,13 +182,13 @@ internal partial class Module1
             finally
             {
                 Interlocked.Increment(ref ModuleRefCount);
-                flag = true;
+                counted = true;
             }
             MarkModuleLoaded(support);
         }
         catch (Exception ex)
         {
-            if (flag)
+            if (counted)
             {
                 ReleaseAppDomainLock(support, ex);
             }
@@ -271,7 +271,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool HasExitLock()
     {
-        return ((GetExitLock() != null) ? 1 : 0) != 0;
+        return GetExitLock() != null;
     }
 
     /// <summary>
@@ -369,12 +369,11 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal unsafe static int _initatexit_m()
     {
-        bool flag = true;
         int result = 0;
-        if (AcquireExitLockAndCheck() == flag)
+        if (AcquireExitLockAndCheck())
         {
-            IntPtr intPtr = Marshal.AllocHGlobal(128);
-            ExitListBegin = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            IntPtr block = Marshal.AllocHGlobal(128);
+            ExitListBegin = (delegate*<void>*)_encode_pointer(block.ToPointer());
             ExitListEnd = ExitListBegin;
             ExitListSize = 32u;
             result = 1;
@@ -389,11 +388,10 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal unsafe static int _initatexit_app_domain()
     {
-        bool flag = true;
-        if (AcquireExitLockAndCheck() == flag)
+        if (AcquireExitLockAndCheck())
         {
-            IntPtr intPtr = Marshal.AllocHGlobal(128);
-            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            IntPtr block = Marshal.AllocHGlobal(128);
+            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(block.ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32u;
         }
@@ -440,9 +438,9 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void _Fac_tidy_m()
     {
-        std._Fac_node* ptr = null;
-        int num = 0;
-        bool flag = false;
+        std._Fac_node* node = null;
+        int lockKind = 0;
+        bool locked = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
@@ -452,21 +450,21 @@ internal partial class Module1
             }
             finally
             {
-                EnterLockit(num);
-                flag = true;
+                EnterLockit(lockKind);
+                locked = true;
             }
             while (FacetListHead != null)
             {
-                ptr = FacetListHead;
+                node = FacetListHead;
                 FacetListHead = *(std._Fac_node**)FacetListHead;
-                DestroyFacNode(ptr, 1u);
+                DestroyFacNode(node, 1u);
             }
         }
         finally
         {
-            if (flag)
+            if (locked)
             {
-                ExitLockit(num);
+                ExitLockit(lockKind);
             }
         }
     }
@@ -491,34 +489,34 @@ internal partial class Module1
         {
             _AtModuleExit_m((delegate*<void>)(&_Fac_tidy_m));
         }
-        std._Fac_node* ptr = (std._Fac_node*)@new(8u);
-        std._Fac_node* ptr2;
-        bool flag = false;
+        std._Fac_node* node = (std._Fac_node*)@new(8u);
+        std._Fac_node* head;
+        bool constructed = false;
         try
         {
-            if (ptr != null)
+            if (node != null)
             {
-                *(std._Fac_node**)ptr = FacetListHead;
-                *(std.locale.facet**)((byte*)ptr + 4) = _Fac;
-                ptr2 = ptr;
-                flag = true;
+                *(std._Fac_node**)node = FacetListHead;
+                *(std.locale.facet**)((byte*)node + 4) = _Fac;
+                head = node;
+                constructed = true;
             }
             else
             {
-                ptr2 = null;
-                flag = true;
+                head = null;
+                constructed = true;
             }
         }
         finally
         {
             // Frees the node only if filling it was interrupted; a failed allocation leaves the
             // list head null.
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr);
+                delete(node);
             }
         }
-        FacetListHead = ptr2;
+        FacetListHead = head;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -574,22 +572,22 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void FreeTriangleBuffers(TRIANGLE* triangle)
     {
-        uint num = *(uint*)triangle;
-        if (num != 0)
+        uint vertex = *(uint*)triangle;
+        if (vertex != 0)
         {
-            free(num);
+            free(vertex);
             *(int*)triangle = 0;
         }
-        uint num2 = *(uint*)((byte*)triangle + 4);
-        if (num2 != 0)
+        uint normal = *(uint*)((byte*)triangle + 4);
+        if (normal != 0)
         {
-            free(num2);
+            free(normal);
             *(int*)((byte*)triangle + 4) = 0;
         }
-        uint num3 = *(uint*)((byte*)triangle + 8);
-        if (num3 != 0)
+        uint uv = *(uint*)((byte*)triangle + 8);
+        if (uv != 0)
         {
-            free(num3);
+            free(uv);
             *(int*)((byte*)triangle + 8) = 0;
         }
         *(int*)((byte*)triangle + 12) = 0;
@@ -597,22 +595,22 @@ internal partial class Module1
 
     internal unsafe static void ReleaseTriangleBuffers(TRIANGLE* triangle)
     {
-        uint num = *(uint*)triangle;
-        if (num != 0)
+        uint vertex = *(uint*)triangle;
+        if (vertex != 0)
         {
-            free(num);
+            free(vertex);
             *(int*)triangle = 0;
         }
-        uint num2 = *(uint*)((byte*)triangle + 4);
-        if (num2 != 0)
+        uint normal = *(uint*)((byte*)triangle + 4);
+        if (normal != 0)
         {
-            free(num2);
+            free(normal);
             *(int*)((byte*)triangle + 4) = 0;
         }
-        uint num3 = *(uint*)((byte*)triangle + 8);
-        if (num3 != 0)
+        uint uv = *(uint*)((byte*)triangle + 8);
+        if (uv != 0)
         {
-            free(num3);
+            free(uv);
             *(int*)((byte*)triangle + 8) = 0;
         }
         *(int*)((byte*)triangle + 12) = 0;
@@ -620,11 +618,11 @@ internal partial class Module1
 
     internal unsafe static void ReleasePolyTexture(POLY_TEX* polyTex)
     {
-        Texture* ptr = *(Texture**)((byte*)polyTex + 8);
-        if (ptr != null)
+        Texture* texture = *(Texture**)((byte*)polyTex + 8);
+        if (texture != null)
         {
-            ReleaseTexture(ptr);
-            delete(ptr);
+            ReleaseTexture(texture);
+            delete(texture);
         }
         *(int*)((byte*)polyTex + 8) = 0;
     }
@@ -645,31 +643,31 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ReleasePolyData(POLY_DATA* data)
     {
-        POLY_MATERIAL* ptr = *(POLY_MATERIAL**)data;
-        if (ptr != null)
+        POLY_MATERIAL* material = *(POLY_MATERIAL**)data;
+        if (material != null)
         {
-            ReleasePolyMaterial(ptr);
-            delete(ptr);
+            ReleasePolyMaterial(material);
+            delete(material);
         }
         *(int*)data = 0;
-        TRIANGLE* ptr2 = *(TRIANGLE**)((byte*)data + 4);
-        if (ptr2 != null)
+        TRIANGLE* triangle = *(TRIANGLE**)((byte*)data + 4);
+        if (triangle != null)
         {
-            FreeTriangleBuffers(ptr2);
-            delete(ptr2);
+            FreeTriangleBuffers(triangle);
+            delete(triangle);
         }
         *(int*)((byte*)data + 4) = 0;
-        POLY_TEX* ptr3 = *(POLY_TEX**)((byte*)data + 8);
-        if (ptr3 != null)
+        POLY_TEX* polyTex = *(POLY_TEX**)((byte*)data + 8);
+        if (polyTex != null)
         {
-            Texture* ptr4 = *(Texture**)((byte*)ptr3 + 8);
-            if (ptr4 != null)
+            Texture* texture = *(Texture**)((byte*)polyTex + 8);
+            if (texture != null)
             {
-                ReleaseTexture(ptr4);
-                delete(ptr4);
+                ReleaseTexture(texture);
+                delete(texture);
             }
-            *(int*)((byte*)ptr3 + 8) = 0;
-            delete(ptr3);
+            *(int*)((byte*)polyTex + 8) = 0;
+            delete(polyTex);
         }
         *(int*)((byte*)data + 8) = 0;
         ClearPolyData(data);
@@ -697,11 +695,11 @@ internal partial class Module1
 
     internal unsafe static void* DestroyPolyTexture(POLY_TEX* polyTex, uint flags)
     {
-        Texture* ptr = *(Texture**)((byte*)polyTex + 8);
-        if (ptr != null)
+        Texture* texture = *(Texture**)((byte*)polyTex + 8);
+        if (texture != null)
         {
-            ReleaseTexture(ptr);
-            delete(ptr);
+            ReleaseTexture(texture);
+            delete(texture);
         }
         *(int*)((byte*)polyTex + 8) = 0;
         if ((flags & 1) != 0)
@@ -798,18 +796,18 @@ internal partial class Module1
     {
         *(double*)((byte*)param + 144) = *joint_axis;
         *(double*)((byte*)param + 152) = *(double*)((byte*)joint_axis + 8);
-        double num = (*(double*)((byte*)param + 160) = *(double*)((byte*)joint_axis + 16));
-        double num2;
-        double num3 = *(double*)((byte*)param + 152);
-        double num4 = (num2 = *(double*)((byte*)param + 144));
-        num4 = Math.Sqrt(num2 * num4 + num3 * num3 + num * num);
+        double z = (*(double*)((byte*)param + 160) = *(double*)((byte*)joint_axis + 16));
+        double x;
+        double y = *(double*)((byte*)param + 152);
+        double length = (x = *(double*)((byte*)param + 144));
+        length = Math.Sqrt(x * length + y * y + z * z);
         // An axis of length 0.0001 or less has no usable direction, so the unit axis falls back to
         // +X instead of dividing by almost zero.
-        if (num4 > 0.0001)
+        if (length > 0.0001)
         {
-            *(double*)((byte*)param + 168) = *(double*)((byte*)param + 144) / num4;
-            *(double*)((byte*)param + 176) = *(double*)((byte*)param + 152) / num4;
-            *(double*)((byte*)param + 184) = *(double*)((byte*)param + 160) / num4;
+            *(double*)((byte*)param + 168) = *(double*)((byte*)param + 144) / length;
+            *(double*)((byte*)param + 176) = *(double*)((byte*)param + 152) / length;
+            *(double*)((byte*)param + 184) = *(double*)((byte*)param + 160) / length;
         }
         else
         {
@@ -839,15 +837,15 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ClampContAngle(CONT* cont, double deg_ref)
     {
-        double num = ((!(*(double*)((byte*)cont + 112) >= 0.0)) ? (*(double*)((byte*)cont + 192) * *(double*)((byte*)cont + 112)) : (*(double*)((byte*)cont + 200)));
+        double min = ((!(*(double*)((byte*)cont + 112) >= 0.0)) ? (*(double*)((byte*)cont + 192) * *(double*)((byte*)cont + 112)) : (*(double*)((byte*)cont + 200)));
         // The upper bound is applied first and the lower bound second, so if the range is inverted
         // the lower limit wins.
-        if (deg_ref > num)
+        if (deg_ref > min)
         {
             deg_ref = ((!(*(double*)((byte*)cont + 112) >= 0.0)) ? (*(double*)((byte*)cont + 192) * *(double*)((byte*)cont + 112)) : (*(double*)((byte*)cont + 200)));
         }
-        double num2 = ((!(*(double*)((byte*)cont + 112) >= 0.0)) ? (*(double*)((byte*)cont + 200) * *(double*)((byte*)cont + 112)) : (*(double*)((byte*)cont + 192)));
-        if (deg_ref < num2)
+        double max = ((!(*(double*)((byte*)cont + 112) >= 0.0)) ? (*(double*)((byte*)cont + 200) * *(double*)((byte*)cont + 112)) : (*(double*)((byte*)cont + 192)));
+        if (deg_ref < max)
         {
             deg_ref = ((!(*(double*)((byte*)cont + 112) >= 0.0)) ? (*(double*)((byte*)cont + 200) * *(double*)((byte*)cont + 112)) : (*(double*)((byte*)cont + 192)));
         }
@@ -933,15 +931,15 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ReleaseOdeVar(ODE_VAR* odeVar)
     {
-        uint num = *(uint*)((byte*)odeVar + 4);
-        if (num != 0)
+        uint geom = *(uint*)((byte*)odeVar + 4);
+        if (geom != 0)
         {
-            dGeomDestroy(num);
+            dGeomDestroy(geom);
         }
-        uint num2 = *(uint*)odeVar;
-        if (num2 != 0)
+        uint body = *(uint*)odeVar;
+        if (body != 0)
         {
-            dBodyDestroy(num2);
+            dBodyDestroy(body);
         }
     }
 
@@ -967,15 +965,15 @@ internal partial class Module1
 
     internal unsafe static void* DestroyOdeVar(ODE_VAR* odeVar, uint flags)
     {
-        uint num = *(uint*)((byte*)odeVar + 4);
-        if (num != 0)
+        uint geom = *(uint*)((byte*)odeVar + 4);
+        if (geom != 0)
         {
-            dGeomDestroy(num);
+            dGeomDestroy(geom);
         }
-        uint num2 = *(uint*)odeVar;
-        if (num2 != 0)
+        uint body = *(uint*)odeVar;
+        if (body != 0)
         {
-            dBodyDestroy(num2);
+            dBodyDestroy(body);
         }
         if ((flags & 1) != 0)
         {
@@ -1003,11 +1001,11 @@ internal partial class Module1
 
     internal unsafe static void ReleaseBeamParamBody(BEAM_PARAM* beamParam)
     {
-        BODY* ptr = *(BODY**)beamParam;
-        if (ptr != null)
+        BODY* body = *(BODY**)beamParam;
+        if (body != null)
         {
-            ReleaseBody(ptr);
-            delete(ptr);
+            ReleaseBody(body);
+            delete(body);
         }
         *(int*)beamParam = 0;
     }
@@ -1024,11 +1022,11 @@ internal partial class Module1
 
     internal unsafe static void* DestroyBeamParam(BEAM_PARAM* beamParam, uint flags)
     {
-        BODY* ptr = *(BODY**)beamParam;
-        if (ptr != null)
+        BODY* body = *(BODY**)beamParam;
+        if (body != null)
         {
-            ReleaseBody(ptr);
-            delete(ptr);
+            ReleaseBody(body);
+            delete(body);
         }
         *(int*)beamParam = 0;
         if ((flags & 1) != 0)
@@ -1040,11 +1038,11 @@ internal partial class Module1
 
     internal unsafe static void ReleaseBeamBody(BEAM* beam)
     {
-        BODY* ptr = *(BODY**)((byte*)beam + 20);
-        if (ptr != null)
+        BODY* body = *(BODY**)((byte*)beam + 20);
+        if (body != null)
         {
-            ReleaseBody(ptr);
-            delete(ptr);
+            ReleaseBody(body);
+            delete(body);
         }
         *(int*)((byte*)beam + 20) = 0;
     }
@@ -1106,7 +1104,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void SetContactSoftParams(CONTACT_DATA* contact, double mu0, double slip10, double slip20, double kk, double cc)
     {
-        double num2;
+        double denominator;
         *(int*)contact = 2;
         *(int*)((byte*)contact + 8) = 13080;
         *(double*)((byte*)contact + 16) = mu0;
@@ -1116,16 +1114,16 @@ internal partial class Module1
         *(double*)((byte*)contact + 80) = cc;
         // dt must already be stored at offset 88 before this runs, which is why InitContactData
         // writes it first; a zero dt makes ERP zero and CFM equal to 1/cc.
-        double num = *(double*)((byte*)contact + 88) * kk;
-        num2 = num + cc;
+        double dtKk = *(double*)((byte*)contact + 88) * kk;
+        denominator = dtKk + cc;
         // A near-zero denominator (both kk and cc about zero) is replaced by 0.001 so CFM stays
         // finite; CFM then becomes 1000 and ERP is computed against that floor.
-        if (Math.Abs(num2) < 0.0001)
+        if (Math.Abs(denominator) < 0.0001)
         {
-            num2 = 0.001;
+            denominator = 0.001;
         }
-        *(double*)((byte*)contact + 56) = num / num2;
-        *(double*)((byte*)contact + 64) = 1.0 / num2;
+        *(double*)((byte*)contact + 56) = dtKk / denominator;
+        *(double*)((byte*)contact + 64) = 1.0 / denominator;
     }
 
     /// <summary>
@@ -1135,46 +1133,46 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void RecomputeContactErp(CONTACT_DATA* contact)
     {
-        double num = *(double*)((byte*)contact + 88) * *(double*)((byte*)contact + 72);
-        double num2 = *(double*)((byte*)contact + 80) + num;
-        if (Math.Abs(num2) < 0.0001)
+        double dtKk = *(double*)((byte*)contact + 88) * *(double*)((byte*)contact + 72);
+        double denominator = *(double*)((byte*)contact + 80) + dtKk;
+        if (Math.Abs(denominator) < 0.0001)
         {
-            num2 = 0.001;
+            denominator = 0.001;
         }
-        *(double*)((byte*)contact + 56) = num / num2;
-        *(double*)((byte*)contact + 64) = 1.0 / num2;
+        *(double*)((byte*)contact + 56) = dtKk / denominator;
+        *(double*)((byte*)contact + 64) = 1.0 / denominator;
     }
 
     internal unsafe static SPACE_GROUPE* InitSpaceGroup(SPACE_GROUPE* group, double dt)
     {
-        CONTACT_DATA* ptr;
+        CONTACT_DATA* contact;
         *(int*)group = 0;
         *(int*)((byte*)group + 4) = -1;
         // If allocating the 104-byte block fails, the contact pointer stays null and the group is
         // left without contact data.
-        CONTACT_DATA* ptr2 = (CONTACT_DATA*)@new(104u);
-        bool flag = false;
+        CONTACT_DATA* block = (CONTACT_DATA*)@new(104u);
+        bool constructed = false;
         try
         {
-            if (ptr2 != null)
+            if (block != null)
             {
-                ptr = InitContactData(ptr2, dt);
-                flag = true;
+                contact = InitContactData(block, dt);
+                constructed = true;
             }
             else
             {
-                ptr = null;
-                flag = true;
+                contact = null;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr2);
+                delete(block);
             }
         }
-        *(CONTACT_DATA**)((byte*)group + 8) = ptr;
+        *(CONTACT_DATA**)((byte*)group + 8) = contact;
         return group;
     }
 
@@ -1187,18 +1185,18 @@ internal partial class Module1
     {
         if (*(int*)((byte*)group + 4) >= 0)
         {
-            uint num = *(uint*)group;
-            if (num != 0)
+            uint space = *(uint*)group;
+            if (space != 0)
             {
-                dSpaceDestroy(num);
+                dSpaceDestroy(space);
                 *(int*)group = 0;
             }
         }
-        CONTACT_DATA* ptr = *(CONTACT_DATA**)((byte*)group + 8);
-        if (ptr != null)
+        CONTACT_DATA* contact = *(CONTACT_DATA**)((byte*)group + 8);
+        if (contact != null)
         {
-            dJointGroupDestroy(*(int*)((byte*)ptr + 4));
-            delete(ptr);
+            dJointGroupDestroy(*(int*)((byte*)contact + 4));
+            delete(contact);
         }
         *(int*)((byte*)group + 8) = 0;
     }
@@ -1209,9 +1207,9 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void CreateHashSpace(SPACE_GROUPE* group, dxSpace* parent_sp)
     {
-        dxSpace* ptr = dHashSpaceCreate(parent_sp);
-        *(dxSpace**)group = ptr;
-        dSpaceSetCleanup(ptr, 0);
+        dxSpace* space = dHashSpaceCreate(parent_sp);
+        *(dxSpace**)group = space;
+        dSpaceSetCleanup(space, 0);
     }
 
     internal unsafe static dxSpace* GetSpaceHandle(SPACE_GROUPE* group)

@@ -269,9 +269,9 @@ public partial class FormGameRobot : Form
 	private unsafe void ListBoxInit()
 	{
 		// OdeSim must point at valid memory before this runs.
-		subListStageInit(listStage, *(int*)((nint)OdeSim + 28), DirStage);
-		subListRoboInit(listRobo1, *(int*)((nint)OdeSim + 20), DirRobo1);
-		subListRoboInit(listRobo2, *(int*)((nint)OdeSim + 24), DirRobo2);
+		subListStageInit(listStage, OdeSim->game_stage, DirStage);
+		subListRoboInit(listRobo1, OdeSim->game_robo1, DirRobo1);
+		subListRoboInit(listRobo2, OdeSim->game_robo2, DirRobo2);
 	}
 
 	private void Common_DrawItem(object sender, DrawItemEventArgs e, int dir_sw)
@@ -284,39 +284,34 @@ public partial class FormGameRobot : Form
 			// a locked robot shows.
 			if (!((ListBox)sender).Enabled)
 			{
-				RectangleF val = (RectangleF)e.Bounds;
-				Color lightGray = Color.LightGray;
-				using (SolidBrush brush = new SolidBrush(lightGray))
+				using (SolidBrush brush = new SolidBrush(Color.LightGray))
 				{
-					e.Graphics.DrawString(text, e.Font, brush, val);
+					e.Graphics.DrawString(text, e.Font, brush, e.Bounds);
 				}
 			}
 			else
 			{
-				Brush val2 = null;
+				Brush textBrush = null;
 				// A value of 0 draws the row in OrangeRed and 1 in black.
 				switch (dir_sw)
 				{
 				case 0:
-					val2 = new SolidBrush(Color.OrangeRed);
+					textBrush = new SolidBrush(Color.OrangeRed);
 					break;
 				case 1:
-					val2 = new SolidBrush(Color.Black);
+					textBrush = new SolidBrush(Color.Black);
 					break;
 				}
 				// The highlight is filled before the text is drawn so the text stays on top.
 				if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
 				{
-					Rectangle bounds = e.Bounds;
-					Color lightBlue = Color.LightBlue;
-					using (SolidBrush brush = new SolidBrush(lightBlue))
+					using (SolidBrush brush = new SolidBrush(Color.LightBlue))
 					{
-						e.Graphics.FillRectangle(brush, bounds);
+						e.Graphics.FillRectangle(brush, e.Bounds);
 					}
 				}
-				RectangleF val3 = (RectangleF)e.Bounds;
-				e.Graphics.DrawString(text, e.Font, val2, val3);
-				val2.Dispose();
+				e.Graphics.DrawString(text, e.Font, textBrush, e.Bounds);
+				textBrush.Dispose();
 			}
 		}
 		e.DrawFocusRectangle();
@@ -410,12 +405,11 @@ public partial class FormGameRobot : Form
 
 	public unsafe void SelectionFinishRobo1()
 	{
-		bool num = true;
 		Robot1Selected = true;
 		listRobo1.Enabled = false;
 		// When GameNeedsRobot2 returns false for OdeSim, locking robot 1 alone starts the match, and robot 2
 		// is never awaited.
-		if (Robot1Selected == num && (Robot2Selected == num || !Module1.GameNeedsRobot2(OdeSim)))
+		if (Robot1Selected && (Robot2Selected || !Module1.GameNeedsRobot2(OdeSim)))
 		{
 			// The start handler is called with null sender and args, so btnP1_Click must not read
 			// either.
@@ -425,10 +419,9 @@ public partial class FormGameRobot : Form
 
 	public void SelectionFinishRobo2()
 	{
-		bool num = true;
 		Robot2Selected = true;
 		listRobo2.Enabled = false;
-		if (Robot1Selected == num && Robot2Selected == num)
+		if (Robot1Selected && Robot2Selected)
 		{
 			btnP1_Click(null, null);
 		}

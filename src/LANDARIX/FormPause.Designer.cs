@@ -1530,8 +1530,7 @@ namespace LANDARIX {
                     int num3 = MotDat[num].Time;
                     dataGridView1[0, dataGridView1.Rows.Count - 1].Value = num3.ToString();
                     dataGridView1[1, dataGridView1.Rows.Count - 1].Value = MotDat[num].Name;
-                    Color lightYellow = Color.LightYellow;
-                    dataGridView1.Rows[dataGridView1.Rows.Count - 1].DefaultCellStyle.BackColor = lightYellow;
+                    dataGridView1.Rows[dataGridView1.Rows.Count - 1].DefaultCellStyle.BackColor = Color.LightYellow;
                 }
                 num++;
             }
@@ -1548,8 +1547,7 @@ namespace LANDARIX {
             dataGridView1.RowCount = RowCount;
             dataGridView1.CurrentCell = dataGridView1[0, 1];
             dataGridView1.Rows[0].ReadOnly = true;
-            Color lightGray = Color.LightGray;
-            dataGridView1.Rows[0].DefaultCellStyle.BackColor = lightGray;
+            dataGridView1.Rows[0].DefaultCellStyle.BackColor = Color.LightGray;
             dataGridView1.Columns[0].Width = 38;
             dataGridView1.Columns[1].Width = 30;
             dataGridView1[0, 0].Value = "Time";
@@ -1655,14 +1653,14 @@ namespace LANDARIX {
             {
                 return;
             }
-            BodyRef* bodies = (BodyRef*)(*(int*)((byte*)OdeSim + 32) + 60);
+            BodyRef* bodies = &OdeSim->selectrobot->bodies;
             if (*(int*)((byte*)bodies + 16) - *(int*)((byte*)bodies + 12) >> 2 > num)
             {
                 if ((uint)num >= (uint)(*(int*)((byte*)bodies + 16) - *(int*)((byte*)bodies + 12) >> 2))
                 {
                     Module1._invalid_parameter_noinfo();
                 }
-                BodyRef* bodiesAgain = (BodyRef*)(*(int*)((byte*)OdeSim + 32) + 60);
+                BodyRef* bodiesAgain = &OdeSim->selectrobot->bodies;
                 if ((uint)num >= (uint)(*(int*)((byte*)bodiesAgain + 16) - *(int*)((byte*)bodiesAgain + 12) >> 2))
                 {
                     Module1._invalid_parameter_noinfo();
@@ -1672,7 +1670,6 @@ namespace LANDARIX {
 
         private void checkBox_Changed(object sender, EventArgs e)
         {
-            bool flag = true;
             int num = 0;
             int num2 = chkUpDn.Count - 1;
             checked
@@ -1690,7 +1687,7 @@ namespace LANDARIX {
             {
                 return;
             }
-            if (chkUpDn[num].Checked == flag)
+            if (chkUpDn[num].Checked)
             {
                 nUpDn[num].Enabled = true;
                 dltUpDn[num].Enabled = true;
@@ -1710,7 +1707,7 @@ namespace LANDARIX {
 
         private unsafe void chkGyroEna_CheckedChanged(object sender, EventArgs e)
         {
-            Module1.SetGyro(*(int*)((IntPtr)(void*)OdeSim + 32), chkGyroEna.Checked);
+            Module1.SetGyro((int)OdeSim->selectrobot, chkGyroEna.Checked);
         }
 
         private void dataGridView1_SelectionChanged(object sender, EventArgs e)
@@ -1748,23 +1745,20 @@ namespace LANDARIX {
 
         private void dataGridView1_RowLeave(object sender, DataGridViewCellEventArgs e)
         {
-            bool flag = true;
             checked
             {
-                if (dataGridView1.Visible == flag)
+                if (dataGridView1.Visible)
                 {
                     int rowIndex = dataGridView1.CurrentCell.RowIndex;
                     if (rowIndex > 0)
                     {
                         if (dataGridView1[0, rowIndex].Value != null)
                         {
-                            Color lightYellow = Color.LightYellow;
-                            dataGridView1.Rows[rowIndex].DefaultCellStyle.BackColor = lightYellow;
+                            dataGridView1.Rows[rowIndex].DefaultCellStyle.BackColor = Color.LightYellow;
                         }
                         else
                         {
-                            Color color = Color.White;
-                            dataGridView1.Rows[rowIndex].DefaultCellStyle.BackColor = color;
+                            dataGridView1.Rows[rowIndex].DefaultCellStyle.BackColor = Color.White;
                         }
                     }
                 }
@@ -1773,16 +1767,14 @@ namespace LANDARIX {
 
         private void dataGridView1_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            bool flag = true;
             checked
             {
-                if (dataGridView1.Visible == flag)
+                if (dataGridView1.Visible)
                 {
                     int rowIndex = dataGridView1.CurrentCell.RowIndex;
                     if (rowIndex > 0)
                     {
-                        Color yellow = Color.Yellow;
-                        dataGridView1.Rows[rowIndex].DefaultCellStyle.BackColor = yellow;
+                        dataGridView1.Rows[rowIndex].DefaultCellStyle.BackColor = Color.Yellow;
                     }
                 }
                 buttonEnable_Set();
