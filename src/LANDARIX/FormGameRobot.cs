@@ -367,8 +367,8 @@ public partial class FormGameRobot : Form
 				break;
 			case 2:
 			{
-				int num = listRobo1.Items.Count - 1;
-				if (listRobo1.SelectedIndex < num)
+				int lastRow = listRobo1.Items.Count - 1;
+				if (listRobo1.SelectedIndex < lastRow)
 				{
 					listRobo1.SelectedIndex = listRobo1.SelectedIndex + 1;
 				}
@@ -392,8 +392,8 @@ public partial class FormGameRobot : Form
 				break;
 			case 2:
 			{
-				int num = listRobo2.Items.Count - 1;
-				if (listRobo2.SelectedIndex < num)
+				int lastRow = listRobo2.Items.Count - 1;
+				if (listRobo2.SelectedIndex < lastRow)
 				{
 					listRobo2.SelectedIndex = listRobo2.SelectedIndex + 1;
 				}

@@ -223,15 +223,15 @@ namespace LANDARIX {
         {
             MotDat = new List<MOTION_DATA>();
             LblBeginList = new List<Label>();
-            bool flag = false;
+            bool initialized = false;
             try
             {
                 InitializeComponent();
-                flag = true;
+                initialized = true;
             }
             finally
             {
-                if (!flag)
+                if (!initialized)
                 {
                     base.Dispose(true);
                 }
@@ -1358,20 +1358,20 @@ namespace LANDARIX {
 
         private void btnDeltaClear_Click(object sender, EventArgs e)
         {
-            int num = 1;
-            int num2 = dltUpDn.Count - 1;
-            while (num <= num2)
+            int i = 1;
+            int last = dltUpDn.Count - 1;
+            while (i <= last)
             {
-                Module1.SetClamped(dltUpDn[num], 0.0);
-                num++;
+                Module1.SetClamped(dltUpDn[i], 0.0);
+                i++;
             }
         }
 
         private void dataGridViewRows_Insert()
         {
-            int num = dataGridView1.CurrentRow.Index - 1;
+            int index = dataGridView1.CurrentRow.Index - 1;
             dataGridView1.Rows.Insert(dataGridView1.CurrentRow.Index, 1);
-            MotDat.Insert(num, new MOTION_DATA());
+            MotDat.Insert(index, new MOTION_DATA());
         }
 
         private void dataGridViewResize()
@@ -1410,11 +1410,11 @@ namespace LANDARIX {
 
         private void dataGridViewRows_Remove()
         {
-            int num = dataGridView1.CurrentRow.Index - 1;
-            if (num >= 0)
+            int index = dataGridView1.CurrentRow.Index - 1;
+            if (index >= 0)
             {
                 dataGridView1.Rows.Remove(dataGridView1.CurrentRow);
-                MotDat.RemoveAt(num);
+                MotDat.RemoveAt(index);
             }
         }
 
@@ -1442,26 +1442,26 @@ namespace LANDARIX {
         private void EnableEvent()
         {
             chkGyroEna.CheckedChanged += chkGyroEna_CheckedChanged;
-            int num = 1;
-            int num2 = chkUpDn.Count - 1;
-            while (num <= num2)
+            int i = 1;
+            int lastCheck = chkUpDn.Count - 1;
+            while (i <= lastCheck)
             {
-                chkUpDn[num].CheckedChanged += checkBox_Changed;
-                num++;
+                chkUpDn[i].CheckedChanged += checkBox_Changed;
+                i++;
             }
-            int num3 = 1;
-            int num4 = dltUpDn.Count - 1;
-            while (num3 <= num4)
+            int j = 1;
+            int lastDelta = dltUpDn.Count - 1;
+            while (j <= lastDelta)
             {
-                dltUpDn[num3].ValueChanged += numericUpDownDELTA_ValueChanged;
-                num3++;
+                dltUpDn[j].ValueChanged += numericUpDownDELTA_ValueChanged;
+                j++;
             }
-            int num5 = 1;
-            int num6 = nUpDn.Count - 1;
-            while (num5 <= num6)
+            int k = 1;
+            int lastAngle = nUpDn.Count - 1;
+            while (k <= lastAngle)
             {
-                nUpDn[num5].ValueChanged += numericUpDown1_ValueChanged;
-                num5++;
+                nUpDn[k].ValueChanged += numericUpDown1_ValueChanged;
+                k++;
             }
             comboIKfix1.SelectedIndexChanged += comboIKfix1_SelectedIndexChanged;
             comboIKfix2.SelectedIndexChanged += comboIKfix2_SelectedIndexChanged;
@@ -1471,26 +1471,26 @@ namespace LANDARIX {
         private void DisableEvent()
         {
             chkGyroEna.CheckedChanged -= chkGyroEna_CheckedChanged;
-            int num = 1;
-            int num2 = chkUpDn.Count - 1;
-            while (num <= num2)
+            int i = 1;
+            int lastCheck = chkUpDn.Count - 1;
+            while (i <= lastCheck)
             {
-                chkUpDn[num].CheckedChanged -= checkBox_Changed;
-                num++;
+                chkUpDn[i].CheckedChanged -= checkBox_Changed;
+                i++;
             }
-            int num3 = 1;
-            int num4 = dltUpDn.Count - 1;
-            while (num3 <= num4)
+            int j = 1;
+            int lastDelta = dltUpDn.Count - 1;
+            while (j <= lastDelta)
             {
-                dltUpDn[num3].ValueChanged -= numericUpDownDELTA_ValueChanged;
-                num3++;
+                dltUpDn[j].ValueChanged -= numericUpDownDELTA_ValueChanged;
+                j++;
             }
-            int num5 = 1;
-            int num6 = nUpDn.Count - 1;
-            while (num5 <= num6)
+            int k = 1;
+            int lastAngle = nUpDn.Count - 1;
+            while (k <= lastAngle)
             {
-                nUpDn[num5].ValueChanged -= numericUpDown1_ValueChanged;
-                num5++;
+                nUpDn[k].ValueChanged -= numericUpDown1_ValueChanged;
+                k++;
             }
             comboIKfix1.SelectedIndexChanged -= comboIKfix1_SelectedIndexChanged;
             comboIKfix2.SelectedIndexChanged -= comboIKfix2_SelectedIndexChanged;
@@ -1520,19 +1520,19 @@ namespace LANDARIX {
             dataGridView1.RowCount = 1;
             dataGridView1.Rows[0].ReadOnly = true;
             dataGridViewResize();
-            int num = 0;
-            int num2 = MotDat.Count - 1;
-            while (num <= num2)
+            int i = 0;
+            int last = MotDat.Count - 1;
+            while (i <= last)
             {
                 dataGridView1.Rows.Add();
-                if (MotDat[num].Exist)
+                if (MotDat[i].Exist)
                 {
-                    int num3 = MotDat[num].Time;
-                    dataGridView1[0, dataGridView1.Rows.Count - 1].Value = num3.ToString();
-                    dataGridView1[1, dataGridView1.Rows.Count - 1].Value = MotDat[num].Name;
+                    int time = MotDat[i].Time;
+                    dataGridView1[0, dataGridView1.Rows.Count - 1].Value = time.ToString();
+                    dataGridView1[1, dataGridView1.Rows.Count - 1].Value = MotDat[i].Name;
                     dataGridView1.Rows[dataGridView1.Rows.Count - 1].DefaultCellStyle.BackColor = Color.LightYellow;
                 }
-                num++;
+                i++;
             }
             dataGridView1.Rows.Add();
             dataGridView1[0, dataGridView1.Rows.Count - 1].ReadOnly = true;
@@ -1582,36 +1582,36 @@ namespace LANDARIX {
 
         private int DataGridView_GetNumOfGyou()
         {
-            int num = dataGridView1.CurrentRow.Index - 1;
-            if (num >= MotDat.Count)
+            int index = dataGridView1.CurrentRow.Index - 1;
+            if (index >= MotDat.Count)
             {
-                num = -1;
+                index = -1;
             }
-            return num;
+            return index;
         }
 
         private void DataGridView_ValueChange()
         {
-            int num = DataGridView_GetNumOfGyou();
-            if (num >= 0)
+            int index = DataGridView_GetNumOfGyou();
+            if (index >= 0)
             {
                 if (dataGridView1.CurrentCell.ColumnIndex == 0)
                 {
-                    if (dataGridView1.CurrentCell.Value == null && MotDat[num].Time > 0)
+                    if (dataGridView1.CurrentCell.Value == null && MotDat[index].Time > 0)
                     {
-                        int num2 = MotDat[num].Time;
-                        dataGridView1.CurrentCell.Value = num2.ToString();
+                        int oldTime = MotDat[index].Time;
+                        dataGridView1.CurrentCell.Value = oldTime.ToString();
                         return;
-                    } else if (dataGridView1.CurrentCell.Value != null && MotDat[num].Time > 0)
+                    } else if (dataGridView1.CurrentCell.Value != null && MotDat[index].Time > 0)
                     {
                         // A time that is no whole number, such as an emptied cell, leaves the row's time as it was.
                         if (int.TryParse(dataGridView1.CurrentCell.Value.ToString(), out int time))
                         {
-                            MotDat[num].Time = time;
+                            MotDat[index].Time = time;
                         }
                         else
                         {
-                            dataGridView1.CurrentCell.Value = MotDat[num].Time.ToString();
+                            dataGridView1.CurrentCell.Value = MotDat[index].Time.ToString();
                         }
                         return;
                     }
@@ -1628,7 +1628,7 @@ namespace LANDARIX {
                     dataGridView1.CurrentCell.Value = "";
                 }
                 string name = (string)dataGridView1.CurrentCell.Value;
-                MotDat[num].Name = name;
+                MotDat[index].Name = name;
             }
         }
 
@@ -1639,29 +1639,29 @@ namespace LANDARIX {
 
         private unsafe void numericUpDownDELTA_ValueChanged(object sender, EventArgs e)
         {
-            int num = 0;
-            int num2 = dltUpDn.Count - 1;
-            while (num <= num2)
+            int joint = 0;
+            int last = dltUpDn.Count - 1;
+            while (joint <= last)
             {
-                if (sender.Equals(dltUpDn[num]))
+                if (sender.Equals(dltUpDn[joint]))
                 {
                     break;
                 }
-                num++;
+                joint++;
             }
-            if (num > num2)
+            if (joint > last)
             {
                 return;
             }
             BodyRef* bodies = &OdeSim->selectrobot->bodies;
-            if (*(int*)((byte*)bodies + 16) - *(int*)((byte*)bodies + 12) >> 2 > num)
+            if (*(int*)((byte*)bodies + 16) - *(int*)((byte*)bodies + 12) >> 2 > joint)
             {
-                if ((uint)num >= (uint)(*(int*)((byte*)bodies + 16) - *(int*)((byte*)bodies + 12) >> 2))
+                if ((uint)joint >= (uint)(*(int*)((byte*)bodies + 16) - *(int*)((byte*)bodies + 12) >> 2))
                 {
                     Module1._invalid_parameter_noinfo();
                 }
                 BodyRef* bodiesAgain = &OdeSim->selectrobot->bodies;
-                if ((uint)num >= (uint)(*(int*)((byte*)bodiesAgain + 16) - *(int*)((byte*)bodiesAgain + 12) >> 2))
+                if ((uint)joint >= (uint)(*(int*)((byte*)bodiesAgain + 16) - *(int*)((byte*)bodiesAgain + 12) >> 2))
                 {
                     Module1._invalid_parameter_noinfo();
                 }
@@ -1670,32 +1670,32 @@ namespace LANDARIX {
 
         private void checkBox_Changed(object sender, EventArgs e)
         {
-            int num = 0;
-            int num2 = chkUpDn.Count - 1;
+            int joint = 0;
+            int last = chkUpDn.Count - 1;
             checked
             {
-                while (num <= num2)
+                while (joint <= last)
                 {
-                    if (sender.Equals(chkUpDn[num]))
+                    if (sender.Equals(chkUpDn[joint]))
                     {
                         break;
                     }
-                    num++;
+                    joint++;
                 }
             }
-            if (num > num2)
+            if (joint > last)
             {
                 return;
             }
-            if (chkUpDn[num].Checked)
+            if (chkUpDn[joint].Checked)
             {
-                nUpDn[num].Enabled = true;
-                dltUpDn[num].Enabled = true;
+                nUpDn[joint].Enabled = true;
+                dltUpDn[joint].Enabled = true;
             }
             else
             {
-                nUpDn[num].Enabled = false;
-                dltUpDn[num].Enabled = false;
+                nUpDn[joint].Enabled = false;
+                dltUpDn[joint].Enabled = false;
             }
         }
 
@@ -1865,16 +1865,16 @@ namespace LANDARIX {
             {
                 Time = 0;
                 Exist = false;
-                int num = 0;
-                double[] array = new double[AxisNum];
-                Ang = array;
+                int i = 0;
+                double[] angles = new double[AxisNum];
+                Ang = angles;
                 checked
                 {
-                    int num2 = array.Length - 1;
-                    while (num <= num2)
+                    int last = angles.Length - 1;
+                    while (i <= last)
                     {
-                        array[num] = 0.0;
-                        num++;
+                        angles[i] = 0.0;
+                        i++;
                     }
                 }
             }

@@ -417,32 +417,32 @@ namespace LANDARIX
         /// <summary>→: the pose, its time and name into the chosen row.</summary>
         private void btnSet1_Click(object sender, EventArgs e)
         {
-            int num = DataGridView_GetNumOfGyou();
-            if (num < 0)
+            int index = DataGridView_GetNumOfGyou();
+            if (index < 0)
             {
                 return;
             }
-            MOTION_DATA d = MotDat[num];
+            MOTION_DATA d = MotDat[index];
             d.Time = (int)numTime.Value;
             d.Ang = PoseGet();
             d.Exist = true;
             d.Name = txtPosName.Text;
-            dataGridView1[0, num + 1].Value = d.Time.ToString();
-            dataGridView1[1, num + 1].Value = d.Name;
-            dataGridView1.Rows[num + 1].DefaultCellStyle.BackColor = Color.LightYellow;
+            dataGridView1[0, index + 1].Value = d.Time.ToString();
+            dataGridView1[1, index + 1].Value = d.Name;
+            dataGridView1.Rows[index + 1].DefaultCellStyle.BackColor = Color.LightYellow;
         }
 
         /// <summary>←: the chosen row's pose, time and name back into the editor.</summary>
         private void btnSet2_Click(object sender, EventArgs e)
         {
-            int num = DataGridView_GetNumOfGyou();
-            if (num < 0 || !MotDat[num].Exist)
+            int index = DataGridView_GetNumOfGyou();
+            if (index < 0 || !MotDat[index].Exist)
             {
                 return;
             }
-            Module1.SetClamped(numTime, MotDat[num].Time);
-            txtPosName.Text = MotDat[num].Name;
-            PoseSet(MotDat[num].Ang);
+            Module1.SetClamped(numTime, MotDat[index].Time);
+            txtPosName.Text = MotDat[index].Name;
+            PoseSet(MotDat[index].Ang);
         }
 
         /// <summary>Run Motion: the tick plays the rows that hold a pose.</summary>

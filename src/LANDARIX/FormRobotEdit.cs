@@ -303,9 +303,9 @@ namespace LANDARIX {
         private unsafe void comboCamera_SelectedIndexChanged(object sender, EventArgs e) {
             IsDataChanged = true;
             try {
-                int val = Convert.ToInt32(comboCamera.SelectedItem);
-                if (val >= 0) {
-                    Module1.manSetCamID(Robo, val);
+                int camera = Convert.ToInt32(comboCamera.SelectedItem);
+                if (camera >= 0) {
+                    Module1.manSetCamID(Robo, camera);
                 }
             } catch (Exception) {
             }
