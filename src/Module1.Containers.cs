@@ -350,31 +350,31 @@ internal partial class Module1
 		rtext.SelectedText = msg;
 	}
 
-	internal static unsafe std.StringIterator* GetVectorRange(std.StringVector* vector, std.StringIterator* range)
+	internal static unsafe std.StringIterator* GetVectorBegin(std.StringVector* vector, std.StringIterator* range)
 	{
-		std.basic_string* ptr = (std.basic_string*)(*(int*)((byte*)vector + 12));
+		std.basic_string* first = (std.basic_string*)(*(int*)((byte*)vector + 12));
 		*(int*)range = 0;
 		// The range holds the container word at +0 and the position at +4. The container slot is
 		// cleared before +12 <= +16 is checked.
-		if (!(ptr <= (std.basic_string*)(*(int*)((byte*)vector + 16))))
+		if (!(first <= (std.basic_string*)(*(int*)((byte*)vector + 16))))
 		{
 			_invalid_parameter_noinfo();
 		}
 		*(int*)range = *(int*)vector;
-		*(int*)((byte*)range + 4) = (int)ptr;
+		*(int*)((byte*)range + 4) = (int)first;
 		return range;
 	}
 
-	internal static unsafe std.StringIterator* GetVectorRangeReversed(std.StringVector* vector, std.StringIterator* range)
+	internal static unsafe std.StringIterator* GetVectorEnd(std.StringVector* vector, std.StringIterator* range)
 	{
-		std.basic_string* ptr = (std.basic_string*)(*(int*)((byte*)vector + 16));
+		std.basic_string* last = (std.basic_string*)(*(int*)((byte*)vector + 16));
 		*(int*)range = 0;
-		if (!((std.basic_string*)(*(int*)((byte*)vector + 12)) <= ptr))
+		if (!((std.basic_string*)(*(int*)((byte*)vector + 12)) <= last))
 		{
 			_invalid_parameter_noinfo();
 		}
 		*(int*)range = *(int*)vector;
-		*(int*)((byte*)range + 4) = (int)ptr;
+		*(int*)((byte*)range + 4) = (int)last;
 		return range;
 	}
 
@@ -740,7 +740,7 @@ internal partial class Module1
 	/// the new block and end is first plus capacity times 4. For example, 10 slots give end = first
 	/// + 40.
 	/// </summary>
-	internal static unsafe bool ReserveFloatBuffer(std.BufferSlot* buffer, uint _Capacity)
+	internal static unsafe bool ReserveSlotBuffer(std.BufferSlot* buffer, uint _Capacity)
 	{
 		*(int*)((byte*)buffer + 12) = 0;
 		*(int*)((byte*)buffer + 16) = 0;
@@ -755,14 +755,14 @@ internal partial class Module1
 		{
 			ThrowVectorTooLong();
 		}
-		int* ptr = AllocateSlots((std.IntAllocator*)((byte*)buffer + 8), _Capacity);
-		*(int*)((byte*)buffer + 12) = (int)ptr;
-		*(int*)((byte*)buffer + 16) = (int)ptr;
-		*(int*)((byte*)buffer + 20) = (int)_Capacity * 4 + (int)ptr;
+		int* block = AllocateSlots((std.IntAllocator*)((byte*)buffer + 8), _Capacity);
+		*(int*)((byte*)buffer + 12) = (int)block;
+		*(int*)((byte*)buffer + 16) = (int)block;
+		*(int*)((byte*)buffer + 20) = (int)_Capacity * 4 + (int)block;
 		return true;
 	}
 
-	internal static unsafe void ClearFloatBuffer(std.BufferSlot* buffer)
+	internal static unsafe void ClearSlotBuffer(std.BufferSlot* buffer)
 	{
 		uint data = (uint)(*(int*)((byte*)buffer + 12));
 		if (data != 0U)
@@ -942,14 +942,14 @@ internal partial class Module1
 					else
 					{
 						// Capacity is too small: the old block is released first.
-						// ReserveFloatBuffer then zeroes the three fields, so the released pointer
+						// ReserveSlotBuffer then zeroes the three fields, so the released pointer
 						// is not kept.
 						if (first != 0)
 						{
 							delete((void*)first);
 						}
 						uint newCount = (uint)(*(int*)((byte*)_Right + 16) - *(int*)((byte*)_Right + 12) >> 2);
-						if (ReserveFloatBuffer(vector, newCount))
+						if (ReserveSlotBuffer(vector, newCount))
 						{
 							*(int*)((byte*)vector + 16) = (int)MoveIntsAppend(vector, (int*)(*(int*)((byte*)_Right + 12)), (int*)(*(int*)((byte*)_Right + 16)), (int*)(*(int*)((byte*)vector + 12)));
 						}
@@ -960,29 +960,29 @@ internal partial class Module1
 		return vector;
 	}
 
-	internal static unsafe std.SlotIterator* GetFirstIteratorRange(std.BufferSlot* buffer, std.SlotIterator* range)
+	internal static unsafe std.SlotIterator* GetSlotsBegin(std.BufferSlot* buffer, std.SlotIterator* range)
 	{
-		int* ptr = (int*)(*(int*)((byte*)buffer + 12));
+		int* first = (int*)(*(int*)((byte*)buffer + 12));
 		*(int*)range = 0;
-		if (!(ptr <= (int*)(*(int*)((byte*)buffer + 16))))
+		if (!(first <= (int*)(*(int*)((byte*)buffer + 16))))
 		{
 			_invalid_parameter_noinfo();
 		}
 		*(int*)range = *(int*)buffer;
-		*(int*)((byte*)range + 4) = (int)ptr;
+		*(int*)((byte*)range + 4) = (int)first;
 		return range;
 	}
 
-	internal static unsafe std.SlotIterator* GetLastIteratorRange(std.BufferSlot* buffer, std.SlotIterator* range)
+	internal static unsafe std.SlotIterator* GetSlotsEnd(std.BufferSlot* buffer, std.SlotIterator* range)
 	{
-		int* ptr = (int*)(*(int*)((byte*)buffer + 16));
+		int* last = (int*)(*(int*)((byte*)buffer + 16));
 		*(int*)range = 0;
-		if (!((int*)(*(int*)((byte*)buffer + 12)) <= ptr))
+		if (!((int*)(*(int*)((byte*)buffer + 12)) <= last))
 		{
 			_invalid_parameter_noinfo();
 		}
 		*(int*)range = *(int*)buffer;
-		*(int*)((byte*)range + 4) = (int)ptr;
+		*(int*)((byte*)range + 4) = (int)last;
 		return range;
 	}
 

@@ -204,7 +204,7 @@ internal partial class Module1
     /// <summary>Low-pass filter destructor: its samples.</summary>
     internal static unsafe void ReleaseLpf(LpfData* lpf)
     {
-        ClearFloatBuffer(&lpf->samples);
+        ClearSlotBuffer(&lpf->samples);
     }
 
     /// <summary>Releases one display list.</summary>
@@ -218,7 +218,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseSimMode(SIM_MODE* simMode)
     {
-        ClearFloatBuffer(&simMode->modes);
+        ClearSlotBuffer(&simMode->modes);
     }
 
     internal static unsafe void ReleaseDrawStack(OpenGL_DRAW_STACK* drawStack)
@@ -253,6 +253,6 @@ internal partial class Module1
                 release((*slots)[i]);
             }
         }
-        ClearFloatBuffer(slots);
+        ClearSlotBuffer(slots);
     }
 }

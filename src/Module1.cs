@@ -817,14 +817,14 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void CopyBodyVectorA(BODY_PARAM* param)
+    internal unsafe static void CopyBodyColor(BODY_PARAM* param)
     {
         *(float*)((byte*)param + 560) = *(float*)((byte*)param + 544);
         *(float*)((byte*)param + 564) = *(float*)((byte*)param + 548);
         *(float*)((byte*)param + 568) = *(float*)((byte*)param + 552);
     }
 
-    internal unsafe static void CopyBodyScalarB(BODY_PARAM* param)
+    internal unsafe static void CopyBodyAlpha(BODY_PARAM* param)
     {
         *(float*)((byte*)param + 572) = *(float*)((byte*)param + 556);
     }

@@ -96,7 +96,7 @@ namespace LANDARIX.Tests
         {
             var v = (std.BufferSlot*)Module1.@new(24);
             var w = (std.BufferSlot*)Module1.@new(24);
-            Assert.False(Module1.ReserveFloatBuffer(v, 0));
+            Assert.False(Module1.ReserveSlotBuffer(v, 0));
             for (int i = 0; i < 5; i++)
             {
                 w->push_back(i * 10);
@@ -106,17 +106,17 @@ namespace LANDARIX.Tests
             Assert.Equal(40, *Module1.GetIndexedInt(v, 4));
             Assert.Throws<ArgumentException>(() => { Module1.GetIndexedInt(v, 5); });
             // A shorter source reuses the block and keeps the capacity.
-            Module1.ClearFloatBuffer(w);
+            Module1.ClearSlotBuffer(w);
             w->push_back(99);
             int first = v->first;
             Module1.AssignFloatVector(v, w);
             Assert.Equal(1u, v->size());
             Assert.Equal(first, v->first);
             Assert.Equal(99, (*v)[0]);
-            Module1.ClearFloatBuffer(w);
+            Module1.ClearSlotBuffer(w);
             Module1.AssignFloatVector(v, w);
             Assert.Equal(0u, v->size());
-            Module1.ClearFloatBuffer(v);
+            Module1.ClearSlotBuffer(v);
             Module1.delete(v);
             Module1.delete(w);
         }
