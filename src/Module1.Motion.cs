@@ -231,20 +231,20 @@ internal partial class Module1
             {
                 if (w.Length >= 2 && w[0] == "gyro")
                 {
-                    robo->gyro = I(w[1]);
+                    robo->gyro = ParseInt(w[1]);
                 }
-                else if (w.Length >= 11 && w[0] == "servo" && I(w[1]) < (int)robo->bodies.size() && GetCont(robo, I(w[1])) != null)
+                else if (w.Length >= 11 && w[0] == "servo" && ParseInt(w[1]) < (int)robo->bodies.size() && GetCont(robo, ParseInt(w[1])) != null)
                 {
-                    CONT* c = GetCont(robo, I(w[1]));
-                    c->dir = D(w[5]);
-                    TrySetContLimits(c, D(w[2]), D(w[3]), ScriptMin, ScriptMax);
-                    SetContRefAngle(c, D(w[4]));
-                    SetControllerDeadBand(c, D(w[6]));
-                    c->gainP = D(w[7]);
-                    c->gainD = D(w[8]);
+                    CONT* c = GetCont(robo, ParseInt(w[1]));
+                    c->dir = ParseDouble(w[5]);
+                    TrySetContLimits(c, ParseDouble(w[2]), ParseDouble(w[3]), ScriptMin, ScriptMax);
+                    SetContRefAngle(c, ParseDouble(w[4]));
+                    SetControllerDeadBand(c, ParseDouble(w[6]));
+                    c->gainP = ParseDouble(w[7]);
+                    c->gainD = ParseDouble(w[8]);
                     UpdateControllerRatio(c);
-                    SetContStep(c, D(w[9]));
-                    GetBody(robo, I(w[1]))->gyro_gain = D(w[10]);
+                    SetContStep(c, ParseDouble(w[9]));
+                    GetBody(robo, ParseInt(w[1]))->gyro_gain = ParseDouble(w[10]);
                 }
             }
             catch (FormatException)
@@ -266,8 +266,8 @@ internal partial class Module1
             {
                 continue;
             }
-            sb.Append("servo ").Append(string.Join(" ", i.ToString(Inv), F(GetContMinLimit(c)), F(GetContMaxLimit(c)), F(c->ref_deg), F(c->dir),
-                F(GetControllerDeadBand(c)), F(c->gainP), F(c->gainD), F(GetContStep(c)), F(GetBody(robo, i)->gyro_gain))).Append('\n');
+            sb.Append("servo ").Append(string.Join(" ", i.ToString(Inv), FormatDouble(GetContMinLimit(c)), FormatDouble(GetContMaxLimit(c)), FormatDouble(c->ref_deg), FormatDouble(c->dir),
+                FormatDouble(GetControllerDeadBand(c)), FormatDouble(c->gainP), FormatDouble(c->gainD), FormatDouble(GetContStep(c)), FormatDouble(GetBody(robo, i)->gyro_gain))).Append('\n');
         }
         return WriteDataFile(Path.Combine(RobotDir(robo), ServoFileName), sb.ToString());
     }
@@ -320,7 +320,7 @@ internal partial class Module1
         foreach (MotionRow row in rows)
         {
             sb.Append("row ").Append(row.Time);
-            joints.ForEach(j => sb.Append(' ').Append(F(j < row.Ang.Length ? row.Ang[j] : double.NaN)));
+            joints.ForEach(j => sb.Append(' ').Append(FormatDouble(j < row.Ang.Length ? row.Ang[j] : double.NaN)));
             sb.Append(' ').Append(row.Name).Append('\n');
         }
         return WriteDataFile(path, sb.ToString());
@@ -338,16 +338,16 @@ internal partial class Module1
             {
                 if (w[0] == "joints")
                 {
-                    joints = w.Skip(1).Select(I).ToArray();
+                    joints = w.Skip(1).Select(ParseInt).ToArray();
                 }
                 else if (w.Length >= 2 + joints.Length && w[0] == "row")
                 {
-                    var row = new MotionRow { Time = I(w[1]), Ang = Enumerable.Repeat(double.NaN, n).ToArray() };
+                    var row = new MotionRow { Time = ParseInt(w[1]), Ang = Enumerable.Repeat(double.NaN, n).ToArray() };
                     for (int j = 0; j < joints.Length; j++)
                     {
                         if (joints[j] >= 0 && joints[j] < n)
                         {
-                            row.Ang[joints[j]] = D(w[2 + j]);
+                            row.Ang[joints[j]] = ParseDouble(w[2 + j]);
                         }
                     }
                     row.Name = string.Join(" ", w.Skip(2 + joints.Length));

@@ -242,17 +242,17 @@ internal partial class Module1
         }
     }
 
-    private static string F(double v)
+    private static string FormatDouble(double v)
     {
         return v.ToString("R", Inv);
     }
 
-    private static double D(string s)
+    private static double ParseDouble(string s)
     {
         return double.Parse(s, NumberStyles.Float, Inv);
     }
 
-    private static int I(string s)
+    private static int ParseInt(string s)
     {
         return int.Parse(s, NumberStyles.Integer, Inv);
     }
@@ -287,17 +287,17 @@ internal partial class Module1
         sb.Append("texture ").Append(robo->commonTex).Append('\n');
         sb.Append("fixed ").Append(robo->reserved3).Append('\n');
         ROBOT_INIT_POSROT* init = &robo->init;
-        sb.Append("init ").Append(string.Join(" ", init->enable.ToString(Inv), F(init->x), F(init->y), F(init->z), F(init->rx), F(init->ry), F(init->rz))).Append('\n');
+        sb.Append("init ").Append(string.Join(" ", init->enable.ToString(Inv), FormatDouble(init->x), FormatDouble(init->y), FormatDouble(init->z), FormatDouble(init->rx), FormatDouble(init->ry), FormatDouble(init->rz))).Append('\n');
         for (int i = 0; i < (int)robo->bodies.size(); i++)
         {
             BODY_PARAM* b = GetBody(robo, i);
             sb.Append("body ").Append(string.Join(" ",
                 b->type.ToString(Inv), b->phys.ToString(Inv), b->parent.ToString(Inv), b->joint.ToString(Inv),
-                F(b->size_x), F(b->size_y), F(b->size_z), F(b->radius), F(b->length), F(b->mass),
-                F(b->pos_x), F(b->pos_y), F(b->pos_z), b->align.ToString(Inv),
-                F(b->deg_x), F(b->deg_y), F(b->deg_z),
-                F(b->col_r), F(b->col_g), F(b->col_b), F(b->col_a),
-                F(b->joint_x), F(b->joint_y), F(b->joint_z), F(b->axis_x), F(b->axis_y), F(b->axis_z),
+                FormatDouble(b->size_x), FormatDouble(b->size_y), FormatDouble(b->size_z), FormatDouble(b->radius), FormatDouble(b->length), FormatDouble(b->mass),
+                FormatDouble(b->pos_x), FormatDouble(b->pos_y), FormatDouble(b->pos_z), b->align.ToString(Inv),
+                FormatDouble(b->deg_x), FormatDouble(b->deg_y), FormatDouble(b->deg_z),
+                FormatDouble(b->col_r), FormatDouble(b->col_g), FormatDouble(b->col_b), FormatDouble(b->col_a),
+                FormatDouble(b->joint_x), FormatDouble(b->joint_y), FormatDouble(b->joint_z), FormatDouble(b->axis_x), FormatDouble(b->axis_y), FormatDouble(b->axis_z),
                 std.basic_string.Get(&b->name))).Append('\n');
         }
         for (int i = 0; i < (int)robo->bodies.size(); i++)
@@ -313,8 +313,8 @@ internal partial class Module1
                 }
                 sb.Append("poly ").Append(string.Join(" ",
                     i.ToString(Inv), p->hidden.ToString(Inv), p->center.ToString(Inv),
-                    F(p->pos_x), F(p->pos_y), F(p->pos_z), F(p->rot_x), F(p->rot_y), F(p->rot_z),
-                    F(p->col_r), F(p->col_g), F(p->col_b), F(p->zoom_x), F(p->zoom_y), F(p->zoom_z),
+                    FormatDouble(p->pos_x), FormatDouble(p->pos_y), FormatDouble(p->pos_z), FormatDouble(p->rot_x), FormatDouble(p->rot_y), FormatDouble(p->rot_z),
+                    FormatDouble(p->col_r), FormatDouble(p->col_g), FormatDouble(p->col_b), FormatDouble(p->zoom_x), FormatDouble(p->zoom_y), FormatDouble(p->zoom_z),
                     shown.ToString(), std.basic_string.Get(&p->file))).Append('\n');
             }
         }
@@ -341,57 +341,57 @@ internal partial class Module1
             switch (w[0])
             {
                 case "foot":
-                    robo->footR = I(w[1]);
-                    robo->footL = I(w[2]);
+                    robo->footR = ParseInt(w[1]);
+                    robo->footL = ParseInt(w[2]);
                     break;
                 case "camera":
-                    robo->camID = I(w[1]);
+                    robo->camID = ParseInt(w[1]);
                     break;
                 case "texture":
-                    robo->commonTex = I(w[1]);
+                    robo->commonTex = ParseInt(w[1]);
                     break;
                 case "fixed":
-                    robo->reserved3 = I(w[1]);
+                    robo->reserved3 = ParseInt(w[1]);
                     break;
                 case "init":
-                    robo->init.enable = I(w[1]);
-                    robo->init.x = D(w[2]);
-                    robo->init.y = D(w[3]);
-                    robo->init.z = D(w[4]);
-                    robo->init.rx = D(w[5]);
-                    robo->init.ry = D(w[6]);
-                    robo->init.rz = D(w[7]);
+                    robo->init.enable = ParseInt(w[1]);
+                    robo->init.x = ParseDouble(w[2]);
+                    robo->init.y = ParseDouble(w[3]);
+                    robo->init.z = ParseDouble(w[4]);
+                    robo->init.rx = ParseDouble(w[5]);
+                    robo->init.ry = ParseDouble(w[6]);
+                    robo->init.rz = ParseDouble(w[7]);
                     break;
                 case "body":
                 {
                     BODY_PARAM* b = AddBody(robo);
-                    b->type = I(w[1]);
-                    b->phys = I(w[2]);
-                    b->parent = I(w[3]);
-                    b->joint = I(w[4]);
-                    b->size_x = D(w[5]);
-                    b->size_y = D(w[6]);
-                    b->size_z = D(w[7]);
-                    b->radius = D(w[8]);
-                    b->length = D(w[9]);
-                    b->mass = D(w[10]);
-                    b->pos_x = D(w[11]);
-                    b->pos_y = D(w[12]);
-                    b->pos_z = D(w[13]);
-                    b->align = I(w[14]);
-                    b->deg_x = D(w[15]);
-                    b->deg_y = D(w[16]);
-                    b->deg_z = D(w[17]);
-                    b->col_r = (float)D(w[18]);
-                    b->col_g = (float)D(w[19]);
-                    b->col_b = (float)D(w[20]);
-                    b->col_a = (float)D(w[21]);
-                    b->joint_x = D(w[22]);
-                    b->joint_y = D(w[23]);
-                    b->joint_z = D(w[24]);
-                    b->axis_x = D(w[25]);
-                    b->axis_y = D(w[26]);
-                    b->axis_z = D(w[27]);
+                    b->type = ParseInt(w[1]);
+                    b->phys = ParseInt(w[2]);
+                    b->parent = ParseInt(w[3]);
+                    b->joint = ParseInt(w[4]);
+                    b->size_x = ParseDouble(w[5]);
+                    b->size_y = ParseDouble(w[6]);
+                    b->size_z = ParseDouble(w[7]);
+                    b->radius = ParseDouble(w[8]);
+                    b->length = ParseDouble(w[9]);
+                    b->mass = ParseDouble(w[10]);
+                    b->pos_x = ParseDouble(w[11]);
+                    b->pos_y = ParseDouble(w[12]);
+                    b->pos_z = ParseDouble(w[13]);
+                    b->align = ParseInt(w[14]);
+                    b->deg_x = ParseDouble(w[15]);
+                    b->deg_y = ParseDouble(w[16]);
+                    b->deg_z = ParseDouble(w[17]);
+                    b->col_r = (float)ParseDouble(w[18]);
+                    b->col_g = (float)ParseDouble(w[19]);
+                    b->col_b = (float)ParseDouble(w[20]);
+                    b->col_a = (float)ParseDouble(w[21]);
+                    b->joint_x = ParseDouble(w[22]);
+                    b->joint_y = ParseDouble(w[23]);
+                    b->joint_z = ParseDouble(w[24]);
+                    b->axis_x = ParseDouble(w[25]);
+                    b->axis_y = ParseDouble(w[26]);
+                    b->axis_z = ParseDouble(w[27]);
                     std.basic_string.Set(&b->name, string.Join(" ", w.Skip(28)));
                     if (b->parent >= (int)robo->bodies.size() - 1)
                     {
@@ -402,22 +402,22 @@ internal partial class Module1
                 }
                 case "poly":
                 {
-                    BODY_PARAM* b = GetBody(robo, I(w[1]));
+                    BODY_PARAM* b = GetBody(robo, ParseInt(w[1]));
                     POLY_FILE* p = AddPoly(robo, b, string.Join(" ", w.Skip(17)));
-                    p->hidden = I(w[2]);
-                    p->center = I(w[3]);
-                    p->pos_x = D(w[4]);
-                    p->pos_y = D(w[5]);
-                    p->pos_z = D(w[6]);
-                    p->rot_x = D(w[7]);
-                    p->rot_y = D(w[8]);
-                    p->rot_z = D(w[9]);
-                    p->col_r = (float)D(w[10]);
-                    p->col_g = (float)D(w[11]);
-                    p->col_b = (float)D(w[12]);
-                    p->zoom_x = (float)D(w[13]);
-                    p->zoom_y = (float)D(w[14]);
-                    p->zoom_z = (float)D(w[15]);
+                    p->hidden = ParseInt(w[2]);
+                    p->center = ParseInt(w[3]);
+                    p->pos_x = ParseDouble(w[4]);
+                    p->pos_y = ParseDouble(w[5]);
+                    p->pos_z = ParseDouble(w[6]);
+                    p->rot_x = ParseDouble(w[7]);
+                    p->rot_y = ParseDouble(w[8]);
+                    p->rot_z = ParseDouble(w[9]);
+                    p->col_r = (float)ParseDouble(w[10]);
+                    p->col_g = (float)ParseDouble(w[11]);
+                    p->col_b = (float)ParseDouble(w[12]);
+                    p->zoom_x = (float)ParseDouble(w[13]);
+                    p->zoom_y = (float)ParseDouble(w[14]);
+                    p->zoom_z = (float)ParseDouble(w[15]);
                     for (int k = 0; k + 1 < w[16].Length && k < (int)p->frames.size(); k++)
                     {
                         ((POLY_FRAME*)p->frames[k])->show = w[16][k + 1] == '1';

@@ -257,7 +257,7 @@ internal partial class Module1
 
     private static string Line(string key, params object[] values)
     {
-        return key + " " + string.Join(" ", values.Select(v => v is double d ? F(d) : v is float f ? f.ToString("R", Inv) : Convert.ToString(v, Inv))) + "\n";
+        return key + " " + string.Join(" ", values.Select(v => v is double d ? FormatDouble(d) : v is float f ? f.ToString("R", Inv) : Convert.ToString(v, Inv))) + "\n";
     }
 
     private static string Tex(string file)
@@ -345,71 +345,71 @@ internal partial class Module1
             switch (w[0])
             {
                 case "type":
-                    st->type = I(w[1]);
+                    st->type = ParseInt(w[1]);
                     break;
                 case "camera":
-                    st->camera = I(w[1]);
+                    st->camera = ParseInt(w[1]);
                     break;
                 case "time":
-                    st->time_limit = I(w[1]);
+                    st->time_limit = ParseInt(w[1]);
                     break;
                 case "rounds":
-                    st->rounds = I(w[1]);
+                    st->rounds = ParseInt(w[1]);
                     break;
                 case "ringout":
-                    st->ring_out = I(w[1]);
+                    st->ring_out = ParseInt(w[1]);
                     break;
                 case "ground":
-                    st->ground = I(w[1]);
-                    st->ground_view = I(w[2]);
+                    st->ground = ParseInt(w[1]);
+                    st->ground_view = ParseInt(w[2]);
                     std.basic_string.Set(&st->ground_tex, TexRead(w, 3));
                     break;
                 case "gravity":
-                    st->gravity = D(w[1]);
+                    st->gravity = ParseDouble(w[1]);
                     break;
                 case "back":
-                    st->back_r = D(w[1]);
-                    st->back_g = D(w[2]);
-                    st->back_b = D(w[3]);
+                    st->back_r = ParseDouble(w[1]);
+                    st->back_g = ParseDouble(w[2]);
+                    st->back_b = ParseDouble(w[3]);
                     break;
                 case "friction":
-                    SetContactBounceParams(all, D(w[1]), D(w[2]), all->bounce_vel);
-                    SetContactBounceParams(ground, D(w[3]), D(w[4]), ground->bounce_vel);
-                    st->rotation_fric = D(w[5]);
+                    SetContactBounceParams(all, ParseDouble(w[1]), ParseDouble(w[2]), all->bounce_vel);
+                    SetContactBounceParams(ground, ParseDouble(w[3]), ParseDouble(w[4]), ground->bounce_vel);
+                    st->rotation_fric = ParseDouble(w[5]);
                     break;
                 case "robot":
                 {
-                    STAGE_ROBOT_DATA* rd = StageRobot(st, Index(I(w[1]), 3));
+                    STAGE_ROBOT_DATA* rd = StageRobot(st, Index(ParseInt(w[1]), 3));
                     ROBOT_INIT_POSROT* p = &rd->posrot;
-                    p->enable = I(w[2]);
-                    p->x = D(w[3]);
-                    p->y = D(w[4]);
-                    p->z = D(w[5]);
-                    p->rx = D(w[6]);
-                    p->ry = D(w[7]);
-                    p->rz = D(w[8]);
-                    rd->hp = I(w[9]);
-                    rd->shadow = I(w[10]);
-                    rd->align = I(w[11]);
+                    p->enable = ParseInt(w[2]);
+                    p->x = ParseDouble(w[3]);
+                    p->y = ParseDouble(w[4]);
+                    p->z = ParseDouble(w[5]);
+                    p->rx = ParseDouble(w[6]);
+                    p->ry = ParseDouble(w[7]);
+                    p->rz = ParseDouble(w[8]);
+                    rd->hp = ParseInt(w[9]);
+                    rd->shadow = ParseInt(w[10]);
+                    rd->align = ParseInt(w[11]);
                     break;
                 }
                 case "goal":
                 {
-                    GOAL_AREA* g = AddGoal(StageRobot(st, Index(I(w[1]), 3)), I(w[2]));
-                    g->body = I(w[3]);
+                    GOAL_AREA* g = AddGoal(StageRobot(st, Index(ParseInt(w[1]), 3)), ParseInt(w[2]));
+                    g->body = ParseInt(w[3]);
                     for (int k = 0; k < 14; k++)
                     {
-                        (&g->cx)[k] = D(w[4 + k]);
+                        (&g->cx)[k] = ParseDouble(w[4 + k]);
                     }
                     break;
                 }
                 case "fig":
                 {
                     STAGE_FIG* fig = StageFig(st, Index(Array.IndexOf(FigKeys, w[1]), FigKeys.Length));
-                    fig->w = I(w[2]);
-                    fig->h = I(w[3]);
-                    fig->x = I(w[4]);
-                    fig->y = I(w[5]);
+                    fig->w = ParseInt(w[2]);
+                    fig->h = ParseInt(w[3]);
+                    fig->x = ParseInt(w[4]);
+                    fig->y = ParseInt(w[5]);
                     std.basic_string.Set(&fig->tex, TexRead(w, 6));
                     break;
                 }
@@ -417,15 +417,15 @@ internal partial class Module1
                 {
                     DG_BODY* b = (DG_BODY*)@new((uint)sizeof(DG_BODY));
                     st->dg_body.push_back((int)b);
-                    b->type = I(w[1]);
-                    b->fixed_on = I(w[2]);
+                    b->type = ParseInt(w[1]);
+                    b->fixed_on = ParseInt(w[2]);
                     for (int k = 0; k < 12; k++)
                     {
-                        (&b->mass)[k] = D(w[3 + k]);
+                        (&b->mass)[k] = ParseDouble(w[3 + k]);
                     }
                     for (int k = 0; k < 4; k++)
                     {
-                        (&b->col_r)[k] = (float)D(w[15 + k]);
+                        (&b->col_r)[k] = (float)ParseDouble(w[15 + k]);
                     }
                     break;
                 }
@@ -479,16 +479,16 @@ internal partial class Module1
             if (w[0] == "group")
             {
                 CONTACT_DATA* c = (CONTACT_DATA*)AddSpaceGroup(robo)->contact;
-                SetContactBounceParams(c, D(w[2]), D(w[3]), D(w[4]));
-                SetContactSoftParams(c, D(w[2]), D(w[5]), D(w[6]), D(w[7]), D(w[8]));
-                if (I(w[1]) == 1)
+                SetContactBounceParams(c, ParseDouble(w[2]), ParseDouble(w[3]), ParseDouble(w[4]));
+                SetContactSoftParams(c, ParseDouble(w[2]), ParseDouble(w[5]), ParseDouble(w[6]), ParseDouble(w[7]), ParseDouble(w[8]));
+                if (ParseInt(w[1]) == 1)
                 {
-                    SetContactBounceParams(c, D(w[2]), D(w[3]), D(w[4]));
+                    SetContactBounceParams(c, ParseDouble(w[2]), ParseDouble(w[3]), ParseDouble(w[4]));
                 }
             }
             else if (w[0] == "body")
             {
-                GetBody(robo, I(w[1]))->space = I(w[2]) + 1;
+                GetBody(robo, ParseInt(w[1]))->space = ParseInt(w[2]) + 1;
             }
         }
     }

@@ -89,14 +89,14 @@ internal partial class Module1
     {
         var sb = new StringBuilder();
         sb.Append("camera ").Append(sim->cam_mode.ToString(Inv)).Append('\n');
-        sb.Append("position ").Append(string.Join(" ", F(sim->cam_x), F(sim->cam_y), F(sim->cam_z))).Append('\n');
-        sb.Append("direction ").Append(string.Join(" ", F(sim->cam_az), F(sim->cam_el))).Append('\n');
-        sb.Append("lens ").Append(string.Join(" ", F(sim->cam_fov), F(sim->cam_near), F(sim->cam_far))).Append('\n');
-        sb.Append("step ").Append(string.Join(" ", F(sim->cam_pos_d), F(sim->cam_deg_d))).Append('\n');
-        sb.Append("offset ").Append(string.Join(" ", F(sim->cam_offset_x), F(sim->cam_offset_z))).Append('\n');
+        sb.Append("position ").Append(string.Join(" ", FormatDouble(sim->cam_x), FormatDouble(sim->cam_y), FormatDouble(sim->cam_z))).Append('\n');
+        sb.Append("direction ").Append(string.Join(" ", FormatDouble(sim->cam_az), FormatDouble(sim->cam_el))).Append('\n');
+        sb.Append("lens ").Append(string.Join(" ", FormatDouble(sim->cam_fov), FormatDouble(sim->cam_near), FormatDouble(sim->cam_far))).Append('\n');
+        sb.Append("step ").Append(string.Join(" ", FormatDouble(sim->cam_pos_d), FormatDouble(sim->cam_deg_d))).Append('\n');
+        sb.Append("offset ").Append(string.Join(" ", FormatDouble(sim->cam_offset_x), FormatDouble(sim->cam_offset_z))).Append('\n');
         sb.Append("center ").Append(sim->cam_center_show.ToString(Inv)).Append('\n');
-        sb.Append("light ").Append(string.Join(" ", F(sim->light_x), F(sim->light_y), F(sim->light_z))).Append('\n');
-        sb.Append("color ").Append(string.Join(" ", F(sim->light_r), F(sim->light_g), F(sim->light_b))).Append('\n');
+        sb.Append("light ").Append(string.Join(" ", FormatDouble(sim->light_x), FormatDouble(sim->light_y), FormatDouble(sim->light_z))).Append('\n');
+        sb.Append("color ").Append(string.Join(" ", FormatDouble(sim->light_r), FormatDouble(sim->light_g), FormatDouble(sim->light_b))).Append('\n');
         try
         {
             Directory.CreateDirectory(Path.GetDirectoryName(CameraFile(sim)));
@@ -124,42 +124,42 @@ internal partial class Module1
                 switch (w[0])
                 {
                     case "camera":
-                        sim->cam_mode = I(w[1]);
+                        sim->cam_mode = ParseInt(w[1]);
                         break;
                     case "position":
-                        sim->cam_x = D(w[1]);
-                        sim->cam_y = D(w[2]);
-                        sim->cam_z = D(w[3]);
+                        sim->cam_x = ParseDouble(w[1]);
+                        sim->cam_y = ParseDouble(w[2]);
+                        sim->cam_z = ParseDouble(w[3]);
                         break;
                     case "direction":
-                        sim->cam_az = D(w[1]);
-                        sim->cam_el = D(w[2]);
+                        sim->cam_az = ParseDouble(w[1]);
+                        sim->cam_el = ParseDouble(w[2]);
                         break;
                     case "lens":
-                        sim->cam_fov = D(w[1]);
-                        sim->cam_near = D(w[2]);
-                        sim->cam_far = D(w[3]);
+                        sim->cam_fov = ParseDouble(w[1]);
+                        sim->cam_near = ParseDouble(w[2]);
+                        sim->cam_far = ParseDouble(w[3]);
                         break;
                     case "step":
-                        sim->cam_pos_d = D(w[1]);
-                        sim->cam_deg_d = D(w[2]);
+                        sim->cam_pos_d = ParseDouble(w[1]);
+                        sim->cam_deg_d = ParseDouble(w[2]);
                         break;
                     case "offset":
-                        sim->cam_offset_x = D(w[1]);
-                        sim->cam_offset_z = D(w[2]);
+                        sim->cam_offset_x = ParseDouble(w[1]);
+                        sim->cam_offset_z = ParseDouble(w[2]);
                         break;
                     case "center":
-                        sim->cam_center_show = I(w[1]);
+                        sim->cam_center_show = ParseInt(w[1]);
                         break;
                     case "light":
-                        sim->light_x = D(w[1]);
-                        sim->light_y = D(w[2]);
-                        sim->light_z = D(w[3]);
+                        sim->light_x = ParseDouble(w[1]);
+                        sim->light_y = ParseDouble(w[2]);
+                        sim->light_z = ParseDouble(w[3]);
                         break;
                     case "color":
-                        sim->light_r = D(w[1]);
-                        sim->light_g = D(w[2]);
-                        sim->light_b = D(w[3]);
+                        sim->light_r = ParseDouble(w[1]);
+                        sim->light_g = ParseDouble(w[2]);
+                        sim->light_b = ParseDouble(w[3]);
                         break;
                 }
             }
@@ -235,7 +235,7 @@ internal partial class Module1
             for (int j = 0; j < (int)line->size(); j++)
             {
                 TRACE_SAMPLE* s = (TRACE_SAMPLE*)(*line)[j];
-                sb.Append(string.Join(",", (i + 1).ToString(Inv), F(s->time), F(s->body_x), F(s->body_y), F(s->body_z), F(s->zmp_x), F(s->zmp_y))).Append('\n');
+                sb.Append(string.Join(",", (i + 1).ToString(Inv), FormatDouble(s->time), FormatDouble(s->body_x), FormatDouble(s->body_y), FormatDouble(s->body_z), FormatDouble(s->zmp_x), FormatDouble(s->zmp_y))).Append('\n');
             }
         }
         return WriteDataFile(path, sb.ToString());

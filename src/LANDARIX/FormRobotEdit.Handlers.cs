@@ -65,7 +65,7 @@ namespace LANDARIX
             tabControl1.TabPages.Add(page);
         }
 
-        private static double Mm(NumericUpDown num)
+        private static double MmToMetres(NumericUpDown num)
         {
             return (double)num.Value / 1000.0;
         }
@@ -375,42 +375,42 @@ namespace LANDARIX
 
         private unsafe void numBodyPosX_ValueChanged(object sender, EventArgs e)
         {
-            EditBody(b => b->pos_x = Mm(numBodyPosX));
+            EditBody(b => b->pos_x = MmToMetres(numBodyPosX));
         }
 
         private unsafe void numBodyPosY_ValueChanged(object sender, EventArgs e)
         {
-            EditBody(b => b->pos_y = Mm(numBodyPosY));
+            EditBody(b => b->pos_y = MmToMetres(numBodyPosY));
         }
 
         private unsafe void numBodyPosZ_ValueChanged(object sender, EventArgs e)
         {
-            EditBody(b => b->pos_z = Mm(numBodyPosZ));
+            EditBody(b => b->pos_z = MmToMetres(numBodyPosZ));
         }
 
         private unsafe void numBodySizeLen_ValueChanged(object sender, EventArgs e)
         {
-            EditBody(b => b->length = Mm(numBodySizeLen));
+            EditBody(b => b->length = MmToMetres(numBodySizeLen));
         }
 
         private unsafe void numBodySizeR_ValueChanged(object sender, EventArgs e)
         {
-            EditBody(b => b->radius = Mm(numBodySizeR));
+            EditBody(b => b->radius = MmToMetres(numBodySizeR));
         }
 
         private unsafe void numBodySizeX_ValueChanged(object sender, EventArgs e)
         {
-            EditBody(b => b->size_x = Mm(numBodySizeX));
+            EditBody(b => b->size_x = MmToMetres(numBodySizeX));
         }
 
         private unsafe void numBodySizeY_ValueChanged(object sender, EventArgs e)
         {
-            EditBody(b => b->size_y = Mm(numBodySizeY));
+            EditBody(b => b->size_y = MmToMetres(numBodySizeY));
         }
 
         private unsafe void numBodySizeZ_ValueChanged(object sender, EventArgs e)
         {
-            EditBody(b => b->size_z = Mm(numBodySizeZ));
+            EditBody(b => b->size_z = MmToMetres(numBodySizeZ));
         }
 
         private unsafe void numJointDirX_ValueChanged(object sender, EventArgs e)
@@ -430,23 +430,23 @@ namespace LANDARIX
 
         private unsafe void numJointX_ValueChanged(object sender, EventArgs e)
         {
-            EditBody(b => b->joint_x = Mm(numJointX));
+            EditBody(b => b->joint_x = MmToMetres(numJointX));
         }
 
         private unsafe void numJointY_ValueChanged(object sender, EventArgs e)
         {
-            EditBody(b => b->joint_y = Mm(numJointY));
+            EditBody(b => b->joint_y = MmToMetres(numJointY));
         }
 
         private unsafe void numJointZ_ValueChanged(object sender, EventArgs e)
         {
-            EditBody(b => b->joint_z = Mm(numJointZ));
+            EditBody(b => b->joint_z = MmToMetres(numJointZ));
         }
 
         /// <summary>Mass is shown in grams.</summary>
         private unsafe void numMass_ValueChanged(object sender, EventArgs e)
         {
-            EditBody(b => b->mass = Mm(numMass));
+            EditBody(b => b->mass = MmToMetres(numMass));
         }
 
         private void numPolyColB_ValueChanged(object sender, EventArgs e)
@@ -727,9 +727,9 @@ namespace LANDARIX
             {
                 return;
             }
-            p->pos_x = Mm(numPolyPosX);
-            p->pos_y = Mm(numPolyPosY);
-            p->pos_z = Mm(numPolyPosZ);
+            p->pos_x = MmToMetres(numPolyPosX);
+            p->pos_y = MmToMetres(numPolyPosY);
+            p->pos_z = MmToMetres(numPolyPosZ);
             p->rot_x = (double)numPolyRotX.Value;
             p->rot_y = (double)numPolyRotY.Value;
             p->rot_z = (double)numPolyRotZ.Value;
