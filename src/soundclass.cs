@@ -35,7 +35,7 @@ public partial class SoundClass : IDisposable
     public unsafe void DataSet(Stream strm)// 데이터 로드
     {
         // 이전 파형 즉시 중지
-        Module1.PlaySoundW(0, 0, 64u);
+        Module1.PlaySoundW(0, 0, Module1.SND_PURGE);
 
         // 웨이브파일을 바이트배열로 로딩하여 WaveBuffer주소에서 보관
         byte[] tempArr = new byte[(int)strm.Length];
@@ -66,7 +66,7 @@ public partial class SoundClass : IDisposable
     /// </summary>
     public unsafe void StopWaveSound()// 사운드 중지
     {
-        Module1.PlaySoundW(0, 0, 64u);
+        Module1.PlaySoundW(0, 0, Module1.SND_PURGE);
     }//StopWaveSound()
 
 
@@ -77,7 +77,7 @@ public partial class SoundClass : IDisposable
     {
         // Pausing issues the same call as stopping.
         Pause = true;
-        Module1.PlaySoundW(0, 0, 64u);
+        Module1.PlaySoundW(0, 0, Module1.SND_PURGE);
     }//PauseWaveSound()
 
 
